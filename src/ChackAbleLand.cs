@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class ChackAbleLand : MonoBehaviour {
+
+ 
+    public GameObject LandWindows;
+    private int landsLangth;
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	public void ChackAble(){
+			// landsLangth is never reset, so a second call does nothing. The loop exits only when
+			// the count equals the array length.
+			while (landsLangth != LandWindows.GetComponent<Land_Manager1>().landButton.Length)
+		{
+		    LandWindows.GetComponent<Land_Manager1>().landButton[landsLangth].GetComponent<LandManager1>().ItemNo();
+			landsLangth += 1;
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+
+/// <summary>
+/// Posts a form with a single "id" field when the object starts, and logs the reply.
+/// </summary>
+public class ConnectMyData : MonoBehaviour
+{
+
+    // ************ Attributes ************
+    private string Address;
+
+    // ************ MonoBehaviour Methods ************
+    void Start()
+    {
+        // Address is never assigned here, so the request goes to whatever value the field holds at
+        // Start.
+        StartCoroutine(Call(Address));
+
+    }
+
+    #region Queries and Updates
+    public IEnumerator Call(string _Address)
+    {
+        WWWForm cForm = new WWWForm();
+
+        cForm.AddField("id", "Me");
+
+        WWW wwwURL = new WWW(_Address, cForm);
+        // Yielding the WWW object suspends the coroutine until the request finishes or fails.
+        yield return wwwURL;
+        Debug.Log(wwwURL.text);
+    }
+    #endregion
+
+
+
+}
