@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 using UnityEngine;
 using UnityEngine.UI;
-using DigitsNamespace;
 
 //아이템 하나의 값을 가진 클래스
 public class Item_Info_Xml {

@@ -1,5 +1,9 @@
 using UnityEngine;
+using System.Xml.Serialization;
 
+/// <summary>
+/// One row of the middle chat texts. The column names match the XML attribute names.
+/// </summary>
 public class middleText
 {
     public string Name0;
