@@ -418,6 +418,7 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
+        public Vector2 anchoredPosition;
     }
 
     public sealed class Coroutine : YieldInstruction

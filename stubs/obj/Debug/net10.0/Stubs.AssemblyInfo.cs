@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("UnityStubs")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+52a0baf7c34bc2639b84bfcfa8bf1ecb367a8870")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+17fccf8d5a9fc33e3f0eb83c4d3e4ad22eef8b32")]
 [assembly: System.Reflection.AssemblyProductAttribute("UnityStubs")]
 [assembly: System.Reflection.AssemblyTitleAttribute("UnityStubs")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
