@@ -280,6 +280,11 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name;
+
+        public GameObject[] GetRootGameObjects()
+        {
+            return Engine.objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToArray();
+        }
     }
 
     public static class SceneManager
