@@ -85,9 +85,8 @@ public class NowLoding : MonoBehaviour
 
     public void AnyKey()
     {
-        // AnyKey can only trigger activation once isDone is true, and that does not happen before
-        // activation is allowed.
-        if (async.isDone == false)
+        // While the load waits for activation, a tap once the start screen shows lets it finish.
+        if (async.isDone == true)
         {
         }
         else

@@ -12,7 +12,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        static readonly List<MonoBehaviour> ticking = new List<MonoBehaviour>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<Timer> invokes = new List<Timer>();
         static readonly List<KeyValuePair<Object, double>> doomed = new List<KeyValuePair<Object, double>>();
@@ -44,7 +44,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear();
-            behaviours.Clear();
+            ticking.Clear();
             coroutines.Clear();
             invokes.Clear();
             doomed.Clear();
@@ -74,14 +74,14 @@ namespace UnityEngine
             inFrame = true;
             time += deltaTime;
             frameCount++;
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                if (!mb.started && mb.awoken && mb.isActiveAndEnabled && !mb.destroyed)
+            foreach (MonoBehaviour mb in ticking.ToList())
+                if (!mb.started && mb.awoken && mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy)
                 {
                     mb.started = true;
                     Call(mb, "Start");
                 }
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Call(mb, "Update");
+            foreach (MonoBehaviour mb in ticking.ToList())
+                if (mb.started && mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy) Call(mb, "Update");
             foreach (Timer t in invokes.ToList())
             {
                 if (t.due > time + 1e-6 || !invokes.Contains(t)) continue;
@@ -142,6 +142,12 @@ namespace UnityEngine
             finally { loading = false; }
             foreach (GameObject g in objects.Skip(first).ToList())
                 if (g.transform.parent == null && g.activeSelf) Activate(g);
+        }
+
+        /// <summary>Lists the behaviours that have a Start or an Update for the frame loop to call.</summary>
+        internal static void Register(MonoBehaviour mb)
+        {
+            if (FindMethod(mb.GetType(), "Start", false) != null || FindMethod(mb.GetType(), "Update", false) != null) ticking.Add(mb);
         }
 
         internal static void Activate(GameObject g)
@@ -214,7 +220,7 @@ namespace UnityEngine
             if (c is MonoBehaviour mb)
             {
                 if (mb.awoken) Call(mb, "OnDestroy");
-                behaviours.Remove(mb);
+                ticking.Remove(mb);
                 StopCoroutines(mb, x => true);
                 invokes.RemoveAll(t => t.owner == mb);
             }

@@ -156,7 +156,7 @@ namespace UnityEngine
         {
             c.gameObjectField = this;
             components.Add(c);
-            if (c is MonoBehaviour mb) Engine.behaviours.Add(mb);
+            if (c is MonoBehaviour mb) Engine.Register(mb);
         }
 
         public Transform transform { get { return (Transform)components[0]; } }

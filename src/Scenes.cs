@@ -1,0 +1,438 @@
+// The scenes, built in code in place of Unity's scene files: the title, the two loading scenes and
+// the game ("zico"). Each script is placed on the object the code implies; Bind then joins the
+// fields the scene leaves unassigned, as DESIGN.md "The start and the scenes" describes.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public static class Scenes
+{
+    public const int Slots = 10, Lands = 10, GirlCount = 32, Floors = 113, Rewards = 11, ItemCards = 52;
+
+    static readonly Type[] placeholderParts =
+    {
+        typeof(UILabel), typeof(UISprite), typeof(UITexture), typeof(UISlider), typeof(UIToggle), typeof(TweenAlpha),
+        typeof(TweenScale), typeof(TweenPosition), typeof(TweenRotation), typeof(TweenColor), typeof(BoxCollider),
+        typeof(Animator), typeof(Rigidbody2D), typeof(UICenterOnChild),
+    };
+
+    /// <summary>Sizes of the arrays that the code indexes but never creates, by field name.</summary>
+    static readonly Dictionary<string, int> sizes = new Dictionary<string, int>
+    {
+        { "Lv", Rewards }, { "gachaItem_vol", GirlCount }, { "gachaItem_vol_2", ItemCards }, { "gachaItem_Type", ItemCards },
+        { "gridNoLength", Slots }, { "LandCount", Lands }, { "activeCoBool", GirlCount }, { "TutoIPic", 14 }, { "ShpoPng", 7 },
+        { "Tuto_Pics", 3 }, { "gachaItem", GirlCount }, { "gachaItem_2", 50 }, { "gachaItem_3", 2 }, { "gachaItem_2_1", 50 },
+        { "gachaItem_4", 2 }, { "eventList", 5 }, { "EventSound", 2 }, { "Sfx_Other", 1 }, { "SfxList", 1 }, { "AutoCoin", Slots },
+        { "TouchCoin_", 3 }, { "Girls", GirlCount + 8 }, { "GirlsTalklist", 2 }, { "landBuildingList", ItemCards + 8 },
+    };
+
+    static Scenes()
+    {
+        for (int i = 0; i <= 15; i++) sizes["TalksList_" + i] = 3;
+    }
+
+    public static void Register()
+    {
+        Engine.RegisterScene("title", Title);
+        Engine.RegisterScene("ss", Ss);
+        Engine.RegisterScene("infinity", Infinity);
+        Engine.RegisterScene("zico", Zico);
+    }
+
+    /// <summary>The start: numbers read as Unity reads them, the scenes registered, the title loaded.</summary>
+    public static void Start()
+    {
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        Register();
+        SceneManager.LoadScene("title");
+    }
+
+    public static GameObject[] Roots() { return SceneManager.GetActiveScene().GetRootGameObjects(); }
+
+    static void Title()
+    {
+        Make("Title", typeof(StartScript));
+        Bind();
+    }
+
+    static void Ss()
+    {
+        NowLoding loading = Make("Loading", typeof(NowLoding)).GetComponent<NowLoding>();
+        Bind();
+        loading.StartLoding.SetActive(false);
+        loading.MainTema.SetActive(false);
+    }
+
+    static void Infinity()
+    {
+        Make("Loading", typeof(LoadingScript)).GetComponent<LoadingScript>().loadingTime = 2f;
+        Bind();
+    }
+
+    /// <summary>The game scene.</summary>
+    static void Zico()
+    {
+        GameObject click = Make("Click", typeof(Click), typeof(ZemControoller), typeof(ReAds_), typeof(EventController),
+            typeof(Button_Lo), typeof(PopupMenu), typeof(SaveSystemIT), typeof(ActiveCo), typeof(GirlTalkManager),
+            typeof(GoldPerSec), typeof(GirlValueCal), typeof(Happiness), typeof(Control_System), typeof(Ending_Point_Cal),
+            typeof(ItemManager_Main), typeof(GachaSystem), typeof(TouchEffct), typeof(LocalSelecter), typeof(OtherTextXml),
+            typeof(LandXml), typeof(AccoplishXml), typeof(CheerXml), typeof(GirlXml), typeof(Item_Info), typeof(ItemValueXml),
+            typeof(Management_Info_Xml), typeof(MyTalkXml), typeof(ShopItemXml), typeof(TutoXml), typeof(Value_XML),
+            typeof(Tutostart), typeof(MessengerTextXml), typeof(middleTextXml), typeof(GirlMessegeXml), typeof(OptionSound),
+            typeof(Messenger_Lo), typeof(Messenger_Lo_Middle), typeof(GirlMessenger_Lo), typeof(GirlOtherTalk_Box),
+            typeof(InappCost), typeof(UnityIAPManager), typeof(GooglePlayGamesMgr), typeof(GridItemList), typeof(buildEffect),
+            typeof(CoList1), typeof(LandList));
+        var named = new Dictionary<string, GameObject>();
+        foreach (string n in new[] { "click", "Click", "click_", "My_Click", "SaveSys", "SaveIt", "Clicks" }) named[n] = click;
+
+        // Text labels: one per row of each text table the labelers fill.
+        click.GetComponent<Button_Lo>().Buttons = Labels("Texts/Other", 260);
+        click.GetComponent<Messenger_Lo>().Buttons = Labels("Texts/Messenger", 197);
+        click.GetComponent<Messenger_Lo_Middle>().Buttons = Labels("Texts/Middle", 1);
+        click.GetComponent<GirlMessenger_Lo>().Buttons = Labels("Texts/GirlMessenger", 1);
+
+        // The tower and its floors.
+        GameObject tower = Make("Tower", typeof(UpgradeManager));
+        Make("Tower/Info", typeof(Myinfo));
+        UpgradeManager upgrade = tower.GetComponent<UpgradeManager>();
+        upgrade.Buildings = Many(Floors, i => Make("Tower/Floors/Floor" + i, typeof(ItemSet)));
+        foreach (string n in new[] { "Upgread", "upgreadManager", "UpgradeManager_R", "_Upgrade", "upgreadeButton" }) named[n] = tower;
+
+        // Building slots: a row each, with its "Button" carrying ItemManager, and the building it shows.
+        GridItemList grid = click.GetComponent<GridItemList>();
+        grid.gridItems = Many(Slots, i => Make("Town/Building" + i));
+        upgrade.ableDisable = Many(Slots, i => Make("Slots/Row" + i));
+        GameObject[] slotButtons = Many(Slots, i => Make("Slots/Row" + i + "/Button", typeof(ItemManager)));
+        for (int i = 0; i < Slots; i++)
+        {
+            slotButtons[i].GetComponent<ItemManager>().gridNo = i;
+            Make("Slots/Row" + i + "/Button/Info", typeof(Myinfo)).GetComponent<Myinfo>().TargetBuilding = i;
+            grid.gridItems[i].SetActive(i == 0);
+        }
+        click.GetComponent<SaveSystemIT>().itemManager = slotButtons;
+        click.GetComponent<ItemManager_Main>().itemManagerIst = slotButtons.Select(b => b.GetComponent<ItemManager>()).ToArray();
+        click.GetComponent<EventController>().bildings = grid.gridItems;
+        named["PowerUpButton"] = slotButtons[0];
+
+        // Lands: the plots in town, their buttons, and the land window.
+        click.GetComponent<LandList>().landList = Many(Lands, i => Make("Town/Plot" + i));
+        for (int i = 0; i < Lands; i++)
+        {
+            Make("Town/Plot" + i + "/Land");
+            Make("Town/Plot" + i + "/Empt");
+        }
+        GameObject landWindow = Make("LandWindow", typeof(Land_Manager1), typeof(LandBuildingList));
+        landWindow.GetComponent<Land_Manager1>().LandBuil = landWindow.GetComponent<LandBuildingList>();
+        landWindow.GetComponent<Land_Manager1>().landButton = Many(Lands, i =>
+        {
+            GameObject b = Make("Lands/Land" + i, typeof(LandManager1), typeof(PopUpAble));
+            Make("Lands/Land" + i + "/Land");
+            b.GetComponent<LandManager1>().LandNo = i;
+            b.GetComponent<LandManager1>().gridNo = i;
+            b.GetComponent<LandManager1>().ThisButton = b;
+            return b;
+        });
+        Make("LandWindow/Buy", typeof(UpgeradLand));
+        Make("LandWindow/Check", typeof(ChackAbleLand));
+        foreach (string n in new[] { "Land_Mana_1", "LandWindows", "LandWin" }) named[n] = landWindow;
+
+        // Girls: under the gacha shortcut, each with her card, window, talk box, portraits and messenger menu.
+        GameObject girlsRoot = Make("Girls", typeof(GaChaHiPass));
+        GameObject messengerIcon = Make("MessengerIcon", typeof(CallMessenger));
+        GameObject talkScroll = Make("Messenger/TalkScroll", typeof(AbleDisAbleTalk));
+        GameObject guide = Menu("Messenger/Menu0", talkScroll);
+        var menus = new List<GameObject> { guide };
+        var girls = new GameObject[GirlCount];
+        var minis = new GameObject[GirlCount];
+        for (int i = 0; i < GirlCount; i++)
+        {
+            string p = "Girls/Girl" + i;
+            girls[i] = Make(p, typeof(UnitManager));
+            UnitManager unit = girls[i].GetComponent<UnitManager>();
+            unit.GirlNo = i;
+            unit.MiniLable = Make(p + "/CardButton", typeof(PopUpAble));
+            Make(p + "/CardButton/Label");
+            Make(p + "/CardButton/Unknown");
+            unit.MiniLable.GetComponent<PopUpAble>()._this = unit.MiniLable;
+            unit.MiniLable.GetComponent<PopUpAble>().tagetPopUp = Make(p + "/Card");
+            unit.MiniLable.GetComponent<PopUpAble>().tagetPopUp.tag = "Card";
+            unit.GirlWindows = Make(p + "/Window");
+            Make(p + "/Window/Flash");
+            GameObject portrait = Make(p + "/Window/Portrait");
+            Make(p + "/Window/Portrait/TalkBox").tag = "Talk";
+            Make(p + "/Window/Portrait/TalkBox/TalkString");
+            unit.GirlTalk = Make(p + "/Talk", typeof(TalkWindowBig));
+            unit.GirlTalk.GetComponent<TalkWindowBig>().Girl = portrait;
+            for (int k = 0; k < 3; k++)
+            {
+                GameObject pic = Make(p + "/Window/Pic" + k, typeof(GirlPicSelecter));
+                pic.GetComponent<GirlPicSelecter>().picNo = k;
+                pic.GetComponent<GirlPicSelecter>().GirlWindow = girls[i];
+                pic.GetComponent<GirlPicSelecter>().talkBox = unit.GirlTalk;
+            }
+            Make(p + "/Window/Upgrade", typeof(UpgeradUnit)).GetComponent<UpgeradUnit>().GirlWindows = unit.GirlWindows;
+            minis[i] = Make("MiniGirls/MiniGirl" + i, typeof(ScrollAni), typeof(CallTalk));
+            minis[i].GetComponent<CallTalk>().GirlsNo = i;
+            minis[i].GetComponent<ScrollAni>().TalkGirl = Make("MiniGirls/MiniGirl" + i + "/TalkGirl");
+            Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox");
+            unit.MiniGirl = minis[i];
+            unit.MessengerTalk = Menu("Messenger/Menu" + (i + 1), talkScroll);
+            unit.MessengerTalk.GetComponent<MessengerMenu>().Pic_No = i + 1;
+            menus.Add(unit.MessengerTalk);
+        }
+        click.GetComponent<SaveSystemIT>().Girls = girls;
+        click.GetComponent<GirlValueCal>().UnitManager = girls.Select(g => g.GetComponent<UnitManager>()).ToArray();
+        click.GetComponent<GirlTalkManager>().MiniGirl = minis;
+        click.GetComponent<GirlTalkManager>().ActivGirl = new GameObject[0];
+        click.GetComponent<Ending_Point_Cal>().Messenger = menus[1];
+        messengerIcon.GetComponent<CallMessenger>().MessengerMenus = menus.ToArray();
+        click.GetComponent<ActiveCo>().ActiveCoper = Many(GirlCount, i => Make("Collection/Co" + i, typeof(ItemSet)));
+        for (int i = 0; i < GirlCount; i++) click.GetComponent<ActiveCo>().ActiveCoper[i].GetComponent<ItemSet>().MyGirl = girls[i].GetComponent<UnitManager>();
+        Make("Messenger/GirlPicView", typeof(GirlPic_View));
+        Make("Messenger/Close", typeof(nomalClick));
+        Make("Mytalk").tag = "Mytalk";
+        Make("Mytalk/MiniGirls");
+        Make("MiniGirlTalk").tag = "MiniGirlTalk";
+        Make("Arow").tag = "Arow";
+        foreach (string n in new[] { "Call_Messenger", "NewMessenger", "MessengerIcon", "MiniMessengerIcon", "MessengerWin" }) named[n] = messengerIcon;
+        named["TweenGirl"] = guide;
+        named["ScrllBar"] = talkScroll;
+        named["viewPIC"] = GameObject.Find("Messenger/GirlPicView");
+        named["MiniGirlTalk"] = GameObject.Find("MiniGirlTalk");
+        named["Arow"] = GameObject.Find("Arow");
+
+        // Gacha.
+        GameObject gachaButton = Make("GachaButton", typeof(PopUpAble_1), typeof(OnClickGacha));
+        Make("Gacha", typeof(GachaManger));
+        Make("Gacha/Info", typeof(Myinfo));
+        GameObject gachaCard = Make("Gacha/Card", typeof(GachaPlay));
+        GameObject gachaHide = Make("Gacha/Hide", typeof(AbleDidAble));
+        gachaHide.GetComponent<AbleDidAble>().AbleDisAbleList = new GameObject[0];
+        GameObject infoWin = Make("SystemInfoWindow", typeof(SystemInfo_Win), typeof(LandBuildingList));
+        infoWin.GetComponent<SystemInfo_Win>().MyInfoList = infoWin.GetComponent<LandBuildingList>();
+        click.GetComponent<GachaSystem>().Items = Many(ItemCards, i =>
+        {
+            GameObject card = Make("Gacha/Items/Item" + i, typeof(SystemInfoPopUp));
+            card.GetComponent<SystemInfoPopUp>().InfoNo = i;
+            return card;
+        });
+        click.GetComponent<GachaSystem>().ItemSet = new ItemSet[0];
+        named["GachaButton"] = gachaButton;
+        named["SetCard"] = gachaCard;
+        named["AbleDisAble"] = gachaHide;
+        named["SystemInfo"] = infoWin;
+        named["IsGacha"] = Make("GachaOpen");
+        named["collider_1"] = Make("GachaCollider");
+        named["collider_1"].tag = "GachaCollider";
+
+        // Cheer, critical, skills.
+        Make("Cheer", typeof(CheerUp)).GetComponent<CheerUp>().coolTime = 10f;
+        GameObject cheer1 = Make("CheerUpgrade1", typeof(CheerManger_1));
+        GameObject cheer2 = Make("CheerUpgrade2", typeof(CheerManger_2));
+        Make("CheerUpgrade1/Info", typeof(Myinfo));
+        Make("CheerUpgrade2/Info", typeof(Myinfo));
+        foreach (string n in new[] { "Tween_1_Cheer", "Cheer_1" }) named[n] = cheer1;
+        foreach (string n in new[] { "Tween_2_Cheer", "Cheer_2" }) named[n] = cheer2;
+        Make("CriticalChance", typeof(CriticalPer)).GetComponent<CriticalPer>().cost = 100;
+        Make("CriticalPower", typeof(CriticalUpgrade)).GetComponent<CriticalUpgrade>().cost = 100;
+        GameObject ppong = Make("SkillPpong", typeof(SkillButton));
+        Make("SkillPpong/Label");
+        ppong.GetComponent<SkillButton>().clickbuster = 10;
+        GameObject time = Make("SkillTime", typeof(SkillButton_GPS));
+        Make("SkillTime/Label");
+        time.GetComponent<SkillButton_GPS>().autobuster = 10;
+        foreach (string n in new[] { "skillObj_1", "Skill_Ppong" }) named[n] = ppong;
+        foreach (string n in new[] { "skillObj_2", "Skill_Time" }) named[n] = time;
+        Make("Shop/BuyPpong", typeof(ItemBuy)).GetComponent<ItemBuy>().SkillButton = ppong;
+        Make("Shop/BuyTime", typeof(ItemBuy)).GetComponent<ItemBuy>().SkillButton = time;
+
+        // Achievements: a row each with its Info, Name, Value, Reward and Button.
+        GameObject acc = Make("Achievements", typeof(AccManager));
+        acc.GetComponent<AccManager>()._RewardList = Many(Rewards, i =>
+        {
+            string p = "Achievements/Row" + i;
+            GameObject row = Make(p);
+            Make(p + "/Info", typeof(Myinfo));
+            foreach (string c in new[] { "Name", "Value", "Reward" }) Make(p + "/" + c);
+            Make(p + "/Button", typeof(RewardButton)).GetComponent<RewardButton>().RewardList = i;
+            Make(p + "/Button/Label");
+            return row;
+        });
+        foreach (string n in new[] { "Acc", "Reward" }) named[n] = acc;
+
+        // Tutorial and quests.
+        GameObject tuto = Make("Tutorial", typeof(TuTotialManager));
+        GameObject quest = Make("QuestIcon", typeof(QeastMenager));
+        Make("TutoPictures", typeof(TutoScroll));
+        Make("TutoPanel", typeof(UIPanel));
+        for (int i = 0; i < 3; i++) Make("TutoPanel/Page" + i, typeof(CenterMessege), typeof(UILabel)).GetComponent<CenterMessege>().InfoInt = i;
+        foreach (string n in new[] { "Tuto", "ClickArow" }) named[n] = tuto;
+        named["TutoIcon_Mini"] = quest;
+
+        // Shop, rebirth, ending, the game-over window.
+        GameObject shopToggle = Make("Shop/Toggle", typeof(SetShop), typeof(UIToggle));
+        named["toggle"] = shopToggle;
+        GameObject[] shop = Many(7, i =>
+        {
+            GameObject item = Make("Shop/Item" + i, typeof(ShopManager), typeof(PopUp));
+            item.GetComponent<ShopManager>().ShopListNo = i;
+            return item;
+        });
+        click.GetComponent<Control_System>().ShopMana = shop[5].GetComponent<ShopManager>();
+        Make("Shop/Rebirth", typeof(REbrith));
+        Make("Shop/RebirthE", typeof(REbrith_E));
+        named["Ending"] = Make("Ending", typeof(Lable_Messege));
+        named["InfoWindow"] = Make("InfoWindow", typeof(MyinfoWindow), typeof(LandBuildingList));
+        named["InfoWindow"].GetComponent<MyinfoWindow>().MyBuildingList = named["InfoWindow"].GetComponent<LandBuildingList>();
+        Make("InfoWindow/LandWin");
+
+        // The city.
+        foreach (Type t in new[] { typeof(SystemGra), typeof(SystemGra1), typeof(SystemGra2) })
+        {
+            GameObject gauge = Make("City/" + t.Name, t);
+            t.GetField("Value_Item").SetValue(gauge.GetComponent(t), 1);
+            Make("City/" + t.Name + "/Sprite");
+            Make("City/" + t.Name + "/Label");
+            Make("City/" + t.Name + "/Plus", typeof(ClickPlus));
+            Make("City/" + t.Name + "/Minus", typeof(ClickPlus));
+        }
+        Make("City/HappinessBar", typeof(HappinessVuew));
+
+        // Buttons, menus and windows.
+        named["TutoWinSound"] = Make("Sounds/TutoWinSound", typeof(UiaSound));
+        named["Goodbye"] = Make("Sounds/Goodbye", typeof(UiaSound));
+        GameObject quit = Make("QuitDialog", typeof(QuitEscButton));
+        named["Quit"] = quit;
+        Make("TapArea", typeof(TapOther));
+        Make("Options/Option", typeof(PopUpAble_1));
+        Make("Options/Sfx", typeof(UisfxOnOff));
+        Make("Options/Quit", typeof(QuitButton));
+        Make("Menu/Title", typeof(MenuTitle));
+        Make("Menu/TitleCall", typeof(MenuTitleCall));
+        Make("Menu/Co", typeof(CallCoMenu));
+        Make("Menu/EnAble", typeof(EnAbleDisAble));
+        Make("Menu/Scroll", typeof(ScrollView));
+        Make("Menu/PopUp", typeof(PopUp));
+        Make("Menu/PopUpOver", typeof(PopUp_Over));
+        Make("Menu/SystemInfo", typeof(SystemInfoPopUp));
+        Make("Menu/Info", typeof(Myinfo));
+        Make("Menu/Units", typeof(UnitButton));
+        Make("Events/Close", typeof(CloseButton));
+        Make("Events/CloseItem", typeof(EventCloseButton));
+        Make("Events/Name", typeof(EventClickButton));
+
+        // Prefabs: templates under an inactive holder, so only their copies run.
+        GameObject prefabs = Make("Prefabs");
+        click.GetComponent<EventController>().Event = Many(6, i => Make("Prefabs/Event" + i, typeof(EventClickButton_1), typeof(UiaSound)));
+        click.GetComponent<TouchEffct>().TouchCoin = Make("Prefabs/TouchCoin", typeof(TouchEff1_Nomal));
+        click.GetComponent<TouchEffct>().critical = Make("Prefabs/Critical", typeof(TouchEff));
+        click.GetComponent<buildEffect>().TouchCoin = Make("Prefabs/StarCoin", typeof(StarEff_Impuls));
+        Bind(named);
+        prefabs.SetActive(false);
+        quit.SetActive(false);
+        named["IsGacha"].SetActive(false);
+        named["collider_1"].SetActive(false);
+        named["Ending"].SetActive(false);
+        foreach (GameObject g in Roots().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).Select(t => t.gameObject))
+            if (g.tag == "PopUp" || g.tag == "Card") g.SetActive(false);
+    }
+
+    static GameObject Menu(string path, GameObject talkScroll)
+    {
+        GameObject menu = Make(path, typeof(MessengerMenu));
+        GameObject view = Make(path + "/ViewTalk", typeof(ViewTalkManager));
+        menu.GetComponent<MessengerMenu>().ViewTalk = view;
+        view.GetComponent<ViewTalkManager>().GirlPic = menu;
+        return menu;
+    }
+
+    static GameObject[] Labels(string path, int count)
+    {
+        return Many(count, i =>
+        {
+            GameObject label = Make(path + "/Text" + i, typeof(UILabel), typeof(ButtonNo));
+            label.GetComponent<ButtonNo>().ButtonNo_1 = i;
+            return label;
+        });
+    }
+
+    static GameObject[] Many(int count, Func<int, GameObject> make) { return Enumerable.Range(0, count).Select(make).ToArray(); }
+
+    /// <summary>Creates the object at path (with any missing parents) and puts the scripts on it.</summary>
+    public static GameObject Make(string path, params Type[] scripts)
+    {
+        Transform parent = null;
+        GameObject go = null;
+        foreach (string part in path.Split('/'))
+        {
+            Transform found = parent == null ? Roots().Select(r => r.transform).FirstOrDefault(r => r.name == part) : parent.Find(part);
+            go = found != null ? found.gameObject : Blank(parent, part);
+            parent = go.transform;
+        }
+        foreach (Type t in scripts)
+            if (go.GetComponent(t) == null) go.AddComponent(t);
+        return go;
+    }
+
+    /// <summary>
+    /// Joins the fields the scene left unassigned: a game script field gets the nearest instance
+    /// (own object and children, then parents, then the scene); a GameObject field gets the object
+    /// named for it, else a blank placeholder; arrays get the sizes the code indexes; strings "".
+    /// </summary>
+    static void Bind(Dictionary<string, GameObject> named = null)
+    {
+        Assembly game = typeof(Scenes).Assembly;
+        MonoBehaviour[] scripts = Roots().SelectMany(r => r.GetComponentsInChildren<MonoBehaviour>(true))
+            .Where(s => s.GetType().Assembly == game).ToArray();
+        foreach (MonoBehaviour script in scripts)
+            foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                Type t = f.FieldType;
+                object value = f.GetValue(script);
+                if (t == typeof(string) && value == null) f.SetValue(script, "");
+                else if (t.IsArray && t.GetArrayRank() == 1 && (value == null || ((Array)value).Length == 0))
+                {
+                    Array array = Array.CreateInstance(t.GetElementType(), sizes.TryGetValue(f.Name, out int n) ? n : 0);
+                    for (int i = 0; i < array.Length; i++) array.SetValue(Fill(script, f.Name + i, t.GetElementType(), scripts, named), i);
+                    f.SetValue(script, array);
+                }
+                else if (value == null || value is UnityEngine.Object o && !o) f.SetValue(script, Fill(script, f.Name, t, scripts, named));
+            }
+    }
+
+    static object Fill(MonoBehaviour owner, string name, Type t, MonoBehaviour[] scripts, Dictionary<string, GameObject> named)
+    {
+        if (t.Assembly == typeof(Scenes).Assembly)
+        {
+            for (Transform p = owner.transform.parent; p != null; p = p.parent)
+                if (p.gameObject.GetComponent(t) != null) return p.gameObject.GetComponent(t);
+            return owner.GetComponentsInChildren<MonoBehaviour>(true).Concat(scripts).FirstOrDefault(t.IsInstanceOfType);
+        }
+        if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(t);
+        if (t == typeof(GameObject) && named != null && named.TryGetValue(name, out GameObject target)) return target;
+        if (t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
+        Transform existing = owner.transform.Find(name);
+        GameObject blank = existing != null ? existing.gameObject : Blank(owner.transform, name);
+        if (name == "tagetPopUp" || name.EndsWith("Win")) blank.tag = "PopUp";
+        return t == typeof(GameObject) ? blank : (object)(blank.GetComponent(t) ?? blank.AddComponent(t));
+    }
+
+    /// <summary>A blank object: NGUI's display parts (tweens stopped, faded out) and a collider, no game script.</summary>
+    static GameObject Blank(Transform parent, string name)
+    {
+        var blank = new GameObject(name);
+        if (parent != null) blank.transform.SetParent(parent, false);
+        foreach (Type part in placeholderParts)
+        {
+            Component c = blank.AddComponent(part);
+            if (c is UITweener tween) tween.enabled = false;
+            if (c is TweenAlpha alpha) alpha.to = 0f;
+        }
+        return blank;
+    }
+}
