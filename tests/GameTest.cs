@@ -1,7 +1,5 @@
 using System;
-using System.Globalization;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -16,7 +14,7 @@ public abstract class GameTest : IDisposable
     {
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", saveFolder);
         Engine.Reset();
-        Random.InitState(1);
+        UnityEngine.Random.InitState(1);
         Scenes.Register();
     }
 
