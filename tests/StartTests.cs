@@ -20,7 +20,11 @@ public class StartTests : GameTest
         Send("Loading", "AnyKey");
         Engine.Run(0.1f);
         Assert.Equal("infinity", Engine.activeScene);
-        Engine.Run(2.5f);
+        Engine.Run(1f);
+        float fill = Of<UnityEngine.UI.Image>("Loading/loadingBar").fillAmount;
+        Assert.InRange(fill, 0.5f, 0.6f);
+        Assert.Equal((fill * 100f).ToString("f0"), Of<UnityEngine.UI.Text>("Loading/percent").text);
+        Engine.Run(1.5f);
         Assert.Equal("zico", Engine.activeScene);
         Assert.NotNull(GameObject.Find("Click"));
     }

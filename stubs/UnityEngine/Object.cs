@@ -56,7 +56,6 @@ namespace UnityEngine
             foreach (var pair in map)
                 if (pair.Key is Component c && !(c is Transform))
                     CopyFields(c, (Component)pair.Value, map);
-            copy.transform.localPosition = source.transform.localPosition;
             if (parent != null) copy.transform.SetParent(parent, false);
             Engine.Activate(copy);
             return original is GameObject ? copy : map[original];
