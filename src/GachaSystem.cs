@@ -491,7 +491,7 @@ public class GachaSystem : MonoBehaviour
 	public void SellGirlCard(){
 		if (gachaItem_vol [gachaItem_No] != 0) {
 			gachaItem_vol [gachaItem_No] --;
-			Zam = Zam + CardCost;
+			click.GetComponent<ZemControoller> ().zem += CardCost;
 		}
 	}
 

@@ -103,14 +103,14 @@ public class LocalSelecter : MonoBehaviour {
 
     public void Localselscter_Po()
     {
-        Local_Con = 1;
+        Local_Con = 10;
         LocalSelec();
         GetComponent<SaveSystemIT>().GirlCall();
     }
 
     public void Localselscter_Ge()
     {
-        Local_Con = 1;
+        Local_Con = 11;
         LocalSelec();
         GetComponent<SaveSystemIT>().GirlCall();
     }

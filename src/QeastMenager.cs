@@ -402,7 +402,7 @@ public class QeastMenager : MonoBehaviour
         else
         if (PicNo == 9)
         {
-            TutoIPic[10].SetActive(true);
+            TutoIPic[9].SetActive(true);
 
             if (ClickArow.GetComponent<TuTotialManager>().ItemInfo_bool)
             {

@@ -30,9 +30,9 @@ public  class RewardButton : MonoBehaviour
     {
         if (AbleReward == true)
         {
-            // Rewards are granted only while Lv[0] is 9 or lower. Above that, a tap with
-            // AbleReward set does nothing.
-            if (Reward.GetComponent<AccManager>().Lv[0] <= 9)
+            // Rewards are granted only while this row's level is 9 or lower. Above that, a tap
+            // with AbleReward set does nothing.
+            if (Reward.GetComponent<AccManager>().Lv[RewardList] <= 9)
             {
                 AccEff.SetActive(true);
                 // buildEffect needs its parent and its target set before Upgread_Void plays on

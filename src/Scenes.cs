@@ -146,6 +146,9 @@ public static class Scenes
         GameObject messengerIcon = Make("MessengerIcon", typeof(CallMessenger));
         GameObject talkScroll = Make("Messenger/TalkScroll", typeof(AbleDisAbleTalk));
         GameObject guide = Menu("Messenger/Menu0", talkScroll);
+        // The guide's chat drives the tutorial: its chapters 2, 4 and 5 look for Pic_No 3 and Tuto_1 1.
+        guide.GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Pic_No = 3;
+        guide.GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Tuto_1 = 1;
         var menus = new List<GameObject> { guide };
         var girls = new GameObject[GirlCount];
         var minis = new GameObject[GirlCount];
@@ -164,6 +167,10 @@ public static class Scenes
             unit.GirlWindows = Make(p + "/Window");
             Make(p + "/Window/Flash");
             GameObject portrait = Make(p + "/Window/Portrait");
+            GameObject[] stages = Many(3, k => Make(p + "/Window/Portrait/Stage" + k));
+            unit.girlAlpha = stages[0];
+            unit.girlAlpha_2 = stages[1];
+            unit.girlAlpha_3 = stages[2];
             Make(p + "/Window/Portrait/TalkBox").tag = "Talk";
             Make(p + "/Window/Portrait/TalkBox/TalkString");
             unit.GirlTalk = Make(p + "/Talk", typeof(TalkWindowBig));
@@ -174,12 +181,17 @@ public static class Scenes
                 pic.GetComponent<GirlPicSelecter>().picNo = k;
                 pic.GetComponent<GirlPicSelecter>().GirlWindow = girls[i];
                 pic.GetComponent<GirlPicSelecter>().talkBox = unit.GirlTalk;
+                pic.GetComponent<GirlPicSelecter>().girlPic1 = stages[0];
+                pic.GetComponent<GirlPicSelecter>().girlPic2 = stages[1];
+                pic.GetComponent<GirlPicSelecter>().girlPic3 = stages[2];
+                pic.GetComponent<GirlPicSelecter>().flash = Make(p + "/Window/Flash");
             }
             Make(p + "/Window/Upgrade", typeof(UpgeradUnit)).GetComponent<UpgeradUnit>().GirlWindows = unit.GirlWindows;
             minis[i] = Make("MiniGirls/MiniGirl" + i, typeof(ScrollAni), typeof(CallTalk));
             minis[i].GetComponent<CallTalk>().GirlsNo = i;
             minis[i].GetComponent<ScrollAni>().TalkGirl = Make("MiniGirls/MiniGirl" + i + "/TalkGirl");
-            Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox");
+            minis[i].GetComponent<ScrollAni>().TalkGirl_TalkBox = Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox");
+            minis[i].GetComponent<ScrollAni>().TalkGirl_TalkString = Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox/TalkString");
             unit.MiniGirl = minis[i];
             unit.MessengerTalk = Menu("Messenger/Menu" + (i + 1), talkScroll);
             unit.MessengerTalk.GetComponent<MessengerMenu>().Pic_No = i + 1;
@@ -190,11 +202,14 @@ public static class Scenes
         click.GetComponent<GirlTalkManager>().MiniGirl = minis;
         click.GetComponent<GirlTalkManager>().ActivGirl = new GameObject[0];
         click.GetComponent<Ending_Point_Cal>().Messenger = menus[1];
+        menus[1].GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Pic_No = 7;
         messengerIcon.GetComponent<CallMessenger>().MessengerMenus = menus.ToArray();
         click.GetComponent<ActiveCo>().ActiveCoper = Many(GirlCount, i => Make("Collection/Co" + i, typeof(ItemSet)));
         for (int i = 0; i < GirlCount; i++) click.GetComponent<ActiveCo>().ActiveCoper[i].GetComponent<ItemSet>().MyGirl = girls[i].GetComponent<UnitManager>();
         Make("Messenger/GirlPicView", typeof(GirlPic_View));
-        Make("Messenger/Close", typeof(nomalClick));
+        // The messenger window: the icon opens it, its Close button closes it.
+        named["Messenger"] = Make("Messenger");
+        Make("Messenger/Close", typeof(nomalClick)).GetComponent<nomalClick>().DisAbled = named["Messenger"];
         Make("Mytalk").tag = "Mytalk";
         Make("Mytalk/MiniGirls");
         Make("MiniGirlTalk").tag = "MiniGirlTalk";
@@ -208,7 +223,9 @@ public static class Scenes
 
         // Gacha.
         GameObject gachaButton = Make("GachaButton", typeof(PopUpAble_1), typeof(OnClickGacha));
-        Make("Gacha", typeof(GachaManger));
+        Make("Gacha", typeof(GachaManger)).GetComponent<GachaManger>().tagetPopUp = Make("Gacha/Window");
+        gachaButton.GetComponent<PopUpAble_1>().tagetPopUp = Make("Gacha/Window");
+        Make("Gacha/Window").tag = "PopUp";
         Make("Gacha/Info", typeof(Myinfo));
         GameObject gachaCard = Make("Gacha/Card", typeof(GachaPlay));
         GameObject gachaHide = Make("Gacha/Hide", typeof(AbleDidAble));
@@ -222,6 +239,7 @@ public static class Scenes
             return card;
         });
         click.GetComponent<GachaSystem>().ItemSet = new ItemSet[0];
+        click.GetComponent<GachaSystem>().CardCost = 5;
         named["GachaButton"] = gachaButton;
         named["SetCard"] = gachaCard;
         named["AbleDisAble"] = gachaHide;
@@ -241,11 +259,13 @@ public static class Scenes
         Make("CriticalChance", typeof(CriticalPer)).GetComponent<CriticalPer>().cost = 100;
         Make("CriticalPower", typeof(CriticalUpgrade)).GetComponent<CriticalUpgrade>().cost = 100;
         GameObject ppong = Make("SkillPpong", typeof(SkillButton));
-        Make("SkillPpong/Label");
+        ppong.GetComponent<SkillButton>().Button_ = Make("SkillPpong/Label");
         ppong.GetComponent<SkillButton>().clickbuster = 10;
+        ppong.GetComponent<SkillButton>().coolTimeMax = 20f;
         GameObject time = Make("SkillTime", typeof(SkillButton_GPS));
-        Make("SkillTime/Label");
+        time.GetComponent<SkillButton_GPS>().Button_ = Make("SkillTime/Label");
         time.GetComponent<SkillButton_GPS>().autobuster = 10;
+        time.GetComponent<SkillButton_GPS>().coolTimeMax_a = 20f;
         foreach (string n in new[] { "skillObj_1", "Skill_Ppong" }) named[n] = ppong;
         foreach (string n in new[] { "skillObj_2", "Skill_Time" }) named[n] = time;
         Make("Shop/BuyPpong", typeof(ItemBuy)).GetComponent<ItemBuy>().SkillButton = ppong;
@@ -268,9 +288,22 @@ public static class Scenes
         // Tutorial and quests.
         GameObject tuto = Make("Tutorial", typeof(TuTotialManager));
         GameObject quest = Make("QuestIcon", typeof(QeastMenager));
-        Make("TutoPictures", typeof(TutoScroll));
-        Make("TutoPanel", typeof(UIPanel));
-        for (int i = 0; i < 3; i++) Make("TutoPanel/Page" + i, typeof(CenterMessege), typeof(UILabel)).GetComponent<CenterMessege>().InfoInt = i;
+        // The quest card opens and closes as one window; the quest button is the icon, shown when a quest is ready.
+        QeastMenager questCard = quest.GetComponent<QeastMenager>();
+        questCard.TutoWin = questCard.DisAbled = Make("QuestIcon/TutoWin");
+        questCard.TutoWin.tag = "PopUp";
+        named["QuestButton"] = quest;
+        // The tutorial pictures: pages side by side in a clipped panel; the page centred shows its text.
+        TutoScroll pictures = Make("TutoPictures", typeof(TutoScroll)).GetComponent<TutoScroll>();
+        pictures.TutoScoll = Make("TutoPanel", typeof(UIPanel));
+        pictures.Tuto_Pics = Many(3, i =>
+        {
+            GameObject page = Make("TutoPanel/Page" + i, typeof(CenterMessege), typeof(UILabel));
+            page.transform.localPosition = new Vector3(400 * i, 0, 0);
+            page.GetComponent<CenterMessege>().InfoInt = i;
+            page.GetComponent<CenterMessege>().Talks = Make("TutoPanel/Talks");
+            return page;
+        });
         foreach (string n in new[] { "Tuto", "ClickArow" }) named[n] = tuto;
         named["TutoIcon_Mini"] = quest;
 
@@ -290,16 +323,26 @@ public static class Scenes
         named["InfoWindow"] = Make("InfoWindow", typeof(MyinfoWindow), typeof(LandBuildingList));
         named["InfoWindow"].GetComponent<MyinfoWindow>().MyBuildingList = named["InfoWindow"].GetComponent<LandBuildingList>();
         Make("InfoWindow/LandWin");
-
-        // The city.
-        foreach (Type t in new[] { typeof(SystemGra), typeof(SystemGra1), typeof(SystemGra2) })
+        // The shop items show in that same window: its name, info and value labels, one picture per item.
+        GameObject[] shopPics = Many(7, i => Make("InfoWindow/LandWin/ShopPic" + i));
+        foreach (ShopManager item in shop.Select(s => s.GetComponent<ShopManager>()))
         {
-            GameObject gauge = Make("City/" + t.Name, t);
-            t.GetField("Value_Item").SetValue(gauge.GetComponent(t), 1);
-            Make("City/" + t.Name + "/Sprite");
-            Make("City/" + t.Name + "/Label");
-            Make("City/" + t.Name + "/Plus", typeof(ClickPlus));
-            Make("City/" + t.Name + "/Minus", typeof(ClickPlus));
+            item.InfoWindowName = Make("InfoWindow/Name").GetComponent<UILabel>();
+            item.InfoWindowInfo = Make("InfoWindow/Info").GetComponent<UILabel>();
+            item.InfoWindowValue = Make("InfoWindow/Value").GetComponent<UILabel>();
+            item.ShpoPng = shopPics;
+        }
+
+        // The city: gauges that each show one figure (Value_Item); on the policy ones (defence budget SystemGra 6,
+        // upper-class tax SystemGra1 8, rent SystemGra2 10) Plus and Minus step the policy.
+        foreach ((Type t, int item) in new[] { (typeof(SystemGra), 1), (typeof(SystemGra), 5), (typeof(SystemGra), 6),
+            (typeof(SystemGra1), 3), (typeof(SystemGra1), 8), (typeof(SystemGra2), 2), (typeof(SystemGra2), 10) })
+        {
+            string p = "City/" + t.Name + "/Item" + item;
+            t.GetField("Value_Item").SetValue(Make(p, t).GetComponent(t), item);
+            foreach (string part in new[] { "Sprite", "Label" }) Make(p + "/" + part);
+            Make(p + "/Plus", typeof(ClickPlus));
+            Make(p + "/Minus", typeof(ClickPlus));
         }
         Make("City/HappinessBar", typeof(HappinessVuew));
 
@@ -313,6 +356,7 @@ public static class Scenes
         Make("Options/Sfx", typeof(UisfxOnOff));
         Make("Options/Quit", typeof(QuitButton));
         Make("Menu/Title", typeof(MenuTitle));
+        named["MenuTitle"] = Make("Menu/Title/Titlelable");
         Make("Menu/TitleCall", typeof(MenuTitleCall));
         Make("Menu/Co", typeof(CallCoMenu));
         Make("Menu/EnAble", typeof(EnAbleDisAble));
@@ -320,8 +364,9 @@ public static class Scenes
         Make("Menu/PopUp", typeof(PopUp));
         Make("Menu/PopUpOver", typeof(PopUp_Over));
         Make("Menu/SystemInfo", typeof(SystemInfoPopUp));
-        Make("Menu/Info", typeof(Myinfo));
-        Make("Menu/Units", typeof(UnitButton));
+        UnitButton units = Make("Menu/Units", typeof(UnitButton)).GetComponent<UnitButton>();
+        units.unitinfoWindow = Make("UnitWindow");
+        Make("UnitWindow").tag = "PopUp";
         Make("Events/Close", typeof(CloseButton));
         Make("Events/CloseItem", typeof(EventCloseButton));
         Make("Events/Name", typeof(EventClickButton));
@@ -329,6 +374,7 @@ public static class Scenes
         // Prefabs: templates under an inactive holder, so only their copies run.
         GameObject prefabs = Make("Prefabs");
         click.GetComponent<EventController>().Event = Many(6, i => Make("Prefabs/Event" + i, typeof(EventClickButton_1), typeof(UiaSound)));
+        foreach (GameObject e in click.GetComponent<EventController>().Event) e.GetComponent<EventClickButton_1>().perEvent = 10;
         click.GetComponent<TouchEffct>().TouchCoin = Make("Prefabs/TouchCoin", typeof(TouchEff1_Nomal));
         click.GetComponent<TouchEffct>().critical = Make("Prefabs/Critical", typeof(TouchEff));
         click.GetComponent<buildEffect>().TouchCoin = Make("Prefabs/StarCoin", typeof(StarEff_Impuls));
@@ -338,7 +384,11 @@ public static class Scenes
         named["IsGacha"].SetActive(false);
         named["collider_1"].SetActive(false);
         named["Ending"].SetActive(false);
-        foreach (GameObject g in Roots().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).Select(t => t.gameObject))
+        named["Messenger"].SetActive(false);
+        quest.SetActive(false);
+        GameObject[] all = Roots().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).Select(t => t.gameObject).ToArray();
+        units.PopUps = all.Where(g => g.tag == "PopUp").ToArray();
+        foreach (GameObject g in all)
             if (g.tag == "PopUp" || g.tag == "Card") g.SetActive(false);
     }
 

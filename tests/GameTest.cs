@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,11 @@ public abstract class GameTest : IDisposable
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", saveFolder);
         Engine.Reset();
         UnityEngine.Random.InitState(1);
+        // The plug-ins' test switches at their defaults, and no store kept from an earlier run.
+        UnityEngine.Purchasing.UnityPurchasing.approveForTests = false;
+        UnityEngine.Advertisements.Advertisement.resultForTests = UnityEngine.Advertisements.ShowResult.Finished;
+        foreach (string store in new[] { "m_StoreController", "m_StoreExtensionProvider" })
+            typeof(UnityIAPManager).GetField(store, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Scenes.Register();
     }
 

@@ -57,6 +57,7 @@ namespace UnityEngine
             frameCount = 0;
             activeScene = "";
             PlayerPrefs.cache = null;
+            Social.Reset();
             Random.InitState(Environment.TickCount);
         }
 

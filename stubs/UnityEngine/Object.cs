@@ -203,15 +203,14 @@ namespace UnityEngine
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+        /// <summary>As Unity documents it: the object called on is always searched, its children only while active.</summary>
         public T GetComponentInChildren<T>(bool includeInactive)
         {
-            if (includeInactive || activeInHierarchy)
-            {
-                T own = GetComponent<T>();
-                if (own != null && !(own is Object o && !o)) return own;
-            }
+            T own = GetComponent<T>();
+            if (own != null && !(own is Object o && !o)) return own;
             foreach (Transform child in transform.children)
             {
+                if (!includeInactive && !child.gameObject.activeInHierarchy) continue;
                 T found = child.gameObject.GetComponentInChildren<T>(includeInactive);
                 if (found != null) return found;
             }

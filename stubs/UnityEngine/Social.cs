@@ -52,6 +52,13 @@ namespace UnityEngine
 
         internal static void SignOut() { user.authenticated = false; }
 
+        /// <summary>A new run: signed out, no scores.</summary>
+        internal static void Reset()
+        {
+            user.authenticated = false;
+            boards.Clear();
+        }
+
         class LocalUser : ILocalUser
         {
             public bool authenticated { get; set; }
