@@ -142,7 +142,7 @@ public static class Scenes
         foreach (string n in new[] { "Land_Mana_1", "LandWindows", "LandWin" }) named[n] = landWindow;
 
         // Girls: under the gacha shortcut, each with her card, window, talk box, portraits and messenger menu.
-        GameObject girlsRoot = Make("Girls", typeof(GaChaHiPass));
+        Make("Girls", typeof(GaChaHiPass));
         GameObject messengerIcon = Make("MessengerIcon", typeof(CallMessenger));
         GameObject talkScroll = Make("Messenger/TalkScroll", typeof(AbleDisAbleTalk));
         GameObject guide = Menu("Messenger/Menu0", talkScroll);
@@ -431,7 +431,7 @@ public static class Scenes
 
     /// <summary>
     /// Joins the fields the scene left unassigned: a game script field gets the nearest instance
-    /// (own object and children, then parents, then the scene); a GameObject field gets the object
+    /// (on a parent, else on its own object or children, else in the scene); a GameObject field gets the object
     /// named for it, else a blank placeholder; arrays get the sizes the code indexes; strings "".
     /// </summary>
     static void Bind(Dictionary<string, GameObject> named = null)
