@@ -135,7 +135,7 @@ namespace UnityEngine
         {
             if (!scenes.TryGetValue(name, out Action build)) throw new ArgumentException("Scene '" + name + "' is not registered");
             foreach (GameObject g in objects.ToList())
-                if (g.transform.parent == null && !g.keepOnLoad && !g.destroyed) DestroyNow(g);
+                if (g.transform.parent == null && !g.destroyed) DestroyNow(g);
             int first = objects.Count;
             activeScene = name;
             loading = true;
@@ -170,8 +170,6 @@ namespace UnityEngine
             }
             if (mb.enabled && mb.gameObject.activeInHierarchy) Call(mb, "OnEnable");
         }
-
-        internal static void Enable(MonoBehaviour mb) { Wake(mb); }
 
         internal static void Deactivate(GameObject g)
         {

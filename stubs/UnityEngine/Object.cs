@@ -118,32 +118,14 @@ namespace UnityEngine
         {
             if (obj) Engine.ScheduleDestroy(obj, t);
         }
-        public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
-        public static void DontDestroyOnLoad(Object obj)
-        {
-            GameObject g = obj is GameObject go ? go : ((Component)obj).gameObject;
-            g.transform.root.gameObject.keepOnLoad = true;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            foreach (GameObject g in Engine.objects.ToList())
-                if (g.activeInHierarchy)
-                    foreach (Component c in g.components)
-                        if (c is T t) return t;
-            return null;
-        }
     }
 
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfField = true;
-        internal bool keepOnLoad;
         public string tag = "Untagged";
-        public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -325,7 +307,7 @@ namespace UnityEngine
                 enabledField = value;
                 if (gameObject != null && gameObject.activeInHierarchy && this is MonoBehaviour mb)
                 {
-                    if (value) Engine.Enable(mb); else Engine.Call(mb, "OnDisable");
+                    if (value) Engine.Wake(mb); else Engine.Call(mb, "OnDisable");
                 }
             }
         }
@@ -354,8 +336,6 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.root == routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
         public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class Transform : Component, IEnumerable
@@ -367,7 +347,6 @@ namespace UnityEngine
         public Quaternion localRotation = Quaternion.identity;
 
         public Transform parent { get { return parentField; } set { SetParent(value, true); } }
-        public Transform root { get { Transform t = this; while (t.parentField != null) t = t.parentField; return t; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
@@ -404,13 +383,6 @@ namespace UnityEngine
                 if (t == null) return null;
             }
             return t;
-        }
-
-        public void SetAsLastSibling()
-        {
-            if (parentField == null) return;
-            parentField.children.Remove(this);
-            parentField.children.Add(this);
         }
     }
 

@@ -283,7 +283,7 @@ namespace UnityEngine.SceneManagement
 
         public GameObject[] GetRootGameObjects()
         {
-            return Engine.objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToArray();
+            return Engine.objects.Where(g => g.transform.parent == null).ToArray();
         }
     }
 
