@@ -492,6 +492,7 @@ public class GachaSystem : MonoBehaviour
 		if (gachaItem_vol [gachaItem_No] != 0) {
 			gachaItem_vol [gachaItem_No] --;
 			click.GetComponent<ZemControoller> ().zem += CardCost;
+			click.GetComponent<ZemControoller> ().Update_Zam ();
 		}
 	}
 

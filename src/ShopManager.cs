@@ -186,7 +186,7 @@ public class ShopManager : MonoBehaviour {
 	/// the text: defense beats loss, and loss beats happiness.
 	/// </summary>
 	public void Die_Call(){
-		if (click.GetComponent<Control_System> ().Low_Happiness >= 200) {
+		if (click.GetComponent<Control_System> ().Low_Happiness >= 120) {
 			Die_Info.text = click.GetComponent<Button_Lo> ().Localstring [196];
 			Die_Title.text = click.GetComponent<Button_Lo> ().Localstring [202];
 		}
@@ -194,7 +194,7 @@ public class ShopManager : MonoBehaviour {
 			Die_Info.text = click.GetComponent<Button_Lo> ().Localstring [197];
 			Die_Title.text = click.GetComponent<Button_Lo> ().Localstring [203];			
 		}
-		if (click.GetComponent<Control_System> ().Low_Defens >= 200) {
+		if (click.GetComponent<Control_System> ().Low_Defens >= 120) {
 			Die_Info.text = click.GetComponent<Button_Lo> ().Localstring[195];
 			Die_Title.text = click.GetComponent<Button_Lo> ().Localstring [201];
 		}

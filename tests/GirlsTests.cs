@@ -149,6 +149,7 @@ public class GirlsTests : GameTest
         Send("Click", "SellGirlCard");
         Assert.Equal(0, gacha.gachaItem_vol[0]);
         Assert.Equal(65UL + gacha.CardCost, zem.zem);
+        Assert.Equal(zem.zem.ToString(), zem.ZemDisplay.text);
         Send("Click", "SellGirlCard");
         Assert.Equal(65UL + gacha.CardCost, zem.zem);
     }

@@ -148,6 +148,8 @@ public class ProgressTests : GameTest
         zem.zem = 3;
         Crisis();
         Assert.Equal(Text(193), Of<UILabel>("Shop/Item5/Die_LiveCost").text);
+        Assert.Equal(Text(201), Of<UILabel>("Shop/Item5/Die_Title").text);
+        Assert.Equal(Text(195), Of<UILabel>("Shop/Item5/Die_Info").text);
         Send("Click", "Die_Live");
         Assert.Equal(0UL, zem.zem);
         Assert.False(control.Die_Win.activeSelf);
