@@ -103,16 +103,16 @@ public static class Scenes
         upgrade.Buildings = Many(Floors, i => Make("Tower/Floors/Floor" + i, typeof(ItemSet)));
         foreach (string n in new[] { "Upgread", "upgreadManager", "UpgradeManager_R", "_Upgrade", "upgreadeButton" }) named[n] = tower;
 
-        // Building slots: a row each, with its "Button" carrying ItemManager, and the building it shows.
+        // Building slots: a row each, with its "Button" carrying ItemManager; slot i's building is tower floor i,
+        // so it opens when StartActiveBuilding turns that floor on (tower level 10·i).
         GridItemList grid = click.GetComponent<GridItemList>();
-        grid.gridItems = Many(Slots, i => Make("Town/Building" + i));
+        grid.gridItems = upgrade.Buildings.Take(Slots).ToArray();
         upgrade.ableDisable = Many(Slots, i => Make("Slots/Row" + i));
         GameObject[] slotButtons = Many(Slots, i => Make("Slots/Row" + i + "/Button", typeof(ItemManager)));
         for (int i = 0; i < Slots; i++)
         {
             slotButtons[i].GetComponent<ItemManager>().gridNo = i;
             Make("Slots/Row" + i + "/Button/Info", typeof(Myinfo)).GetComponent<Myinfo>().TargetBuilding = i;
-            grid.gridItems[i].SetActive(i == 0);
         }
         click.GetComponent<SaveSystemIT>().itemManager = slotButtons;
         click.GetComponent<ItemManager_Main>().itemManagerIst = slotButtons.Select(b => b.GetComponent<ItemManager>()).ToArray();
@@ -333,10 +333,10 @@ public static class Scenes
             item.ShpoPng = shopPics;
         }
 
-        // The city: gauges that each show one figure (Value_Item); on the policy ones (defence budget SystemGra 6,
-        // upper-class tax SystemGra1 8, rent SystemGra2 10) Plus and Minus step the policy.
-        foreach ((Type t, int item) in new[] { (typeof(SystemGra), 1), (typeof(SystemGra), 5), (typeof(SystemGra), 6),
-            (typeof(SystemGra1), 3), (typeof(SystemGra1), 8), (typeof(SystemGra2), 2), (typeof(SystemGra2), 10) })
+        // The city: a gauge for each figure (Value_Item) that SystemGra (1-15), SystemGra1 (1-16) and SystemGra2 (1-10)
+        // show; on the policy ones Plus and Minus step the policy.
+        foreach ((Type t, int item) in new[] { (typeof(SystemGra), 15), (typeof(SystemGra1), 16), (typeof(SystemGra2), 10) }
+            .SelectMany(g => Enumerable.Range(1, g.Item2).Select(i => (g.Item1, i))))
         {
             string p = "City/" + t.Name + "/Item" + item;
             t.GetField("Value_Item").SetValue(Make(p, t).GetComponent(t), item);
@@ -367,14 +367,21 @@ public static class Scenes
         UnitButton units = Make("Menu/Units", typeof(UnitButton)).GetComponent<UnitButton>();
         units.unitinfoWindow = Make("UnitWindow");
         Make("UnitWindow").tag = "PopUp";
-        Make("Events/Close", typeof(CloseButton));
-        Make("Events/CloseItem", typeof(EventCloseButton));
         Make("Events/Name", typeof(EventClickButton));
 
         // Prefabs: templates under an inactive holder, so only their copies run.
         GameObject prefabs = Make("Prefabs");
         click.GetComponent<EventController>().Event = Many(6, i => Make("Prefabs/Event" + i, typeof(EventClickButton_1), typeof(UiaSound)));
-        foreach (GameObject e in click.GetComponent<EventController>().Event) e.GetComponent<EventClickButton_1>().perEvent = 10;
+        foreach (GameObject e in click.GetComponent<EventController>().Event)
+        {
+            // The window that IsclickEvent_2 shows, hidden until then; its close buttons pay and hide it.
+            string p = Program.PathOf(e.transform) + "/DisAble";
+            e.GetComponent<EventClickButton_1>().perEvent = 10;
+            e.GetComponent<EventClickButton_1>().DisAble = Make(p);
+            Make(p + "/Close", typeof(CloseButton)).GetComponent<CloseButton>().DisAble = Make(p);
+            Make(p + "/CloseItem", typeof(EventCloseButton)).GetComponent<EventCloseButton>().DisAble = Make(p);
+            Make(p).SetActive(false);
+        }
         click.GetComponent<TouchEffct>().TouchCoin = Make("Prefabs/TouchCoin", typeof(TouchEff1_Nomal));
         click.GetComponent<TouchEffct>().critical = Make("Prefabs/Critical", typeof(TouchEff));
         click.GetComponent<buildEffect>().TouchCoin = Make("Prefabs/StarCoin", typeof(StarEff_Impuls));
@@ -384,6 +391,7 @@ public static class Scenes
         named["IsGacha"].SetActive(false);
         named["collider_1"].SetActive(false);
         named["Ending"].SetActive(false);
+        click.GetComponent<Control_System>().Die_Win.SetActive(false);
         named["Messenger"].SetActive(false);
         quest.SetActive(false);
         GameObject[] all = Roots().SelectMany(r => r.GetComponentsInChildren<Transform>(true)).Select(t => t.gameObject).ToArray();
@@ -468,7 +476,7 @@ public static class Scenes
         if (t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
         Transform existing = owner.transform.Find(name);
         GameObject blank = existing != null ? existing.gameObject : Blank(owner.transform, name);
-        if (name == "tagetPopUp" || name.EndsWith("Win")) blank.tag = "PopUp";
+        if (name == "tagetPopUp" || name.EndsWith("Win") && name != "Die_Win") blank.tag = "PopUp";
         return t == typeof(GameObject) ? blank : (object)(blank.GetComponent(t) ?? blank.AddComponent(t));
     }
 

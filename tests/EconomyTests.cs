@@ -79,6 +79,20 @@ public class EconomyTests : GameTest
         long income = click.Gold - (10000 - cost);
         Assert.True(income >= 0 && income <= 2 * gps.tick, "income " + income);
         Assert.Equal("Lv: " + values.BuildingValue[2].BuildingLv0, slot.floor_Level.text);
+
+        // Slot 1 stays locked until the tower's floor 1 opens, at tower level 10.
+        ItemManager slot1 = Of<ItemManager>("Slots/Row1/Button");
+        Send("Slots/Row1/Button", "PerChagedUpgrade_1");
+        Assert.Equal(0, slot1.count);
+        UpgradeManager tower = Of<UpgradeManager>("Tower");
+        tower.count = 10;
+        tower.StartValue();
+        click.Gold = 1000000;
+        Send("Tower", "PerChagedUpgrade");
+        tick = gps.tick;
+        Send("Slots/Row1/Button", "PerChagedUpgrade_1");
+        Assert.Equal(1, slot1.count);
+        Assert.Equal(tick + (long)values.BuildingValue[0].Value1, gps.tick);
     }
 
     [Fact]
@@ -164,13 +178,17 @@ public class EconomyTests : GameTest
         Assert.Equal(evented + 1, click._Evented);
         Assert.False(spawned.GetComponent<EventClickButton_1>().DisAble.activeSelf);
 
+        // Taken, the event opens its own window; each of its close buttons pays and hides it.
         gold = click.Gold;
+        GameObject window = spawned.GetComponent<EventClickButton_1>().DisAble;
         Send(path, "IsclickEvent_2");
-        Assert.True(spawned.GetComponent<EventClickButton_1>().DisAble.activeSelf);
-        Send("Events/Close", "OnClickItem");
-        Send("Events/CloseItem", "OnClickItem");
-        Assert.Equal(gold + 3 * click.GoldPerClick * 10, click.Gold);
-        Assert.False(Of<CloseButton>("Events/Close").DisAble.activeSelf);
+        Assert.True(window.activeSelf);
+        Send(path + "/DisAble/Close", "OnClickItem");
+        Assert.False(window.activeSelf);
+        Send(path, "IsclickEvent_2");
+        Send(path + "/DisAble/CloseItem", "OnClickItem");
+        Assert.False(window.activeSelf);
+        Assert.Equal(gold + 4 * click.GoldPerClick * 10, click.Gold);
 
         Send("Events/Name", "IsclickEvent");
         Assert.Contains(Of<EventClickButton>("Events/Name").eventLable.text, new[] { "Fire", "Repair", "Patient", "Crime" });

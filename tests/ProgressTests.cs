@@ -127,6 +127,9 @@ public class ProgressTests : GameTest
         Assert.Equal(30L, city.upper_class_tex_Per);
         Send("City/SystemGra2/Item10/Minus", "DecreaseVe");
         Assert.Equal(3L, city.leaseMoney_InDe);
+        Send("City/SystemGra/Item7/Plus", "IncreaseVe");
+        Assert.Equal(10L, city.infrastructure);
+        Assert.Equal(Text(123), Of<UILabel>("City/SystemGra/Item7/Label").text);
 
         click.GetComponent<GoldPerSec>().Gavment = true;
         city.defense = 10;
@@ -155,7 +158,11 @@ public class ProgressTests : GameTest
         Assert.False(control.Die_Win.activeSelf);
         Assert.Equal(100L, click.GetComponent<Happiness>().defense);
 
+        // A tap past level 29 (the tower's auto-upgrade closes windows) leaves the game-over window open.
         Crisis();
+        click.GetComponent<Click>().BuildingLv = 31;
+        Send("TapArea", "OtherClick");
+        Assert.True(control.Die_Win.activeSelf);
         Send("Click", "Die_Live");
         Assert.False(control.Die_Win.activeSelf);
 
