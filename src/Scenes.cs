@@ -375,12 +375,13 @@ public static class Scenes
         foreach (GameObject e in click.GetComponent<EventController>().Event)
         {
             // The window that IsclickEvent_2 shows, hidden until then; its close buttons pay and hide it.
-            string p = Program.PathOf(e.transform) + "/DisAble";
+            string p = "Prefabs/" + e.name + "/DisAble";
+            GameObject window = Make(p);
             e.GetComponent<EventClickButton_1>().perEvent = 10;
-            e.GetComponent<EventClickButton_1>().DisAble = Make(p);
-            Make(p + "/Close", typeof(CloseButton)).GetComponent<CloseButton>().DisAble = Make(p);
-            Make(p + "/CloseItem", typeof(EventCloseButton)).GetComponent<EventCloseButton>().DisAble = Make(p);
-            Make(p).SetActive(false);
+            e.GetComponent<EventClickButton_1>().DisAble = window;
+            Make(p + "/Close", typeof(CloseButton)).GetComponent<CloseButton>().DisAble = window;
+            Make(p + "/CloseItem", typeof(EventCloseButton)).GetComponent<EventCloseButton>().DisAble = window;
+            window.SetActive(false);
         }
         click.GetComponent<TouchEffct>().TouchCoin = Make("Prefabs/TouchCoin", typeof(TouchEff1_Nomal));
         click.GetComponent<TouchEffct>().critical = Make("Prefabs/Critical", typeof(TouchEff));
