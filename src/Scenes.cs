@@ -23,17 +23,12 @@ public static class Scenes
     /// <summary>Sizes of the arrays that the code indexes but never creates, by field name.</summary>
     static readonly Dictionary<string, int> sizes = new Dictionary<string, int>
     {
-        { "Lv", Rewards }, { "gachaItem_vol", GirlCount }, { "gachaItem_vol_2", ItemCards }, { "gachaItem_Type", ItemCards },
+        { "Lv", Rewards }, { "gachaItem_vol", GirlCount }, { "gachaItem_vol_2", ItemCards },
         { "gridNoLength", Slots }, { "LandCount", Lands }, { "activeCoBool", GirlCount }, { "TutoIPic", 14 }, { "ShpoPng", 7 },
         { "Tuto_Pics", 3 }, { "gachaItem", GirlCount }, { "gachaItem_2", 50 }, { "gachaItem_3", 2 }, { "gachaItem_2_1", 50 },
         { "gachaItem_4", 2 }, { "eventList", 5 }, { "EventSound", 2 }, { "Sfx_Other", 1 }, { "SfxList", 1 }, { "AutoCoin", Slots },
         { "TouchCoin_", 3 }, { "Girls", GirlCount + 8 }, { "GirlsTalklist", 2 }, { "landBuildingList", ItemCards + 8 },
     };
-
-    static Scenes()
-    {
-        for (int i = 0; i <= 15; i++) sizes["TalksList_" + i] = 3;
-    }
 
     public static void Register()
     {
@@ -90,15 +85,21 @@ public static class Scenes
         var named = new Dictionary<string, GameObject>();
         foreach (string n in new[] { "click", "Click", "click_", "My_Click", "SaveSys", "SaveIt", "Clicks" }) named[n] = click;
 
-        // Text labels: one per row of each text table the labelers fill.
-        click.GetComponent<Button_Lo>().Buttons = Labels("Texts/Other", 260);
-        click.GetComponent<Messenger_Lo>().Buttons = Labels("Texts/Messenger", 197);
-        click.GetComponent<Messenger_Lo_Middle>().Buttons = Labels("Texts/Middle", 1);
-        click.GetComponent<GirlMessenger_Lo>().Buttons = Labels("Texts/GirlMessenger", 1);
+        // Text labels: one per row of each text table the labelers fill. The messenger's first 48 rows are the chat
+        // entries (three a chapter) and row 193 the guide's name in her menu.
+        click.GetComponent<Button_Lo>().Buttons = Labels(i => "Texts/Other/Text" + i, 260);
+        click.GetComponent<Messenger_Lo>().Buttons = Labels(i => i < 48 ? "Messenger/TalkScroll/Talk" + i
+            : i == 193 ? "Messenger/Menu0/Name" : "Texts/Messenger/Text" + i, 197);
+        click.GetComponent<Messenger_Lo_Middle>().Buttons = Labels(i => "Texts/Middle/Text" + i, 1);
+        click.GetComponent<GirlMessenger_Lo>().Buttons = Labels(i => "Texts/GirlMessenger/Text" + i, 1);
 
         // The tower and its floors.
         GameObject tower = Make("Tower", typeof(UpgradeManager));
-        Make("Tower/Info", typeof(Myinfo));
+        // The tower's card: its value is per click, and the tower stands from the start, so its lock cover stays hidden.
+        Myinfo towerInfo = Make("Tower/Info", typeof(Myinfo)).GetComponent<Myinfo>();
+        towerInfo.Efflable_No = 63;
+        towerInfo.UnknowBuilding = Make("Tower/Info/UnknowBuilding");
+        towerInfo.UnknowBuilding.SetActive(false);
         UpgradeManager upgrade = tower.GetComponent<UpgradeManager>();
         upgrade.Buildings = Many(Floors, i => Make("Tower/Floors/Floor" + i, typeof(ItemSet)));
         foreach (string n in new[] { "Upgread", "upgreadManager", "UpgradeManager_R", "_Upgrade", "upgreadeButton" }) named[n] = tower;
@@ -112,7 +113,11 @@ public static class Scenes
         for (int i = 0; i < Slots; i++)
         {
             slotButtons[i].GetComponent<ItemManager>().gridNo = i;
-            Make("Slots/Row" + i + "/Button/Info", typeof(Myinfo)).GetComponent<Myinfo>().TargetBuilding = i;
+            // The slot's card: its value is per second, and it is locked while the slot shows its unknown cover.
+            Myinfo info = Make("Slots/Row" + i + "/Button/Info", typeof(Myinfo)).GetComponent<Myinfo>();
+            info.TargetBuilding = i;
+            info.Efflable_No = 62;
+            info.UnknowBuilding = slotButtons[i].GetComponent<ItemManager>().unknown = Make("Slots/Row" + i + "/Button/unknown");
         }
         click.GetComponent<SaveSystemIT>().itemManager = slotButtons;
         click.GetComponent<ItemManager_Main>().itemManagerIst = slotButtons.Select(b => b.GetComponent<ItemManager>()).ToArray();
@@ -144,8 +149,14 @@ public static class Scenes
         // Girls: under the gacha shortcut, each with her card, window, talk box, portraits and messenger menu.
         Make("Girls", typeof(GaChaHiPass));
         GameObject messengerIcon = Make("MessengerIcon", typeof(CallMessenger));
+        // The chat: chapter k's three entries, hidden until a chat shows them; each menu names the chat's one title (Menu).
         GameObject talkScroll = Make("Messenger/TalkScroll", typeof(AbleDisAbleTalk));
+        for (int k = 0; k < 16; k++)
+            typeof(AbleDisAbleTalk).GetField("TalksList_" + k).SetValue(talkScroll.GetComponent<AbleDisAbleTalk>(),
+                Many(3, j => Make("Messenger/TalkScroll/Talk" + (3 * k + j))));
+        foreach (Transform entry in talkScroll.transform.Cast<Transform>().ToArray()) entry.gameObject.SetActive(false);
         GameObject guide = Menu("Messenger/Menu0", talkScroll);
+        guide.GetComponent<MessengerMenu>().Name = Make("Messenger/Menu0/Name");
         // The guide's chat drives the tutorial: its chapters 2, 4 and 5 look for Pic_No 3 and Tuto_1 1.
         guide.GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Pic_No = 3;
         guide.GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Tuto_1 = 1;
@@ -195,6 +206,8 @@ public static class Scenes
             unit.MiniGirl = minis[i];
             unit.MessengerTalk = Menu("Messenger/Menu" + (i + 1), talkScroll);
             unit.MessengerTalk.GetComponent<MessengerMenu>().Pic_No = i + 1;
+            unit.girlname = Make(p + "/girlname").GetComponent<UILabel>();
+            unit.MessengerTalk.GetComponent<MessengerMenu>().Name = unit.girlname.gameObject;
             menus.Add(unit.MessengerTalk);
         }
         click.GetComponent<SaveSystemIT>().Girls = girls;
@@ -240,6 +253,8 @@ public static class Scenes
         });
         click.GetComponent<GachaSystem>().ItemSet = new ItemSet[0];
         click.GetComponent<GachaSystem>().CardCost = 5;
+        // Items add per tap (0), per second (1) or to event money (2), in turn.
+        click.GetComponent<GachaSystem>().gachaItem_Type = Enumerable.Range(0, ItemCards).Select(i => i % 3).ToArray();
         named["GachaButton"] = gachaButton;
         named["SetCard"] = gachaCard;
         named["AbleDisAble"] = gachaHide;
@@ -253,11 +268,15 @@ public static class Scenes
         GameObject cheer1 = Make("CheerUpgrade1", typeof(CheerManger_1));
         GameObject cheer2 = Make("CheerUpgrade2", typeof(CheerManger_2));
         Make("CheerUpgrade1/Info", typeof(Myinfo));
-        Make("CheerUpgrade2/Info", typeof(Myinfo));
+        Make("CheerUpgrade2/Info", typeof(Myinfo)).GetComponent<Myinfo>().Cheer_No = 1;
         foreach (string n in new[] { "Tween_1_Cheer", "Cheer_1" }) named[n] = cheer1;
         foreach (string n in new[] { "Tween_2_Cheer", "Cheer_2" }) named[n] = cheer2;
-        Make("CriticalChance", typeof(CriticalPer)).GetComponent<CriticalPer>().cost = 100;
-        Make("CriticalPower", typeof(CriticalUpgrade)).GetComponent<CriticalUpgrade>().cost = 100;
+        CriticalPer chance = Make("CriticalChance", typeof(CriticalPer)).GetComponent<CriticalPer>();
+        chance.cost = 100;
+        chance.itemName = "Critical chance";
+        CriticalUpgrade power = Make("CriticalPower", typeof(CriticalUpgrade)).GetComponent<CriticalUpgrade>();
+        power.cost = 100;
+        power.itemName = "Critical power";
         GameObject ppong = Make("SkillPpong", typeof(SkillButton));
         ppong.GetComponent<SkillButton>().Button_ = Make("SkillPpong/Label");
         ppong.GetComponent<SkillButton>().clickbuster = 10;
@@ -277,7 +296,10 @@ public static class Scenes
         {
             string p = "Achievements/Row" + i;
             GameObject row = Make(p);
-            Make(p + "/Info", typeof(Myinfo));
+            // The card's goal reads in the unit AccManager shows beside it; the play-time goal is h:m:s text.
+            Myinfo info = Make(p + "/Info", typeof(Myinfo)).GetComponent<Myinfo>();
+            info.Re_No = new[] { 128, 129, 130, 131, 132, 133, 134, 135, 136, 138, 137 }[i];
+            if (i == 1) info.TargetBuilding = 1;
             foreach (string c in new[] { "Name", "Value", "Reward" }) Make(p + "/" + c);
             Make(p + "/Button", typeof(RewardButton)).GetComponent<RewardButton>().RewardList = i;
             Make(p + "/Button/Label");
@@ -312,10 +334,20 @@ public static class Scenes
         named["toggle"] = shopToggle;
         GameObject[] shop = Many(7, i =>
         {
-            GameObject item = Make("Shop/Item" + i, typeof(ShopManager), typeof(PopUp));
+            // The gem packs (items 1-4 and 6) sit in the shop's first two sections.
+            GameObject item = Make("Shop/" + (i == 0 || i == 5 ? "" : i < 4 ? "Packs1/" : "Packs2/") + "Item" + i, typeof(ShopManager), typeof(PopUp));
             item.GetComponent<ShopManager>().ShopListNo = i;
             return item;
         });
+        // The tabs fade the shop's sections: the two of gem packs, then the other items; the shop scrolls to the boost item.
+        SetShop tabs = shopToggle.GetComponent<SetShop>();
+        tabs.Menu_1 = Make("Shop/Packs1");
+        tabs.Menu_2 = Make("Shop/Packs2");
+        tabs.Menu_3 = shop[0];
+        tabs.Menu_4 = shop[5];
+        tabs.Menu_5 = tabs.Skill_Buy_Button = Make("Shop/BuyPpong");
+        tabs.Menu_6 = Make("Shop/BuyTime");
+        tabs.Skill_Buy_Button_Scroll = Make("Shop");
         click.GetComponent<Control_System>().ShopMana = shop[5].GetComponent<ShopManager>();
         Make("Shop/Rebirth", typeof(REbrith));
         Make("Shop/RebirthE", typeof(REbrith_E));
@@ -355,9 +387,16 @@ public static class Scenes
         Make("Options/Option", typeof(PopUpAble_1));
         Make("Options/Sfx", typeof(UisfxOnOff));
         Make("Options/Quit", typeof(QuitButton));
-        Make("Menu/Title", typeof(MenuTitle));
-        named["MenuTitle"] = Make("Menu/Title/Titlelable");
-        Make("Menu/TitleCall", typeof(MenuTitleCall));
+        // The menu's three selector buttons, each titling the menu with the row SelectMenu_for_Main gives its pop-up.
+        named["Titlelable"] = named["MenuTitle"] = Make("Menu/Titlelable");
+        for (int i = 1; i <= 3; i++)
+        {
+            int title = new[] { 110, 166, 155 }[i - 1];
+            named["PopUp_Selecter" + i] = Make("Menu/PopUp_Selecter" + i);
+            named["Selecter" + i] = Make("Menu/Selecter" + i, typeof(MenuTitle), typeof(MenuTitleCall));
+            named["Selecter" + i].GetComponent<MenuTitle>().Titleint = title;
+            named["Selecter" + i].GetComponent<MenuTitleCall>().Title_No = title;
+        }
         Make("Menu/Co", typeof(CallCoMenu));
         Make("Menu/EnAble", typeof(EnAbleDisAble));
         Make("Menu/Scroll", typeof(ScrollView));
@@ -386,6 +425,8 @@ public static class Scenes
         click.GetComponent<TouchEffct>().TouchCoin = Make("Prefabs/TouchCoin", typeof(TouchEff1_Nomal));
         click.GetComponent<TouchEffct>().critical = Make("Prefabs/Critical", typeof(TouchEff));
         click.GetComponent<buildEffect>().TouchCoin = Make("Prefabs/StarCoin", typeof(StarEff_Impuls));
+        // Every card captions its cost with row 100, "Cost".
+        foreach (Myinfo info in Roots().SelectMany(r => r.GetComponentsInChildren<Myinfo>(true))) info.CostLable_No = 100;
         Bind(named);
         prefabs.SetActive(false);
         quit.SetActive(false);
@@ -406,15 +447,16 @@ public static class Scenes
         GameObject menu = Make(path, typeof(MessengerMenu));
         GameObject view = Make(path + "/ViewTalk", typeof(ViewTalkManager));
         menu.GetComponent<MessengerMenu>().ViewTalk = view;
+        menu.GetComponent<MessengerMenu>().GirlTalkWin = Make("Messenger/ChatTitle");
         view.GetComponent<ViewTalkManager>().GirlPic = menu;
         return menu;
     }
 
-    static GameObject[] Labels(string path, int count)
+    static GameObject[] Labels(Func<int, string> path, int count)
     {
         return Many(count, i =>
         {
-            GameObject label = Make(path + "/Text" + i, typeof(UILabel), typeof(ButtonNo));
+            GameObject label = Make(path(i), typeof(UILabel), typeof(ButtonNo));
             label.GetComponent<ButtonNo>().ButtonNo_1 = i;
             return label;
         });

@@ -159,6 +159,8 @@ public class EconomyTests : GameTest
         Assert.Equal(over + 1, click.ctiticalOver);
         Assert.Equal("115", Of<CriticalPer>("CriticalChance").itemcost.text);
         Assert.Equal("lv: 1", Of<CriticalUpgrade>("CriticalPower").lv.text);
+        Assert.Equal(Text(9), Of<CriticalPer>("CriticalChance").itemInfoName.text);
+        Assert.Equal(Text(8), Of<CriticalUpgrade>("CriticalPower").itemInfoName.text);
     }
 
     [Fact]

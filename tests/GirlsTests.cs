@@ -137,6 +137,13 @@ public class GirlsTests : GameTest
         Send("GachaButton", "OnClickGachaCoin_End");
         Assert.Equal(95UL, zem.zem);
 
+        // Items add per tap, per second or to event money, in turn.
+        gacha.gachaItem_vol_2[1] = gacha.gachaItem_vol_2[2] = 1;
+        Send("Click", "Card_Type");
+        Item_Info items = click.GetComponent<Item_Info>();
+        Assert.Equal(long.Parse(items.ItemInfo[1].ItemValue), click.GetComponent<GoldPerSec>().SecMoney);
+        Assert.Equal(long.Parse(items.ItemInfo[2].ItemValue), click.GetComponent<Click>().EventMoney);
+
         Send("Girls", "GachaHipass");
         Assert.True(Of<UIToggle>("Girls/SuperGacha").value);
         Send("GachaButton", "OnClickGachaSun");

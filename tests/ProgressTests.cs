@@ -100,6 +100,12 @@ public class ProgressTests : GameTest
         AbleDisAbleTalk chat = Of<AbleDisAbleTalk>("Messenger/TalkScroll");
         Assert.True(chat.TalksList_0[0].activeSelf && chat.TalksList_1[2].activeSelf);
         Assert.False(chat.TalksList_2[0].activeSelf);
+        // Her lines are the messenger's rows, her name heads the chat and her menu previews her last line.
+        string line = click.GetComponent<Messenger_Lo>().Localstring[5];
+        Assert.Equal(line, chat.TalksList_1[2].GetComponent<UILabel>().text);
+        Assert.Equal(click.GetComponent<GirlValueCal>().UnitManager[0].girlname.text, girl.GirlTalkWin.GetComponent<UILabel>().text);
+        Assert.NotEqual("", girl.GirlTalkWin.GetComponent<UILabel>().text);
+        Assert.Equal(line, girl.ViewTalk.GetComponent<ViewTalkManager>().Talklist.GetComponent<UILabel>().text);
         Assert.False(girl.News_Bool);
         Send("Messenger/Menu1", "View_Girl_Pic");
         Assert.True(girl.GIrl_1.activeSelf);

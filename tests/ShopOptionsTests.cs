@@ -13,21 +13,23 @@ public class ShopOptionsTests : GameTest
     {
         StartGame();
         Send("Click", "Local_Title");
-        Send("Shop/Item1", "CallItemInfo");
+        Send("Shop/Packs1/Item1", "CallItemInfo");
         Assert.Equal(Of<ShopItemXml>("Click").ShopItem[1].ItemName, Of<UILabel>("InfoWindow/Name").text);
         Assert.Equal("-", Of<UILabel>("InfoWindow/Value").text); // the billing stand-in's price
-        GameObject[] pictures = Of<ShopManager>("Shop/Item1").ShpoPng;
+        GameObject[] pictures = Of<ShopManager>("Shop/Packs1/Item1").ShpoPng;
         Assert.True(pictures[1].activeSelf);
         Assert.False(pictures[0].activeSelf);
 
+        // The tabs fade the shop's own sections: the gem packs', then the rebirth's; the shop centres its boost item.
         SetShop tabs = Of<SetShop>("Shop/Toggle");
         Send("Shop/Toggle", "SetShopOn");
         Engine.Run(1.1f);
-        Assert.Equal(1f, tabs.Menu_1.GetComponent<TweenAlpha>().value);
+        Assert.Equal(1f, GameObject.Find("Shop/Packs1").GetComponent<UIWidget>().alpha);
+        Assert.Equal(0f, GameObject.Find("Shop/Item5").GetComponent<UIWidget>().alpha);
         Send("Shop/Toggle", "SetShopOn_SkillITem");
         Engine.Run(1.1f);
-        Assert.Equal(0f, tabs.Menu_1.GetComponent<TweenAlpha>().value);
-        Assert.Same(tabs.Skill_Buy_Button, tabs.Skill_Buy_Button_Scroll.GetComponent<UICenterOnChild>().centeredObject);
+        Assert.Equal(0f, GameObject.Find("Shop/Packs1").GetComponent<UIWidget>().alpha);
+        Assert.Same(GameObject.Find("Shop/BuyPpong"), Of<UICenterOnChild>("Shop").centeredObject);
     }
 
     [Fact]
@@ -108,7 +110,7 @@ public class ShopOptionsTests : GameTest
     {
         StartGame();
         LocalSelecter local = Of<LocalSelecter>("Click");
-        UILabel gold = Of<UILabel>("Texts/Other/Text7"), chat = Of<UILabel>("Texts/Messenger/Text0");
+        UILabel gold = Of<UILabel>("Texts/Other/Text7"), chat = Of<UILabel>("Texts/Messenger/Text194");
         string[] handlers = { "English", "Korean", "ChineseSimplified", "ChineseTraditional", "Japan", "Thi", "Vietnam", "Russia", "Spanish", "Arabic", "Po", "Ge" };
         string[] names = { "Englsh", "한국어", "简体中文", "繁體中文", "日本", "ไทย", "Tiếng Việt", "русский", "Español", "Indonesia", "Englsh", "Englsh" };
         for (int i = 0; i < handlers.Length; i++)
@@ -138,11 +140,23 @@ public class ShopOptionsTests : GameTest
         Assert.False(options.activeSelf);
         Assert.True(Of<PopUp>("Menu/PopUp").tagetPopUp.activeSelf);
 
-        Send("Menu/TitleCall", "UudateTitle");
-        Assert.Equal(text[Of<MenuTitleCall>("Menu/TitleCall").Title_No], Of<UILabel>("Menu/Title/Titlelable").text);
+        // Each menu selector titles the menu with its own row.
+        Send("Menu/Selecter2", "UudateTitle");
+        Assert.Equal(text[166], Of<UILabel>("Menu/Titlelable").text);
+        Send("Menu/Selecter3", "SelectMenu");
+        Assert.Equal(text[155], Of<UILabel>("Menu/Titlelable").text);
 
+        // Cards caption their value and cost; the built tower's card shows no lock notice; the play-time goal reads as h:m:s.
+        MyinfoWindow card = Of<MyinfoWindow>("InfoWindow");
         Send("Slots/Row0/Button/Info", "Collinfo");
-        Assert.Equal(Of<Myinfo>("Slots/Row0/Button/Info").Name, Of<MyinfoWindow>("InfoWindow").Name.text);
+        Assert.Equal(Of<Myinfo>("Slots/Row0/Button/Info").Name, card.Name.text);
+        Assert.Equal(text[62], card.EffLable.text);
+        Assert.Equal(text[100], card.CostLable.text);
+        Send("Tower/Info", "Collinfo");
+        Assert.Equal(text[63], card.EffLable.text);
+        Assert.Equal("", Of<UILabel>("Tower/Info/Comasege").text);
+        Send("Achievements/Row1/Info", "Collinfo_ReW");
+        Assert.Equal("0:10:0 " + text[129], card.Cost.text);
 
         Send("Gacha/Items/Item3", "UpdateInfo_Item");
         Assert.Equal(Of<Item_Info>("Click").ItemInfo[3].ItemName, Of<SystemInfo_Win>("SystemInfoWindow")._SystemName.text);
