@@ -349,6 +349,8 @@ public static class Scenes
         tabs.Menu_6 = Make("Shop/BuyTime");
         tabs.Skill_Buy_Button_Scroll = Make("Shop");
         click.GetComponent<Control_System>().ShopMana = shop[5].GetComponent<ShopManager>();
+        // The game-over window, hidden at the start; not one of the popups that a tower upgrade closes.
+        click.GetComponent<Control_System>().Die_Win = Make("Click/Die_Win");
         Make("Shop/Rebirth", typeof(REbrith));
         Make("Shop/RebirthE", typeof(REbrith_E));
         named["Ending"] = Make("Ending", typeof(Lable_Messege));
@@ -519,7 +521,7 @@ public static class Scenes
         if (t != typeof(GameObject) && !typeof(Component).IsAssignableFrom(t)) return t.IsValueType ? Activator.CreateInstance(t) : null;
         Transform existing = owner.transform.Find(name);
         GameObject blank = existing != null ? existing.gameObject : Blank(owner.transform, name);
-        if (name == "tagetPopUp" || name.EndsWith("Win") && name != "Die_Win") blank.tag = "PopUp";
+        if (name == "tagetPopUp" || name.EndsWith("Win")) blank.tag = "PopUp";
         return t == typeof(GameObject) ? blank : (object)(blank.GetComponent(t) ?? blank.AddComponent(t));
     }
 

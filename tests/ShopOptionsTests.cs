@@ -21,7 +21,6 @@ public class ShopOptionsTests : GameTest
         Assert.False(pictures[0].activeSelf);
 
         // The tabs fade the shop's own sections: the gem packs', then the rebirth's; the shop centres its boost item.
-        SetShop tabs = Of<SetShop>("Shop/Toggle");
         Send("Shop/Toggle", "SetShopOn");
         Engine.Run(1.1f);
         Assert.Equal(1f, GameObject.Find("Shop/Packs1").GetComponent<UIWidget>().alpha);
