@@ -159,7 +159,7 @@ public class CheerManger_1 : MonoBehaviour {
 
 	void UpDateWindow()
 	{
-		Myinfo.Name = click.GetComponent<Button_Lo>().Localstring [100];
+		Myinfo.Name = click.GetComponent<Button_Lo>().Localstring [177];
 		Myinfo.cost = System.Convert.ToString(cost); 
 		Myinfo.Value = System.Convert.ToString(value.CheerValue[count].Value0); 
 		// Always uses the name from row 1, whatever the current level.

@@ -348,6 +348,12 @@ public static class Scenes
         tabs.Menu_5 = tabs.Skill_Buy_Button = Make("Shop/BuyPpong");
         tabs.Menu_6 = Make("Shop/BuyTime");
         tabs.Skill_Buy_Button_Scroll = Make("Shop");
+        // Sections 3-6 are only played forward, which shows them; the gem packs show when played in reverse.
+        foreach (GameObject section in new[] { tabs.Menu_3, tabs.Menu_4, tabs.Menu_5, tabs.Menu_6 })
+        {
+            section.GetComponent<TweenAlpha>().from = 0f;
+            section.GetComponent<TweenAlpha>().to = 1f;
+        }
         click.GetComponent<Control_System>().ShopMana = shop[5].GetComponent<ShopManager>();
         // The game-over window, hidden at the start; not one of the popups that a tower upgrade closes.
         click.GetComponent<Control_System>().Die_Win = Make("Click/Die_Win");

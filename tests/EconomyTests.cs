@@ -144,6 +144,8 @@ public class EconomyTests : GameTest
         Assert.Equal(1, Of<CheerManger_1>("CheerUpgrade1").count);
         Assert.Equal((float)values.CheerValue[1].Value0, cheer.sliderVallue_Try);
         Assert.Equal((long)values.CheerValue[1].Value1, click.cheerPer);
+        Send("CheerUpgrade1/Info", "Collinfo_Cheer");
+        Assert.Equal(Text(177), Of<UILabel>("InfoWindow/Name").text);
     }
 
     [Fact]

@@ -24,10 +24,11 @@ public class ShopOptionsTests : GameTest
         Send("Shop/Toggle", "SetShopOn");
         Engine.Run(1.1f);
         Assert.Equal(1f, GameObject.Find("Shop/Packs1").GetComponent<UIWidget>().alpha);
-        Assert.Equal(0f, GameObject.Find("Shop/Item5").GetComponent<UIWidget>().alpha);
+        Assert.Equal(1f, GameObject.Find("Shop/Item5").GetComponent<UIWidget>().alpha);
         Send("Shop/Toggle", "SetShopOn_SkillITem");
         Engine.Run(1.1f);
         Assert.Equal(0f, GameObject.Find("Shop/Packs1").GetComponent<UIWidget>().alpha);
+        Assert.Equal(1f, GameObject.Find("Shop/BuyPpong").GetComponent<UIWidget>().alpha);
         Assert.Same(GameObject.Find("Shop/BuyPpong"), Of<UICenterOnChild>("Shop").centeredObject);
     }
 
