@@ -351,9 +351,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    // Finished rows from case 2 onward reuse entry 9's TapMaster name, not their
-                    // own category's field.
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].EventResults;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -387,10 +385,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    // Unlike the other finished rows, this one replays the button tween.
-                    _Button.GetComponent<TweenScale>().ResetToBeginning();
-                    _Button.GetComponent<TweenScale>().PlayForward();
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].Revive;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -428,7 +423,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].GirlsPool;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -463,7 +458,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].sponsorUse;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -498,7 +493,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].CheerUse;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -536,7 +531,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].LandResults;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -575,7 +570,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].UpgreadResults;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -611,7 +606,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].PpongSkillUse;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }
@@ -646,7 +641,7 @@ public class AccManager : MonoBehaviour {
                 {
                     _Button.GetComponent<RewardButton>().AbleReward = false;
                     _Button.GetComponent<RewardButton>().disAble_.SetActive(false);
-                    Name.text = acc.Accoplish[9].TapMaster;
+                    Name.text = acc.Accoplish[9].TimeSkillUse;
                     Value.text = _sold;
                     Reward.text = _sold;
                 }

@@ -13,9 +13,8 @@ public class AddForceCoin : MonoBehaviour
     }
     void Delay()
     {
-        // The second assignment overrides this one, so critical always ends up false.
+        // The critical flag holds criAni until GoldReSet clears it 0.2 s later.
         click.critical = criAni;
-    	click.critical=false;
         this.Invoke("GoldReSet", 0.2f);
     }
 
@@ -23,7 +22,7 @@ public class AddForceCoin : MonoBehaviour
     
     public void GoldReSet()
     {
-        
+    	click.critical=false;
     }
 
     

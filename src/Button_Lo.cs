@@ -18,14 +18,12 @@ public class Button_Lo : MonoBehaviour
     /// </summary>
     public void UpdateButton()
     {
-        // Localstring is sized to the number of text rows, not to the number of buttons, so
-        // Buttons must have at least as many entries as OtherT has rows or Buttons[ButtonLe]
-        // throws.
+        // Localstring is sized to the number of text rows, not to the number of buttons; a button
+        // past the last row only gets its label.
         Localstring = new string[gameObject.GetComponent<OtherTextXml>().OtherT.Count];
         ButtonLe = 0;
-        // Each LaSelecter call advances ButtonLe by one, so the loop runs exactly OtherT.Count
-        // times; with zero rows no label is touched.
-        while (ButtonLe != gameObject.GetComponent<OtherTextXml>().OtherT.Count)
+        // Each LaSelecter call advances ButtonLe by one, so the loop runs exactly once per button.
+        while (ButtonLe != Buttons.Length)
             LaSelecter();
 
 
@@ -40,7 +38,7 @@ public class Button_Lo : MonoBehaviour
     {
         Localstring = new string[gameObject.GetComponent<OtherTextXml>().OtherT.Count];
         ButtonLe = 0;
-        while (ButtonLe != gameObject.GetComponent<OtherTextXml>().OtherT.Count)
+        while (ButtonLe != Buttons.Length)
             LaSelecter_Title();
 
         GetComponent<OptionSound>().LoadOption();

@@ -111,12 +111,15 @@ public class CallMessenger : MonoBehaviour
     }
 
     /// <summary>
-    /// Invoked by name from CallMenus, so renaming it breaks the delayed centering. NewMenu must be
-    /// non-null when it runs.
+    /// Invoked by name from CallMenus, so renaming it breaks the delayed centering. With no menu
+    /// holding news by then, nothing is centred.
     /// </summary>
     public void CenterMassenger()
     {
-        MeesingerMenuCenter.CenterOn(NewMenu.transform);
+        if (NewMenu != null)
+        {
+            MeesingerMenuCenter.CenterOn(NewMenu.transform);
+        }
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ public class CashItemManager : MonoBehaviour {
 			while (timer1 <= itemDisAbleTime)
 			{
 				ItemBusterOn = true;
-				timer1 -= Time.deltaTime;
+				timer1 += Time.deltaTime;
 			}
 			ItemBusterOn = false; 
 			timer1 = itemAbleTime;
@@ -39,7 +39,7 @@ public class CashItemManager : MonoBehaviour {
 
 		while (timer2 <=itemDisAbleTime)
 		{
-			timer2 -= Time.deltaTime;
+			timer2 += Time.deltaTime;
 		}
 
         if (timer1 <= 0)

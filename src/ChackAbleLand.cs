@@ -11,8 +11,9 @@ public class ChackAbleLand : MonoBehaviour {
 	}
 	
 	public void ChackAble(){
-			// landsLangth is never reset, so a second call does nothing. The loop exits only when
-			// the count equals the array length.
+			// Each call rechecks every land. The loop exits only when the count equals the array
+			// length.
+			landsLangth = 0;
 			while (landsLangth != LandWindows.GetComponent<Land_Manager1>().landButton.Length)
 		{
 		    LandWindows.GetComponent<Land_Manager1>().landButton[landsLangth].GetComponent<LandManager1>().ItemNo();

@@ -11,13 +11,12 @@ public class ConnectMyData : MonoBehaviour
 {
 
     // ************ Attributes ************
-    private string Address;
+    public string Address;
 
     // ************ MonoBehaviour Methods ************
     void Start()
     {
-        // Address is never assigned here, so the request goes to whatever value the field holds at
-        // Start.
+        // Address is set in the inspector; the request goes to whatever value it holds at Start.
         StartCoroutine(Call(Address));
 
     }

@@ -239,7 +239,7 @@ public class Control_System : MonoBehaviour {
                             }
                         }
                     }
-                    else if (Low_Happiness >= 120)
+                    else if (Low_Happiness > 120)
                     {
                         Warning_call_Time_1 = 120;
                         Final_Happness = 0;

@@ -65,9 +65,8 @@ public class Ending_Point_Cal : MonoBehaviour {
 		}
 
         // The checks run in order and each lower threshold overwrites the previous one, so the
-        // last matching band wins. A total of 65..69 matches none of them and keeps any earlier
-        // Final_Sun and message.
-        if (Total_End_Point >= 70)
+        // last matching band wins.
+        if (Total_End_Point >= 65)
 		{
 			Final_Sun = 20;
 			Final_End_Messege = GetComponent<Button_Lo>().Localstring[227];
@@ -144,11 +143,12 @@ public class Ending_Point_Cal : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Counts entries from index 1 upward at level 6 or more; index 0 is skipped. The counter is
-	/// never reset here, so repeated calls keep adding to it.
+	/// Counts entries from index 1 upward at level 6 or more; index 0 is skipped. Each call counts
+	/// afresh.
 	/// </summary>
 	public void MaxGirlCal_ForMess()
 	{
+		GirlsMax_ForABG = 0;
 		for (int j = 1; j < GetComponent<GirlValueCal>().UnitManager.Length; j++)
         {
             if(GetComponent<GirlValueCal>().UnitManager[j].GirlLvMe >= 6)
@@ -491,14 +491,13 @@ public class Ending_Point_Cal : MonoBehaviour {
 
 	public void Happiness_Cal_End()
 	{
-		// Exactly 0 gives 10 and exactly 1 gives 9. Values 2..9 and negatives match no check and
-		// keep the previous value. From 10 upward, the later, higher thresholds override the
-		// earlier ones.
+		// Exactly 0 gives 10 and 1..9 give 9. Negatives match no check and keep the previous
+		// value. From 10 upward, the later, higher thresholds override the earlier ones.
 		if(GetComponent<Control_System>().End_Happiness_1 == 0)
 		{
 			Happiness_Point = 10;
 		}
-		if(GetComponent<Control_System>().End_Happiness_1 == 1)
+		if(GetComponent<Control_System>().End_Happiness_1 >= 1)
 		{
 			Happiness_Point = 9;
 		}
@@ -541,12 +540,12 @@ public class Ending_Point_Cal : MonoBehaviour {
 	}
 	public void Defens_Point_End()
 	{
-		// Same banding as happiness. 2..9 keeps the previous Defens_Point.
+		// Same banding as happiness.
 		if(GetComponent<Control_System>().End_Defens_1 == 0)
 		{
 			Defens_Point = 10;
 		}
-		if(GetComponent<Control_System>().End_Defens_1 == 1)
+		if(GetComponent<Control_System>().End_Defens_1 >= 1)
 		{
 			Defens_Point = 9;
 		}
@@ -589,12 +588,12 @@ public class Ending_Point_Cal : MonoBehaviour {
 	}
 	public void Loss_Point_End()
 	{
-		// Same banding as happiness. 2..9 keeps the previous Loss_Point.
+		// Same banding as happiness.
 		if(GetComponent<Control_System>().End_Loss_1 == 0)
 		{
 			Loss_Point = 10;
 		}
-		if(GetComponent<Control_System>().End_Loss_1 == 1)
+		if(GetComponent<Control_System>().End_Loss_1 >= 1)
 		{
 			Loss_Point = 9;
 		}

@@ -50,9 +50,9 @@ public class EventController : MonoBehaviour {
     }
 
     public void ResetEvent() {
+        Destroy(Event_);
         ActiveArray();
         EventColler();
-        Destroy(Event_);
     }
 
     /// <summary>
@@ -76,11 +76,15 @@ public class EventController : MonoBehaviour {
 
         activeBildings = new GameObject[bildingsLength];
 
-        for (int j = 0; j != bildingsLength; j++)
+        int j = 0;
+        for (int k = 0; k != bildings.Length; k++)
         {
-            // Copies the first bildingsLength entries, so activeBildings holds the active
-            // buildings only while they lead the array.
-            activeBildings[j] = bildings[j];
+            // Copies the active buildings in array order.
+            if (bildings[k].activeSelf)
+            {
+                activeBildings[j] = bildings[k];
+                j++;
+            }
         }
     }
 

@@ -23,6 +23,7 @@ public class GachaPlay : MonoBehaviour {
 	/// last frame instead of the start.
 	/// </summary>
 	public void CallCardGacha () {
+		CancelInvoke ("CallCarsGacha_");
 		setCard.SetActive (false);
 		cardBack.SetActive (false);
 		cardFront.SetActive (false);
@@ -64,6 +65,7 @@ public class GachaPlay : MonoBehaviour {
 
 	///close
 	public void ResetGacha(){
+		CancelInvoke ("CallCarsGacha_");
 		setCard.SetActive (false);
 		cardBack.SetActive (false);
 		cardFront.SetActive (false);

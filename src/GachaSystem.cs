@@ -289,9 +289,6 @@ public class GachaSystem : MonoBehaviour
 			} else {
 				gachaCount = Random.Range (0, 2);
 				gachaItem_4 [gachaCount].SetActive (true);
-				// gachaCount is 0 or 1 here, so the bonus also raises item 0 or 1 count before
-				// gachaCount is reused.
-				gachaItem_vol_2[gachaCount] ++;
 				switch (gachaCount) {
 				case 0:
 					gachaCount = Random.Range (1, 4);
@@ -372,7 +369,6 @@ public class GachaSystem : MonoBehaviour
 			} else {
 				gachaCount = Random.Range (0, 2);
 				gachaItem_4 [gachaCount].SetActive (true);
-				gachaItem_vol_2[gachaCount] ++;
 				switch (gachaCount) {
 				case 0:
 					gachaCount = Random.Range (1, 4);
@@ -444,7 +440,6 @@ public class GachaSystem : MonoBehaviour
 			} else {
 				gachaCount = Random.Range (0, 2);
 				gachaItem_4 [gachaCount].SetActive (true);
-				gachaItem_vol_2[gachaCount] ++;
 				switch (gachaCount) {
 				case 0:
 					gachaCount = Random.Range (1, 4);

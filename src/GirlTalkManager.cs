@@ -289,8 +289,8 @@ public class GirlTalkManager : MonoBehaviour
 			if (this.t >= 5f)
 			{
 				this.t = 0f;
-				// Cleans up the previous speaker before picking a new one. This relies on
-				// RandomeGirl still being valid after ActivGirl is rebuilt by MyActivGirl.
+				// Cleans up the previous speaker before picking a new one. MyActivGirl keeps
+				// RandomeGirl inside the rebuilt ActivGirl.
 				if (this.ActivGirl.Length != 0)
 				{
 					this.ActivGirl[this.RandomeGirl].GetComponent<ScrollAni>().Quatro.SetActive(false);
@@ -419,6 +419,11 @@ public class GirlTalkManager : MonoBehaviour
 				this.AcGirl++;
 			}
 			this.Girls++;
+		}
+		// A smaller list can leave the last speaker's index past its end.
+		if (this.RandomeGirl >= this.ActivGirl.Length)
+		{
+			this.RandomeGirl = 0;
 		}
 	}
 

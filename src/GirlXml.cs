@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 
@@ -47,52 +48,52 @@ public class GirlXml : MonoBehaviour
 			//아이템 정보
 			source.Info = elmItem.GetAttribute("Info");
 
-			// int.Parse and float.Parse use the current culture, so a device locale with a comma
-			// decimal separator can fail on a value such as 1.5.
+			// Decimals are read with the invariant culture, so a value such as 1.5 reads the same
+			// under any device locale.
 			source.Lv0 = int.Parse(elmItem.GetAttribute("Lv0"));
 			// Convert.ToInt64 returns 0 for a null string but throws FormatException on an empty
 			// one, which is what a missing attribute gives.
 			source.CriPer0 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer0"));
-			source.CriPow0 = float.Parse(elmItem.GetAttribute("CriPow0"));
-			source.TicValue0 = float.Parse(elmItem.GetAttribute("TicValue0"));
-			source.ClickValue0 = float.Parse(elmItem.GetAttribute("ClickValue0"));
+			source.CriPow0 = float.Parse(elmItem.GetAttribute("CriPow0"), CultureInfo.InvariantCulture);
+			source.TicValue0 = float.Parse(elmItem.GetAttribute("TicValue0"), CultureInfo.InvariantCulture);
+			source.ClickValue0 = float.Parse(elmItem.GetAttribute("ClickValue0"), CultureInfo.InvariantCulture);
 			// Convert.ToUInt64 throws OverflowException on a negative cost, so costs in the table
 			// must be zero or more.
 			source.Cost0 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost0"));
 
 			source.Lv1 = int.Parse(elmItem.GetAttribute("Lv1"));
 			source.CriPer1 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer1"));
-			source.CriPow1 = float.Parse(elmItem.GetAttribute("CriPow1"));
-			source.TicValue1 = float.Parse(elmItem.GetAttribute("TicValue1"));
-			source.ClickValue1 = float.Parse(elmItem.GetAttribute("ClickValue1"));
+			source.CriPow1 = float.Parse(elmItem.GetAttribute("CriPow1"), CultureInfo.InvariantCulture);
+			source.TicValue1 = float.Parse(elmItem.GetAttribute("TicValue1"), CultureInfo.InvariantCulture);
+			source.ClickValue1 = float.Parse(elmItem.GetAttribute("ClickValue1"), CultureInfo.InvariantCulture);
 			source.Cost1 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost1"));
 
 			source.Lv2 = int.Parse(elmItem.GetAttribute("Lv2"));
 			source.CriPer2 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer2"));
-			source.CriPow2 = float.Parse(elmItem.GetAttribute("CriPow2"));
-			source.TicValue2 = float.Parse(elmItem.GetAttribute("TicValue2"));
-			source.ClickValue2 = float.Parse(elmItem.GetAttribute("ClickValue2"));
+			source.CriPow2 = float.Parse(elmItem.GetAttribute("CriPow2"), CultureInfo.InvariantCulture);
+			source.TicValue2 = float.Parse(elmItem.GetAttribute("TicValue2"), CultureInfo.InvariantCulture);
+			source.ClickValue2 = float.Parse(elmItem.GetAttribute("ClickValue2"), CultureInfo.InvariantCulture);
 			source.Cost2 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost2"));
 
 			source.Lv3 = int.Parse(elmItem.GetAttribute("Lv3"));
 			source.CriPer3 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer3"));
-			source.CriPow3 = float.Parse(elmItem.GetAttribute("CriPow3"));
-			source.TicValue3 = float.Parse(elmItem.GetAttribute("TicValue3"));
-			source.ClickValue3 = float.Parse(elmItem.GetAttribute("ClickValue3"));
+			source.CriPow3 = float.Parse(elmItem.GetAttribute("CriPow3"), CultureInfo.InvariantCulture);
+			source.TicValue3 = float.Parse(elmItem.GetAttribute("TicValue3"), CultureInfo.InvariantCulture);
+			source.ClickValue3 = float.Parse(elmItem.GetAttribute("ClickValue3"), CultureInfo.InvariantCulture);
 			source.Cost3 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost3"));
 
 			source.Lv4 = int.Parse(elmItem.GetAttribute("Lv4"));
 			source.CriPer4 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer4"));
-			source.CriPow4 = float.Parse(elmItem.GetAttribute("CriPow4"));
-			source.TicValue4 = float.Parse(elmItem.GetAttribute("TicValue4"));
-			source.ClickValue4 = float.Parse(elmItem.GetAttribute("ClickValue4"));
+			source.CriPow4 = float.Parse(elmItem.GetAttribute("CriPow4"), CultureInfo.InvariantCulture);
+			source.TicValue4 = float.Parse(elmItem.GetAttribute("TicValue4"), CultureInfo.InvariantCulture);
+			source.ClickValue4 = float.Parse(elmItem.GetAttribute("ClickValue4"), CultureInfo.InvariantCulture);
 			source.Cost4 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost4"));
 
 			source.Lv5 = int.Parse(elmItem.GetAttribute("Lv5"));
 			source.CriPer5 = System.Convert.ToInt64(elmItem.GetAttribute("CriPer5"));
-			source.CriPow5 = float.Parse(elmItem.GetAttribute("CriPow5"));
-			source.TicValue5 = float.Parse(elmItem.GetAttribute("TicValue5"));
-			source.ClickValue5 = float.Parse(elmItem.GetAttribute("ClickValue5"));
+			source.CriPow5 = float.Parse(elmItem.GetAttribute("CriPow5"), CultureInfo.InvariantCulture);
+			source.TicValue5 = float.Parse(elmItem.GetAttribute("TicValue5"), CultureInfo.InvariantCulture);
+			source.ClickValue5 = float.Parse(elmItem.GetAttribute("ClickValue5"), CultureInfo.InvariantCulture);
 			source.Cost5 = System.Convert.ToUInt64(elmItem.GetAttribute("Cost5"));
 
 			//아이템 리스트에 추가한다.

@@ -93,7 +93,6 @@ public class Happiness : MonoBehaviour
 				this.t_10 = 0f;
 				this.TexSystem();
 			}
-			this.t += Time.deltaTime;
 			// The slow 300-second refresh starts with t at 299.5, so it fires about half a second
 			// after start. The other timers start past their interval and so fire on the first
 			// frame.
@@ -116,27 +115,27 @@ public class Happiness : MonoBehaviour
 			{
 				this.t_2 = 0f;
 				// Class counts shift by 1 per tick depending on the per-class tax fields.
-				if (this.poor_tex == 30L)
+				if (this.poor_tex_Per == 30L)
 				{
 					this.poor -= 1L;
 				}
-				else if (this.poor_tex == 10L)
+				else if (this.poor_tex_Per == 10L)
 				{
 					this.poor += 1L;
 				}
-				if (this.middel_tex == 30L)
+				if (this.middle_class_tex_Per == 30L)
 				{
 					this.middle_class -= 1L;
 				}
-				else if (this.middel_tex == 10L)
+				else if (this.middle_class_tex_Per == 10L)
 				{
 					this.middle_class += 1L;
 				}
-				if (this.upper_class_tex == 30L)
+				if (this.upper_class_tex_Per == 30L)
 				{
 					this.upper_class -= 1L;
 				}
-				else if (this.upper_class_tex == 10L)
+				else if (this.upper_class_tex_Per == 10L)
 				{
 					this.upper_class += 1L;
 				}
@@ -375,7 +374,7 @@ public class Happiness : MonoBehaviour
 					// 9 and near 100 at level 10, and falls by 1 once it is past that ceiling.
 					case 9L:
 						num3 = (long)UnityEngine.Random.Range(0, 2);
-						if (this.defense - num3 <= 90L)
+						if (this.defense + num3 <= 90L)
 						{
 							this.defense += num3;
 						}
@@ -733,7 +732,8 @@ public class Happiness : MonoBehaviour
 
 	/// <summary>
 	/// welfare_int selects one stat, 1 to 10 in the order infrastructure to defence. welfare_Bool
-	/// chooses raise or lower by 1. Welfare stats are clamped to 0..10 and technology to 0..100.
+	/// chooses raise or lower by 1. Welfare stats are clamped to 0..10, technology and defence to
+	/// 0..100.
 	/// </summary>
 	public void Welfare_Contoller()
 	{
@@ -840,13 +840,13 @@ public class Happiness : MonoBehaviour
 			}
 			if (this.welfare_int == 10)
 			{
-				if (this.defense < 10L)
+				if (this.defense < 100L)
 				{
 					this.defense += 1L;
 				}
-				if (this.defense > 10L)
+				if (this.defense > 100L)
 				{
-					this.defense = 10L;
+					this.defense = 100L;
 				}
 			}
 		}

@@ -55,8 +55,8 @@ public class ItemManager : MonoBehaviour
         // would index -1, so the lookup is skipped.
         if (count != 0)
         {
-            // Each gridNo reads its own numbered column. From 21 up the columns repeat in groups
-            // of ten, as listed below, so a change to one case does not carry over to the others.
+            // Each gridNo reads its own numbered column, the same one that its cost and income
+            // come from below.
             switch (gridNo)
             {
                 case 0:
@@ -123,115 +123,115 @@ public class ItemManager : MonoBehaviour
 					beforValue = itemValueXml.BuildingValue[count - 1].Value20;
 					break;
 				case 21:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value11;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value21;
 					break;
 				case 22:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value12;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value22;
 					break;
 				case 23:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value13;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value23;
 					break;
 				case 24:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value14;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value24;
 					break;
 				case 25:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value15;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value25;
 					break;
 				case 26:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value16;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value26;
 					break;
 				case 27:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value17;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value27;
 					break;
 				case 28:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value18;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value28;
 					break;
 				case 29:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value19;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value29;
 					break;
 				case 30:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value20;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value30;
 					break;
 				case 31:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value11;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value31;
 					break;
 				case 32:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value12;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value32;
 					break;
 				case 33:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value13;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value33;
 					break;
 				case 34:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value14;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value34;
 					break;
 				case 35:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value15;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value35;
 					break;
 				case 36:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value16;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value36;
 					break;
 				case 37:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value17;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value37;
 					break;
 				case 38:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value18;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value38;
 					break;
 				case 39:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value19;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value39;
 					break;
 				case 40:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value20;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value40;
 					break;
 				case 41:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value11;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value41;
 					break;
 				case 42:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value12;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value42;
 					break;
 				case 43:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value13;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value43;
 					break;
 				case 44:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value14;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value44;
 					break;
 				case 45:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value15;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value45;
 					break;
 				case 46:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value16;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value46;
 					break;
 				case 47:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value17;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value47;
 					break;
 				case 48:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value18;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value48;
 					break;
 				case 49:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value19;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value49;
 					break;
 				case 50:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value20;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value50;
 					break;
 				case 51:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value11;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value51;
 					break;
 				case 52:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value12;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value52;
 					break;
 				case 53:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value13;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value53;
 					break;
 				case 54:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value14;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value54;
 					break;
 				case 55:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value15;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value55;
 					break;
 				case 56:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value16;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value56;
 					break;
 				case 57:
-					beforValue = itemValueXml.BuildingValue[count - 1].Value17;
+					beforValue = itemValueXml.BuildingValue[count - 1].Value57;
 					break;
 			}
         }
@@ -673,9 +673,9 @@ public class ItemManager : MonoBehaviour
         // disabled overlay and button text 68.
         if (gridItems.activeSelf)
         {
-            // Text 161 is the normal button and text 162 the one shown at count 20. At count 20
-            // DisAble_ is also turned on.
-            if(count != 20)
+            // Text 161 is the normal button and text 162 the one shown at count 19, the top level.
+            // At count 19 DisAble_ is also turned on.
+            if(count != 19)
             {
                 unknown.SetActive(false);
                 DisAble_.SetActive(false);
@@ -760,8 +760,8 @@ public class ItemManager : MonoBehaviour
             buildEffect.ThisParent = myGrid.transform.gameObject;
             // Gold is a signed value while cost is ulong, so cost is cast to long before
             // comparing. The check runs before any change, so gold is only spent when it covers
-            // the cost.
-            if (click.GetComponent<Click>().Gold >= (long)cost)
+            // the cost; at the top level (19) nothing is spent and the max-level notice shows.
+            if (click.GetComponent<Click>().Gold >= (long)cost || count == 19)
             {
                 if (count <= 19)
                 {
@@ -848,7 +848,7 @@ public class ItemManager : MonoBehaviour
         // start, which skips the whole block above.
         if (gridItems.activeSelf)
         {
-            if (count != 20)
+            if (count != 19)
             {
                 DisAble_.SetActive(false);
                 unknown.SetActive(false);

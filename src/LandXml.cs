@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Collections.Generic;
@@ -55,11 +56,11 @@ public class LandXml : MonoBehaviour
             // The attribute read here is named CriPer, without the 0 suffix. The XML must use that
             // exact name.
             info.CriPer0 = Convert.ToUInt64(tempParent.GetAttribute("CriPer"));
-            // float.Parse follows the device's current culture, so the decimal separator it
-            // accepts depends on device settings. A missing attribute throws FormatException.
-            info.CriPow0 = float.Parse(tempParent.GetAttribute("CriPow0"));
-            info.TicValue0 = float.Parse(tempParent.GetAttribute("TicValue0"));
-            info.ClickValue0 = float.Parse(tempParent.GetAttribute("ClickValue0"));
+            // Decimals are read with the invariant culture, whatever the device's settings. A
+            // missing attribute throws FormatException.
+            info.CriPow0 = float.Parse(tempParent.GetAttribute("CriPow0"), CultureInfo.InvariantCulture);
+            info.TicValue0 = float.Parse(tempParent.GetAttribute("TicValue0"), CultureInfo.InvariantCulture);
+            info.ClickValue0 = float.Parse(tempParent.GetAttribute("ClickValue0"), CultureInfo.InvariantCulture);
             info.Cost0 = Convert.ToUInt64(tempParent.GetAttribute("Cost0"));
 
 

@@ -53,8 +53,8 @@ public class PopupMenu : MonoBehaviour
                 MiniGirlTalk.SetActive(true);
                 MiniGirlTalk.GetComponent<TweenScale>().ResetToBeginning();
                 MiniGirlTalk.GetComponent<TweenScale>().PlayForward();
-                TitleLable.GetComponent<TweenAlpha>().PlayReverse();
             }
+            TitleLable.GetComponent<TweenAlpha>().PlayReverse();
             Visuble = false;
         }
         else

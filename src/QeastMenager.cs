@@ -537,6 +537,7 @@ public class QeastMenager : MonoBehaviour
                     TweenGirl.GetComponent<MessengerMenu>().MenuNo = 14;
                     MessengerIcon.GetComponent<CallMessenger>().Newfalse();
                     ClickArow.GetComponent<TuTotialManager>().Acc_bool = false;
+                    Click.GetComponent<ZemControoller>().zem += 5;
                     Click.GetComponent<ZemControoller>().Update_Zam();
                     Click.GetComponent<SaveSystemIT>().SaveIT();
                     CallSuccess();

@@ -645,11 +645,9 @@ public class SaveSystemIT : MonoBehaviour
         }
         this.itemlength = 0;
 
-        // This loop runs to the land button count, not to the length of activeCoBool, while SaveIT
-        // wrote row 7 using activeCoBool's length; the two lengths must stay equal or slots are
-        // skipped or the index runs past an array.
+        // This loop runs to the length of activeCoBool, as SaveIT wrote row 7.
         bool[] activeCoBoolLoad = this.Click.GetComponent<ActiveCo>().activeCoBool;
-        while (this.itemlength != this.Land.landButton.Length)
+        while (this.itemlength != activeCoBoolLoad.Length)
         {
             // Row 7 holds facility flags written as "True"/"False" by Convert.ToString, which
             // Boolean.Parse accepts in any letter case.

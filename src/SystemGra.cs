@@ -65,8 +65,7 @@ public class SystemGra : MonoBehaviour
                 }
                 graghValue = hhh_ / 100f;
                 graghValue_int = click_.GetComponent<Happiness>().happiness;
-                // Format "###,###,###" prints nothing for 0, so a zero value shows an empty label.
-                uILabel.text = string.Format("{0:###,###,###}", hhh_);
+                uILabel.text = string.Format("{0:###,###,##0}", hhh_);
 
                 break;
 
@@ -74,7 +73,7 @@ public class SystemGra : MonoBehaviour
             case 2:
                 graghValue = click_.GetComponent<Happiness>().total_Tex / 100f;
                 graghValue_int = click_.GetComponent<Happiness>().total_Tex;
-                uILabel.text = string.Format("{0:###,###,###}", graghValue_int);
+                uILabel.text = string.Format("{0:###,###,##0}", graghValue_int);
                 break;
 
             //tax
@@ -86,7 +85,7 @@ public class SystemGra : MonoBehaviour
                 graghValue_int = click_.GetComponent<Happiness>().OutGold;
                 // Label shows a third of OutGold while the bar uses the full value; 300 reads as
                 // 100 with the bar at 3.0.
-                uILabel.text = string.Format("{0:###,###,###}", graghValue_int/3);
+                uILabel.text = string.Format("{0:###,###,##0}", graghValue_int/3);
                 break;
 
             //money 国民に分配できる予算の要約
@@ -96,14 +95,14 @@ public class SystemGra : MonoBehaviour
                 click_.GetComponent<Happiness>().Gold_Cal();
                 graghValue = click_.GetComponent<Happiness>().FineGold / 100f;
                 graghValue_int_u = click_.GetComponent<Happiness>().FineGold;
-                uILabel.text = string.Format("{0:###,###,###}", graghValue_int_u);
+                uILabel.text = string.Format("{0:###,###,##0}", graghValue_int_u);
                 break;
 
             //防衛力
             case 5:
                 graghValue = click_.GetComponent<Control_System>().Final_defense/ 100f;
                 graghValue_int = click_.GetComponent<Control_System>().Final_defense;
-                uILabel.text = string.Format("{0:###,###,###}", graghValue_int);
+                uILabel.text = string.Format("{0:###,###,##0}", graghValue_int);
                 break;
 
             //防衛力

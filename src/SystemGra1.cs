@@ -44,9 +44,7 @@ public class SystemGra1 : MonoBehaviour
 			case 1:
 				graghValue = this.click_.GetComponent<Happiness>().total_Tex;
 				graghValue_int = this.click_.GetComponent<Happiness>().total_Tex;
-				// The "###,###,###" pattern prints an empty string for zero, because every digit
-				// placeholder is optional.
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 2:
@@ -54,13 +52,13 @@ public class SystemGra1 : MonoBehaviour
 				// The slider takes the raw amount while the label shows a third of it, e.g. 900
 				// displays as 300.
 				graghValue_int = this.click_.GetComponent<Happiness>().OutGold / 3;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 3:
 				graghValue = this.click_.GetComponent<Happiness>().population;
 				graghValue_int = this.click_.GetComponent<Happiness>().population;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 4:
@@ -68,25 +66,25 @@ public class SystemGra1 : MonoBehaviour
 				// e.g. 250 of 1000 gives 0.25.
 				graghValue = (float)this.click_.GetComponent<Happiness>().upper_class / (float)this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().upper_class_int;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 5:
 				graghValue = (float)this.click_.GetComponent<Happiness>().middle_class / (float)this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().middle_class_int;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 6:
 				graghValue = (float)this.click_.GetComponent<Happiness>().poor / (float)this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().poor_int;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 7:
 				graghValue = this.click_.GetComponent<Happiness>().total_Work_tex;
 				graghValue_int = this.click_.GetComponent<Happiness>().total_Work_tex;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 8:
@@ -166,7 +164,7 @@ public class SystemGra1 : MonoBehaviour
 				this.click_.GetComponent<Happiness>().industry_Cal();
 				graghValue = this.click_.GetComponent<Happiness>().industry_total_tex;
 				graghValue_int = this.click_.GetComponent<Happiness>().industry_total_tex;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 15:

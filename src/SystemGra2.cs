@@ -29,54 +29,53 @@ public class SystemGra2 : MonoBehaviour
 		switch (this.Value_Item)
 		{
 			case 1:
-				// Level divided by 1000 as integers before scaling, so the slider moves only in
-				// steps of 1000; e.g. 150000 gives 150/200000.
-				graghValue = this.click_.GetComponent<Happiness>().Level / 1000L / 200000.0f;
+				// Level as a share of 200000; e.g. 150000 gives 0.75.
+				graghValue = this.click_.GetComponent<Happiness>().Level / 200000.0f;
 				graghValue_int = this.click_.GetComponent<Happiness>().Level;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 2:
 				// The slider shows the lease read before it is recomputed, so it trails the label
-				// by one refresh.
-				graghValue = this.click_.GetComponent<Happiness>().lease;
+				// by one refresh. Lease is ten times Level, so its scale is ten times Level's.
+				graghValue = this.click_.GetComponent<Happiness>().lease / 2000000.0f;
 				// Sets lease to ten times Level on each refresh, e.g. Level 1200 gives 12000.
 				this.click_.GetComponent<Happiness>().lease = this.click_.GetComponent<Happiness>().Level * 10L;
 				graghValue_int = this.click_.GetComponent<Happiness>().lease;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 3:
-				graghValue = this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
+				graghValue = (float)this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
 				// The label shows the fine divided by 20, while the slider shows it as a share of
 				// lease_Money.
 				graghValue_int = this.click_.GetComponent<Happiness>().lease_fine / 20;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 4:
 				graghValue = this.click_.GetComponent<Happiness>().decrepit / 100f;
 				graghValue_int = Convert.ToInt64(this.click_.GetComponent<Happiness>().decrepit);
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 5:
 				graghValue = this.click_.GetComponent<Happiness>().leaseIn_;
 				graghValue_int = this.click_.GetComponent<Happiness>().leaseIn;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 6:
 				graghValue = this.click_.GetComponent<Happiness>().leaseVacant;
 				graghValue_int = this.click_.GetComponent<Happiness>().lease - this.click_.GetComponent<Happiness>().leaseIn;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 7:
 				this.click_.GetComponent<Happiness>().Lease_Money_Cal();
 				graghValue = this.click_.GetComponent<Happiness>().leaseIn_;
 				graghValue_int = this.click_.GetComponent<Happiness>().lease_Money;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 8:
@@ -90,7 +89,7 @@ public class SystemGra2 : MonoBehaviour
 					graghValue = this.click_.GetComponent<Happiness>().hi_tex / 30f;
 
 				graghValue_int = this.click_.GetComponent<Happiness>().leaseTex;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 9:
@@ -146,21 +145,21 @@ public class SystemGra2 : MonoBehaviour
 		switch (this.Value_Item)
 		{
 			case 1:
-				this.graghValue = Convert.ToInt64(this.click_.GetComponent<Happiness>().Level) / 1000L / 200000.0f;
+				this.graghValue = Convert.ToInt64(this.click_.GetComponent<Happiness>().Level) / 200000.0f;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().Level;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 2:
-				this.graghValue = this.click_.GetComponent<Happiness>().lease;
+				this.graghValue = this.click_.GetComponent<Happiness>().lease / 2000000.0f;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 3:
-				this.graghValue = this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
+				this.graghValue = (float)this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease_fine;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 4:
@@ -184,7 +183,7 @@ public class SystemGra2 : MonoBehaviour
 			case 7:
 				this.graghValue = this.click_.GetComponent<Happiness>().leaseIn_;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease_Money;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 8:
@@ -196,7 +195,7 @@ public class SystemGra2 : MonoBehaviour
 					this.graghValue = this.click_.GetComponent<Happiness>().hi_tex / 100f;
 
 				this.graghValue_int = this.click_.GetComponent<Happiness>().leaseTex;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 9:
@@ -224,39 +223,39 @@ public class SystemGra2 : MonoBehaviour
 		switch (this.Value_Item)
 		{
 			case 1:
-				this.graghValue = this.click_.GetComponent<Happiness>().Level / 1000L / 200000.0f;
+				this.graghValue = this.click_.GetComponent<Happiness>().Level / 200000.0f;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().Level;
 				this.uILabel.text = Convert.ToString(this.graghValue_int);
 				break;
 
 			case 2:
-				this.graghValue = this.click_.GetComponent<Happiness>().lease;
+				this.graghValue = this.click_.GetComponent<Happiness>().lease / 2000000.0f;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 3:
-				this.graghValue = this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
+				this.graghValue = (float)this.click_.GetComponent<Happiness>().lease_fine / this.click_.GetComponent<Happiness>().lease_Money;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease_fine;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 4:
 				this.graghValue = this.click_.GetComponent<Happiness>().decrepit / 100f;
 				this.graghValue_int = Convert.ToInt64(this.click_.GetComponent<Happiness>().decrepit * 100f);
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 5:
 				this.graghValue = this.click_.GetComponent<Happiness>().leaseIn_;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().leaseIn;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 6:
 				this.graghValue = this.click_.GetComponent<Happiness>().leaseVacant;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().lease - this.click_.GetComponent<Happiness>().leaseIn;
-				this.uILabel.text = System.String.Format("{0:###,###,###}", this.graghValue_int);
+				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 7:

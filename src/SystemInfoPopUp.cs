@@ -92,9 +92,8 @@ public class SystemInfoPopUp : MonoBehaviour {
                     SystemInfo.GetComponent<SystemInfo_Win>().Click_Val_Lable.text = Click.GetComponent<Button_Lo>().Localstring[62];
                     SystemInfo.GetComponent<SystemInfo_Win>().SystemValue_Click = (int.Parse(Click.GetComponent<Item_Info>().ItemInfo[InfoNo].ItemValue) * Click.GetComponent<GachaSystem>().gachaItem_vol_2[InfoNo]) + Click.GetComponent<Button_Lo>().Localstring[7];
                     break;
-                // Unlike the branch above, type 2 does not set a caption here, so the label keeps
-                // whatever text it last held.
                 case 2:
+                    SystemInfo.GetComponent<SystemInfo_Win>().Click_Val_Lable.text = Click.GetComponent<Button_Lo>().Localstring[157];
                     SystemInfo.GetComponent<SystemInfo_Win>().SystemValue_Click = (int.Parse(Click.GetComponent<Item_Info>().ItemInfo[InfoNo].ItemValue) * Click.GetComponent<GachaSystem>().gachaItem_vol_2[InfoNo]) + Click.GetComponent<Button_Lo>().Localstring[7];
                     break;
             }

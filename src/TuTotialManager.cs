@@ -1258,7 +1258,10 @@ public class TuTotialManager : MonoBehaviour
     {
         OffClick();
         CompleteTuto = false;
-        option.SetActive(true);
+        if (MenuView_bool)
+        {
+            MenuView.SetActive(true);
+        }
     }
     public void MenuViewOff()
     {
@@ -1288,12 +1291,9 @@ public class TuTotialManager : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// Empty, so after MenuOpenOff the chain stops until OptionOff is called while option is
-    /// showing.
-    /// </summary>
     public void OptionOn()
     {
+        option.SetActive(true);
     }
     public void OptionOff()
     {

@@ -451,7 +451,7 @@ public class UnitManager : MonoBehaviour
                             
                             GirlsNo();
                             
-                            LavelUp();
+                            VoidLavelUp();
                             
                             click.GetComponent<buildEffect>().ThisParent = girlAlpha_2;
 			                click.GetComponent<buildEffect>().gridItems = girlAlpha_2;
@@ -687,9 +687,8 @@ public class UnitManager : MonoBehaviour
 
                 MessengerTalk.GetComponent<MessengerMenu>().MiniMessengerIcon.GetComponent<CallMessenger>().Newfalse();
 
-                // LavelUp runs after GirlsNo, so it draws without the gacha bonus that GirlsNo's
-                // VoidLavelUp had just added.
-                LavelUp();
+                // Redraws after GirlsNo with the gacha bonus, as GirlsNo's own VoidLavelUp does.
+                VoidLavelUp();
 			    
 			    girlVelueCal.ValueCal();
 			}
@@ -770,8 +769,8 @@ public class UnitManager : MonoBehaviour
 		
     }
     /// <summary>
-    /// Same as LavelUp, but at max stage it adds the gacha bonus levels, forces messenger menu 3,
-    /// and finishes with ValueCal.
+    /// Same as LavelUp, but at max stage it adds the gacha bonus levels, and it finishes with
+    /// ValueCal. The messenger menu is left as GirlsNo chose it.
     /// </summary>
     public void VoidLavelUp()
     {
@@ -813,7 +812,6 @@ public class UnitManager : MonoBehaviour
                 }
             }
 		    girlVelueCal.ValueUpdate();
-		    MessengerTalk.GetComponent<MessengerMenu>().MenuNo = 3;
 	    }
 	    else
 	    {
@@ -919,7 +917,6 @@ public class UnitManager : MonoBehaviour
                 }
             }
             girlVelueCal.ValueUpdate();
-            MessengerTalk.GetComponent<MessengerMenu>().MenuNo = 3;
 		}
 		else
 		{

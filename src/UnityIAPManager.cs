@@ -21,8 +21,8 @@ public class UnityIAPManager : MonoBehaviour, IStoreListener
     private static string Buy_1000_Sun = "tower_sun_1000";
     private static string Buy_3000_Sun = "tower_sun_3000";
 
-    private static IStoreController m_StoreController;          // The Unity Purchasing system.
-    private static IExtensionProvider m_StoreExtensionProvider; // The store-specific Purchasing subsystems.
+    private IStoreController m_StoreController;          // The Unity Purchasing system.
+    private IExtensionProvider m_StoreExtensionProvider; // The store-specific Purchasing subsystems.
 
     private static Action<bool> ado;
 
@@ -39,11 +39,13 @@ public class UnityIAPManager : MonoBehaviour, IStoreListener
         GetComponent<Click>().Cost_70 = Convert.ToString(m_StoreController.products.WithID(Buy_70_Sun).metadata.localizedPriceString);
         GetComponent<Click>().Cost_200 = Convert.ToString(m_StoreController.products.WithID(Buy_200_Sun).metadata.localizedPriceString);
         GetComponent<Click>().Cost_1000 = Convert.ToString(m_StoreController.products.WithID(Buy_1000_Sun).metadata.localizedPriceString);
+        GetComponent<Click>().Cost_3000 = Convert.ToString(m_StoreController.products.WithID(Buy_3000_Sun).metadata.localizedPriceString);
 
         GetComponent<Click>().Cost_30_Title = Convert.ToString(m_StoreController.products.WithID(Buy_30_Sun).metadata.localizedTitle);
         GetComponent<Click>().Cost_70_Title = Convert.ToString(m_StoreController.products.WithID(Buy_70_Sun).metadata.localizedTitle);
         GetComponent<Click>().Cost_200_Title = Convert.ToString(m_StoreController.products.WithID(Buy_200_Sun).metadata.localizedTitle);
         GetComponent<Click>().Cost_1000_Title = Convert.ToString(m_StoreController.products.WithID(Buy_1000_Sun).metadata.localizedTitle);
+        GetComponent<Click>().Cost_3000_Title = Convert.ToString(m_StoreController.products.WithID(Buy_3000_Sun).metadata.localizedTitle);
     }
 
     public void Local_Title()
@@ -74,7 +76,7 @@ public class UnityIAPManager : MonoBehaviour, IStoreListener
             GetComponent<Click>().Cost_70_Title = GetComponent<Button_Lo>().Localstring[185];
             GetComponent<Click>().Cost_200_Title = GetComponent<Button_Lo>().Localstring[187];
             GetComponent<Click>().Cost_1000_Title = GetComponent<Button_Lo>().Localstring[189];
-            GetComponent<Click>().Cost_3000_Title = GetComponent<Button_Lo>().Localstring[189];
+            GetComponent<Click>().Cost_3000_Title = GetComponent<Button_Lo>().Localstring[191];
         }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,11 +15,9 @@ public abstract class GameTest : IDisposable
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", saveFolder);
         Engine.Reset();
         UnityEngine.Random.InitState(1);
-        // The plug-ins' test switches at their defaults, and no store kept from an earlier run.
+        // The plug-ins' test switches at their defaults.
         UnityEngine.Purchasing.UnityPurchasing.approveForTests = false;
         UnityEngine.Advertisements.Advertisement.resultForTests = UnityEngine.Advertisements.ShowResult.Finished;
-        foreach (string store in new[] { "m_StoreController", "m_StoreExtensionProvider" })
-            typeof(UnityIAPManager).GetField(store, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Scenes.Register();
     }
 

@@ -52,6 +52,12 @@ public class ShopOptionsTests : GameTest
         InappCost labels = click.GetComponent<InappCost>();
         Assert.Equal("-", labels.Title_200.text);
         Assert.Equal("tower_sun_200", labels.Cost_200.text);
+
+        // A reloaded game scene's purchase pays that scene's wallet.
+        zem = StartGame().GetComponent<ZemControoller>();
+        ulong reloaded = zem.zem;
+        Send("Click", "Buy30Sun");
+        Assert.Equal(reloaded + 30, zem.zem);
     }
 
     [Fact]
