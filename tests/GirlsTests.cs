@@ -152,6 +152,17 @@ public class GirlsTests : GameTest
         Assert.Equal(1, Of<UnitManager>("Girls/Girl0").GirlLvMe);
         Assert.Equal(65UL, zem.zem);
 
+        // A sun draw's skill bonus adds no item.
+        bool bonus = false;
+        for (int i = 0; i < 20; i++)
+        {
+            int held = gacha.gachaItem_vol_2.Sum();
+            Send("Click", "CallGacha_Sun");
+            bonus |= gacha.gachaItem_4.Any(b => b.activeSelf);
+            Assert.Equal(held + gacha.gachaItem_2_1.Count(item => item.activeSelf), gacha.gachaItem_vol_2.Sum());
+        }
+        Assert.True(bonus);
+
         gacha.gachaItem_vol[0] = 1;
         Send("Click", "SellGirlCard");
         Assert.Equal(0, gacha.gachaItem_vol[0]);

@@ -28,6 +28,11 @@ public class ProgressTests : GameTest
         Send("Achievements/Row6/Button", "UpdateReward");
         Assert.Equal(2UL, zem.zem);
         Assert.Equal(1, acc.Lv[6]);
+
+        // A finished row keeps its own category's name.
+        acc.Lv[2] = 10;
+        Engine.Run(1.5f);
+        Assert.Equal(acc.acc.Accoplish[9].EventResults, Of<UILabel>("Achievements/Row2/Name").text);
     }
 
     [Fact]
@@ -75,6 +80,27 @@ public class ProgressTests : GameTest
         Assert.True(quest.TutoIPic[9].activeSelf);
         Assert.False(quest.TutoIPic[10].activeSelf);
         Assert.True(tuto.ItemInfo_1.activeSelf);
+
+        // Step 12 walks the menu, the options and their close, and step 13 pays on its card too.
+        tuto.ItemInfo_bool = false;
+        tuto.MenuView_bool = true;
+        Send("Tutorial", "CallTuto");
+        Send("QuestIcon", "CallTutoWin");
+        Send("QuestIcon", "OnTutoClickItem");
+        Engine.Run(0.5f);
+        Assert.True(tuto.MenuView.activeSelf);
+        foreach (string step in new[] { "MenuViewOff", "MenuOpenOff", "OptionOff", "OptionCloseOff" }) Send("Tutorial", step);
+        Assert.True(tuto.CompleteTuto);
+        Send("QuestIcon", "CallTutoWin");
+        Send("QuestIcon", "OnTutoClickItem");
+        Engine.Run(2.5f);
+        Assert.Equal(13, quest.PicNo);
+        ulong gems = click.GetComponent<ZemControoller>().zem;
+        tuto.CompleteTuto = true;
+        Send("QuestIcon", "CallTutoWin");
+        Send("QuestIcon", "OnTutoClickItem");
+        Engine.Run(0.5f);
+        Assert.Equal(gems + 5, click.GetComponent<ZemControoller>().zem);
 
         // The tutorial pictures page, and the centred page's text shows.
         Send("TutoPictures", "Up_Tuto_Pic");
@@ -137,6 +163,16 @@ public class ProgressTests : GameTest
         Assert.Equal(10L, city.infrastructure);
         Assert.Equal(Text(123), Of<UILabel>("City/SystemGra/Item7/Label").text);
 
+        // A top class tax drives that class down; the level, lease and fine gauges read their share.
+        city.happiness = 150;
+        city.upper_class = 20;
+        city.Level = 100000;
+        Engine.Run(3.1f);
+        Assert.True(city.upper_class < 20);
+        Assert.Equal(0.5f, Of<UISlider>("City/SystemGra2/Item1/Sprite").value);
+        Assert.Equal(0.5f, Of<UISlider>("City/SystemGra2/Item2/Sprite").value);
+        Assert.Equal((float)city.lease_fine / city.lease_Money, Of<UISlider>("City/SystemGra2/Item3/Sprite").value, 3);
+
         click.GetComponent<GoldPerSec>().Gavment = true;
         city.defense = 10;
         Engine.Run(7f);
@@ -177,6 +213,12 @@ public class ProgressTests : GameTest
         Assert.False(control.Die_Win.activeSelf);
         Assert.Equal(0f, control.Low_Defens);
 
+        // Happiness back up after 120 low seconds counts down instead of ending the game.
+        control.Low_Happiness = 120;
+        Engine.Run(1.1f);
+        Assert.False(control.Die_Win.activeSelf);
+        Assert.Equal(119f, control.Low_Happiness);
+
         UpgradeManager tower = Of<UpgradeManager>("Tower");
         tower.count = 249;
         tower.StartValue();
@@ -194,6 +236,8 @@ public class ProgressTests : GameTest
         UpgradeManager tower = Of<UpgradeManager>("Tower");
         tower.count = 149;
         tower.StartValue();
+        Transform events = click.GetComponent<EventController>().eventyGrid.transform;
+        GameObject oldEvent = events.GetChild(0).gameObject;
         Send("Shop/Item5", "CallReward");
         Assert.Equal(Of<ShopManager>("Shop/Item5").Shop.ShopItem[5].ItemOther + " 2 " + Text(141), Of<UILabel>("Shop/Item5/RebirthReward").text);
         Send("Shop/Item5", "Rebirth_Button");
@@ -201,6 +245,10 @@ public class ProgressTests : GameTest
         Assert.Equal(2UL, zem.zem);
         Assert.Equal(0, tower.count);
         Assert.Equal(0L, click.GetComponent<Click>().Gold);
+        // The rebirth clears the old event and spawns a new one.
+        Engine.Run(0.1f);
+        Assert.False(oldEvent);
+        Assert.Equal(1, events.childCount);
 
         // The first run's top level: the guide's last chat leads to the ending.
         click.GetComponent<GoldPerSec>().Gavment = true;
@@ -218,6 +266,29 @@ public class ProgressTests : GameTest
         Assert.InRange(grade.Final_Sun, 1, 20);
         Assert.Equal(grade.Final_End_Messege, Of<UILabel>("Ending/ClassMessege").text);
         Assert.Equal(Text(225) + "+" + Text(238) + grade.Final_Sun + Text(17), Of<UILabel>("Ending/Reward_Messege").text);
+
+        // Every total and every few low seconds falls in a band.
+        Control_System control = click.GetComponent<Control_System>();
+        control.End_Happiness_1 = control.End_Defens_1 = control.End_Loss_1 = 5;
+        grade.Total_End_Point = 67;
+        grade.Total_Pointe();
+        Assert.Equal(20, grade.Final_Sun);
+        Assert.Equal(9, grade.Happiness_Point);
+        Assert.Equal(9, grade.Defens_Point);
+        Assert.Equal(9, grade.Loss_Point);
+
+        // The true ending counts the maxed girls afresh on each check, and her card keeps its menu.
+        MessengerMenu heroine = grade.Messenger.GetComponent<MessengerMenu>();
+        heroine.MenuNo = 3;
+        for (int i = 1; i <= 16; i++) click.GetComponent<GirlValueCal>().UnitManager[i].GirlLvMe = 6;
+        grade.MaxGirlCal_ForMess();
+        grade.MaxGirlCal_ForMess();
+        Assert.Equal(0, grade.True_Ending_for_AGB);
+        grade.True_Ending_for_AGB = 2;
+        UnitManager first = click.GetComponent<GirlValueCal>().UnitManager[0];
+        first.GirlLvMe = 6;
+        first.GirlsNo();
+        Assert.Equal(5, first.MessengerTalk.GetComponent<MessengerMenu>().MenuNo);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
@@ -128,6 +129,20 @@ public class ShopOptionsTests : GameTest
             Assert.Equal("Gold", gold.text);
             Assert.NotEqual("", chat.text);
         }
+
+        // A device locale with a comma decimal point reads the tables' decimals alike.
+        System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try { Send("Click", "Localselscter_English"); }
+        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+        Assert.Equal(0.1f, Of<GirlXml>("Click").girlsValue[0].CriPow0);
+
+        // A text table with more rows than labels still labels them all.
+        Button_Lo labeler = Of<Button_Lo>("Click");
+        labeler.Buttons = labeler.Buttons.Take(200).ToArray();
+        gold.text = "";
+        labeler.UpdateButton();
+        Assert.Equal("Gold", gold.text);
     }
 
     [Fact]
