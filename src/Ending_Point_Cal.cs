@@ -273,13 +273,12 @@ public class Ending_Point_Cal : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each lower threshold overwrites the previous one. Times from 33333 to 38383 match nothing,
-	/// so the last value stays.
+	/// Each lower threshold overwrites the previous one.
 	/// </summary>
 	public void Time_Cal_End()
 	{
 		long GameRun_Time = GetComponent<GoldPerSec>().Ending_Time;
-		if(GameRun_Time > 38383)
+		if(GameRun_Time >= 33333)
 		{
 			Building_Time_Point = 0;
 		}
@@ -333,8 +332,7 @@ public class Ending_Point_Cal : MonoBehaviour {
 			UpGread_Building += GetComponent<SaveSystemIT>().itemManager[i].GetComponent<ItemManager>().count;
 		}
 
-		// Counts from 945 to 1044 fall between the first two checks and keep the previous band.
-		if(UpGread_Building >= 1045)
+		if(UpGread_Building >= 945)
 		{
 			UpGread_Building_ForCal = 10;
 		}
@@ -393,9 +391,8 @@ public class Ending_Point_Cal : MonoBehaviour {
 
 		i = 0;
 
-		// Counts of 22 and 23 match no check and keep the previous band. Below 6 there is no extra
-		// step: 5 still scores 1 and only below 5 scores 0.
-		if(Land_Mark_Point >= 24)
+		// Below 6 there is no extra step: 5 still scores 1 and only below 5 scores 0.
+		if(Land_Mark_Point >= 22)
 		{
 			Land_Mark_Point_ForCal = 10;
 		}
@@ -442,8 +439,7 @@ public class Ending_Point_Cal : MonoBehaviour {
 	}
 	public void Girl_Cal_End()
 	{
-		// MaxGirl from 160 to 185 matches no check and keeps the previous Girl_point.
-		if(GetComponent<GirlValueCal>().MaxGirl >= 186)
+		if(GetComponent<GirlValueCal>().MaxGirl >= 160)
 		{
 			Girl_point = 10;
 		}

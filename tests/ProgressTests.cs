@@ -270,9 +270,13 @@ public class ProgressTests : GameTest
         // Every total and every few low seconds falls in a band.
         Control_System control = click.GetComponent<Control_System>();
         control.End_Happiness_1 = control.End_Defens_1 = control.End_Loss_1 = 5;
+        click.GetComponent<GoldPerSec>().Ending_Time = 35000;
+        click.GetComponent<GirlValueCal>().MaxGirl = 170;
         grade.Total_End_Point = 67;
         grade.Total_Pointe();
         Assert.Equal(20, grade.Final_Sun);
+        Assert.Equal(0, grade.Building_Time_Point);
+        Assert.Equal(10, grade.Girl_point);
         Assert.Equal(9, grade.Happiness_Point);
         Assert.Equal(9, grade.Defens_Point);
         Assert.Equal(9, grade.Loss_Point);
