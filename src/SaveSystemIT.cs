@@ -82,23 +82,23 @@ public class SaveSystemIT : MonoBehaviour
     {
         this.SetArry();
         this.itemlength = 0;
-        Click component = this.Click.GetComponent<Click>();
-        this.Happines[0, 1] = Convert.ToString(component.Gold);
-        this.Happines[0, 2] = Convert.ToString(component.GoldPerClick);
-        this.Happines[0, 3] = Convert.ToString(component.clickBuster);
-        this.Happines[0, 4] = Convert.ToString(component.cheerPer);
-        this.Happines[0, 5] = Convert.ToString(component.KingDom);
-        UpgradeManager component2 = this.upgreadManager.GetComponent<UpgradeManager>();
-        this.Happines[0, 6] = Convert.ToString(component2.count);
-        this.Happines[0, 7] = Convert.ToString(component2.cost);
-        this.Happines[0, 8] = Convert.ToString(component2.nextTicValue);
-        this.Happines[0, 9] = Convert.ToString(component2.count_);
+        Click click = this.Click.GetComponent<Click>();
+        this.Happines[0, 1] = Convert.ToString(click.Gold);
+        this.Happines[0, 2] = Convert.ToString(click.GoldPerClick);
+        this.Happines[0, 3] = Convert.ToString(click.clickBuster);
+        this.Happines[0, 4] = Convert.ToString(click.cheerPer);
+        this.Happines[0, 5] = Convert.ToString(click.KingDom);
+        UpgradeManager upgrade = this.upgreadManager.GetComponent<UpgradeManager>();
+        this.Happines[0, 6] = Convert.ToString(upgrade.count);
+        this.Happines[0, 7] = Convert.ToString(upgrade.cost);
+        this.Happines[0, 8] = Convert.ToString(upgrade.nextTicValue);
+        this.Happines[0, 9] = Convert.ToString(upgrade.count_);
         // Row 2 holds one count per item manager, in inspector order; reordering itemManager
         // shifts counts onto other items in existing saves.
         while (this.itemlength != this.itemManager.Length)
         {
-            ItemManager component3 = this.itemManager[this.itemlength].GetComponent<ItemManager>();
-            this.Happines[2, this.itemlength] = Convert.ToString(component3.count);
+            ItemManager item = this.itemManager[this.itemlength].GetComponent<ItemManager>();
+            this.Happines[2, this.itemlength] = Convert.ToString(item.count);
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -116,9 +116,9 @@ public class SaveSystemIT : MonoBehaviour
         // LandInt before it is read.
         while (this.itemlength != this.Land.landButton.Length)
         {
-            LandManager1 component4 = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
-            component4.ItemNo();
-            this.Happines[3, this.itemlength] = Convert.ToString(component4.LandInt);
+            LandManager1 landManager = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
+            landManager.ItemNo();
+            this.Happines[3, this.itemlength] = Convert.ToString(landManager.LandInt);
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -126,81 +126,77 @@ public class SaveSystemIT : MonoBehaviour
         // same entry.
         while (this.itemlength != this.Girls.Length)
         {
-            UnitManager component5 = this.Girls[this.itemlength].GetComponent<UnitManager>();
-            this.Happines[5, this.itemlength] = Convert.ToString(component5.GirlLvMe);
-            this.Happines[8, this.itemlength] = Convert.ToString(component5.MyGirlInt);
+            UnitManager unit = this.Girls[this.itemlength].GetComponent<UnitManager>();
+            this.Happines[5, this.itemlength] = Convert.ToString(unit.GirlLvMe);
+            this.Happines[8, this.itemlength] = Convert.ToString(unit.MyGirlInt);
             this.itemlength++;
         }
         this.itemlength = 0;
-        GirlTalkManager component6 = this.Click.GetComponent<GirlTalkManager>();
-        this.Happines[0, 10] = Convert.ToString(component6.GirlsNo);
-        SkillButton component7 = this.skillObj_1.GetComponent<SkillButton>();
-        this.Happines[0, 11] = Convert.ToString(component7.skillInt);
-        SkillButton_GPS component8 = this.skillObj_2.GetComponent<SkillButton_GPS>();
-        this.Happines[0, 12] = Convert.ToString(component8.skillInt);
-        ZemControoller component9 = this.Click.GetComponent<ZemControoller>();
-        this.Happines[0, 13] = Convert.ToString(component9.zem);
-        GoldPerSec component10 = this.Click.GetComponent<GoldPerSec>();
-        GirlValueCal component11 = this.Click.GetComponent<GirlValueCal>();
-        AccManager component12 = this.Acc.GetComponent<AccManager>();
-        this.Happines[0, 14] = Convert.ToString(component._Clicked);
-        this.Happines[0, 15] = Convert.ToString(component._Evented);
-        this.Happines[0, 16] = Convert.ToString(component._Cheered);
-        this.Happines[0, 17] = Convert.ToString(component._ppongInt);
-        this.Happines[0, 18] = Convert.ToString(component10.totalTime);
-        this.Happines[0, 19] = Convert.ToString(component11.MaxGirl);
-        this.Happines[0, 20] = Convert.ToString(component9._AdView);
+        this.Happines[0, 10] = Convert.ToString(this.Click.GetComponent<GirlTalkManager>().GirlsNo);
+        this.Happines[0, 11] = Convert.ToString(this.skillObj_1.GetComponent<SkillButton>().skillInt);
+        this.Happines[0, 12] = Convert.ToString(this.skillObj_2.GetComponent<SkillButton_GPS>().skillInt);
+        ZemControoller zemController = this.Click.GetComponent<ZemControoller>();
+        this.Happines[0, 13] = Convert.ToString(zemController.zem);
+        GoldPerSec goldPerSec = this.Click.GetComponent<GoldPerSec>();
+        GirlValueCal girlValueCal = this.Click.GetComponent<GirlValueCal>();
+        AccManager accManager = this.Acc.GetComponent<AccManager>();
+        this.Happines[0, 14] = Convert.ToString(click._Clicked);
+        this.Happines[0, 15] = Convert.ToString(click._Evented);
+        this.Happines[0, 16] = Convert.ToString(click._Cheered);
+        this.Happines[0, 17] = Convert.ToString(click._ppongInt);
+        this.Happines[0, 18] = Convert.ToString(goldPerSec.totalTime);
+        this.Happines[0, 19] = Convert.ToString(girlValueCal.MaxGirl);
+        this.Happines[0, 20] = Convert.ToString(zemController._AdView);
         this.Happines[0, 21] = Convert.ToString(this.Land.AbleLandsint);
-        this.Happines[0, 22] = Convert.ToString(component10._timeInt);
-        OptionSound component13 = this.Click.GetComponent<OptionSound>();
-        this.Happines[0, 23] = Convert.ToString(component13.BgmSave);
-        this.Happines[0, 24] = Convert.ToString(component13.SfxSave);
-        this.Happines[0, 25] = Convert.ToString(component13.TutoSave);
-        TuTotialManager component14 = this.Tuto.GetComponent<TuTotialManager>();
+        this.Happines[0, 22] = Convert.ToString(goldPerSec._timeInt);
+        OptionSound optionSound = this.Click.GetComponent<OptionSound>();
+        this.Happines[0, 23] = Convert.ToString(optionSound.BgmSave);
+        this.Happines[0, 24] = Convert.ToString(optionSound.SfxSave);
+        this.Happines[0, 25] = Convert.ToString(optionSound.TutoSave);
+        TuTotialManager tutorial = this.Tuto.GetComponent<TuTotialManager>();
         // Columns 26 to 29 are never written and stay empty; Load never reads them.
-        this.Happines[0, 30] = Convert.ToString(component14.ClickTap_bool);
-        this.Happines[0, 31] = Convert.ToString(component14.BuidBuilding_Bool);
-        this.Happines[0, 32] = Convert.ToString(component14.BuildingPower_Bool);
-        this.Happines[0, 33] = Convert.ToString(component14.ppong_Bool);
-        this.Happines[0, 34] = Convert.ToString(component14.Time_bool);
-        this.Happines[0, 35] = Convert.ToString(component14.Land_bool);
-        this.Happines[0, 36] = Convert.ToString(component14.Co_bool);
-        this.Happines[0, 37] = Convert.ToString(component14.GaCha_bool);
-        this.Happines[0, 38] = Convert.ToString(component14.Item_bool);
-        this.Happines[0, 39] = Convert.ToString(component14.ItemInfo_bool);
-        this.Happines[0, 40] = Convert.ToString(component14.Management_bool);
-        this.Happines[0, 41] = Convert.ToString(component14.managementInDe_bool);
-        this.Happines[0, 42] = Convert.ToString(component14.getSun_bool);
-        this.Happines[0, 43] = Convert.ToString(component14.MenuView_bool);
-        this.Happines[0, 44] = Convert.ToString(component14.Option_bool);
-        this.Happines[0, 45] = Convert.ToString(component14.Acc_bool);
-        this.Happines[0, 46] = Convert.ToString(component14.TutoAble);
-        this.Happines[0, 47] = Convert.ToString(component14.SuperGacha);
-        this.Happines[0, 48] = Convert.ToString(component14.ItemGacha);
-        this.Happines[0, 49] = Convert.ToString(component14.LandAble);
+        this.Happines[0, 30] = Convert.ToString(tutorial.ClickTap_bool);
+        this.Happines[0, 31] = Convert.ToString(tutorial.BuidBuilding_Bool);
+        this.Happines[0, 32] = Convert.ToString(tutorial.BuildingPower_Bool);
+        this.Happines[0, 33] = Convert.ToString(tutorial.ppong_Bool);
+        this.Happines[0, 34] = Convert.ToString(tutorial.Time_bool);
+        this.Happines[0, 35] = Convert.ToString(tutorial.Land_bool);
+        this.Happines[0, 36] = Convert.ToString(tutorial.Co_bool);
+        this.Happines[0, 37] = Convert.ToString(tutorial.GaCha_bool);
+        this.Happines[0, 38] = Convert.ToString(tutorial.Item_bool);
+        this.Happines[0, 39] = Convert.ToString(tutorial.ItemInfo_bool);
+        this.Happines[0, 40] = Convert.ToString(tutorial.Management_bool);
+        this.Happines[0, 41] = Convert.ToString(tutorial.managementInDe_bool);
+        this.Happines[0, 42] = Convert.ToString(tutorial.getSun_bool);
+        this.Happines[0, 43] = Convert.ToString(tutorial.MenuView_bool);
+        this.Happines[0, 44] = Convert.ToString(tutorial.Option_bool);
+        this.Happines[0, 45] = Convert.ToString(tutorial.Acc_bool);
+        this.Happines[0, 46] = Convert.ToString(tutorial.TutoAble);
+        this.Happines[0, 47] = Convert.ToString(tutorial.SuperGacha);
+        this.Happines[0, 48] = Convert.ToString(tutorial.ItemGacha);
+        this.Happines[0, 49] = Convert.ToString(tutorial.LandAble);
         // Column 52 is written here, out of sequence, before columns 50 and 51; positions matter,
         // not write order.
-        this.Happines[0, 52] = Convert.ToString(component14.GetSun_Complet);
-        LocalSelecter component15 = this.Click.GetComponent<LocalSelecter>();
-        this.Happines[0, 50] = Convert.ToString(component15.Local_Con);
+        this.Happines[0, 52] = Convert.ToString(tutorial.GetSun_Complet);
+        this.Happines[0, 50] = Convert.ToString(this.Click.GetComponent<LocalSelecter>().Local_Con);
         // Only the first messenger menu's MenuNo is stored, in column 51.
-        MessengerMenu component16 = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[0].GetComponent<MessengerMenu>();
-        this.Happines[0, 51] = Convert.ToString(component16.MenuNo);
+        MessengerMenu firstMessengerMenu = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[0].GetComponent<MessengerMenu>();
+        this.Happines[0, 51] = Convert.ToString(firstMessengerMenu.MenuNo);
         this.itemlength = 0;
-        CheerManger_1 component18 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
-        this.Happines[0, 53] = Convert.ToString(component18.count);
-        this.Happines[0, 54] = Convert.ToString(component18.cost);
-        this.Happines[0, 55] = Convert.ToString(component18.nextTicValue);
+        CheerManger_1 cheerManager1 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
+        this.Happines[0, 53] = Convert.ToString(cheerManager1.count);
+        this.Happines[0, 54] = Convert.ToString(cheerManager1.cost);
+        this.Happines[0, 55] = Convert.ToString(cheerManager1.nextTicValue);
         // UpdateButton and PerChagedUpgrade_ run on each cheer manager after its values are
         // copied, so they do not change what is saved; column 56 is skipped.
-        component18.UpdateButton();
-        component18.PerChagedUpgrade_();
-        CheerManger_2 component17 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
-        this.Happines[0, 57] = Convert.ToString(component17.count);
-        this.Happines[0, 58] = Convert.ToString(component17.cost);
-        this.Happines[0, 59] = Convert.ToString(component17.nextTicValue);
-        component17.PerChagedUpgrade_();
-        component17.UpdateButton();
+        cheerManager1.UpdateButton();
+        cheerManager1.PerChagedUpgrade_();
+        CheerManger_2 cheerManager2 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
+        this.Happines[0, 57] = Convert.ToString(cheerManager2.count);
+        this.Happines[0, 58] = Convert.ToString(cheerManager2.cost);
+        this.Happines[0, 59] = Convert.ToString(cheerManager2.nextTicValue);
+        cheerManager2.PerChagedUpgrade_();
+        cheerManager2.UpdateButton();
         this.Happines[0, 60] = Convert.ToString(this.Click.GetComponent<GoldPerSec>().Gavment);
         this.Happines[0, 61] = Convert.ToString(this.Click.GetComponent<Control_System>().loss);
         this.Happines[0, 62] = Convert.ToString(this.Click.GetComponent<Control_System>().Low_Happiness);
@@ -211,9 +207,9 @@ public class SaveSystemIT : MonoBehaviour
         this.Happines[0, 67] = Convert.ToString(this.Click.GetComponent<Control_System>().Warning_call_Time_1_Defens);
         // Columns 68 and 71 both store Click.InviGold; Load assigns it twice, the later value from
         // 71 winning.
-        this.Happines[0, 68] = Convert.ToString(component.InviGold);
-        this.Happines[0, 69] = Convert.ToString(component14.TimeItem);
-        this.Happines[0, 70] = Convert.ToString(component14.PPongInt);
+        this.Happines[0, 68] = Convert.ToString(click.InviGold);
+        this.Happines[0, 69] = Convert.ToString(tutorial.TimeItem);
+        this.Happines[0, 70] = Convert.ToString(tutorial.PPongInt);
         this.Happines[0, 71] = Convert.ToString(this.Click.GetComponent<Click>().InviGold);
         this.Happines[0, 72] = Convert.ToString(this.Click.GetComponent<Click>().Revive);
         this.Happines[0, 73] = Convert.ToString(this.Click.GetComponent<GoldPerSec>().Ending_Time);
@@ -226,117 +222,117 @@ public class SaveSystemIT : MonoBehaviour
         this.Happines[0, 80] = Convert.ToString(this.Click.GetComponent<Ending_Point_Cal>().Rank_Point_Best);
         this.Happines[0, 81] = Convert.ToString(this.Click.GetComponent<GoldPerSec>().Low_Ending_Time);
         // Row 4 holds accessory levels; Lv length must stay at or under 100.
-        while (this.itemlength != component12.Lv.Length)
+        while (this.itemlength != accManager.Lv.Length)
         {
-            this.Happines[4, this.itemlength] = Convert.ToString(component12.Lv[this.itemlength]);
+            this.Happines[4, this.itemlength] = Convert.ToString(accManager.Lv[this.itemlength]);
             this.itemlength++;
         }
         this.Happines[0, 82] = Convert.ToString(this.Click.GetComponent<Ending_Point_Cal>().True_Ending_for_AGB);
-        Happiness component19 = this.Click.GetComponent<Happiness>();
-        this.Happines[1, 0] = Convert.ToString(component19.population);
-        this.Happines[1, 1] = Convert.ToString(component19.FinalGold);
-        this.Happines[1, 2] = Convert.ToString(component19.OutGold);
-        this.Happines[1, 3] = Convert.ToString(component19.FineGold);
-        this.Happines[1, 4] = Convert.ToString(component19.Final_Fine_Gold);
-        this.Happines[1, 5] = Convert.ToString(component19.lease_For_Money);
-        this.Happines[1, 6] = Convert.ToString(component19.Level);
-        this.Happines[1, 7] = Convert.ToString(component19.lease);
-        this.Happines[1, 8] = Convert.ToString(component19.lease_fine);
-        this.Happines[1, 9] = Convert.ToString(component19.decrepit);
-        this.Happines[1, 10] = Convert.ToString(component19.decrepit_1);
-        this.Happines[1, 11] = Convert.ToString(component19.lease_For_Money_for_Cal);
-        this.Happines[1, 12] = Convert.ToString(component19.leaseIn_Cal);
-        this.Happines[1, 13] = Convert.ToString(component19.leaseIn);
-        this.Happines[1, 14] = Convert.ToString(component19.leaseVacant_);
-        this.Happines[1, 15] = Convert.ToString(component19.leaseVacant);
-        this.Happines[1, 16] = Convert.ToString(component19.leaseIn_);
-        this.Happines[1, 17] = Convert.ToString(component19.lease_Money);
-        this.Happines[1, 18] = Convert.ToString(component19.maintenance);
-        this.Happines[1, 19] = Convert.ToString(component19.leaseTex);
-        this.Happines[1, 20] = Convert.ToString(component19.lease_for_Le);
-        this.Happines[1, 21] = Convert.ToString(component19.lease_For_Money_Fl);
-        this.Happines[1, 22] = Convert.ToString(component19.leaseMoney_InDe_Much);
-        this.Happines[1, 23] = Convert.ToString(component19.leaseMoney_InDe);
-        this.Happines[1, 24] = Convert.ToString(component19.poor);
-        this.Happines[1, 25] = Convert.ToString(component19.middle_class);
-        this.Happines[1, 26] = Convert.ToString(component19.upper_class);
-        this.Happines[1, 27] = Convert.ToString(component19.poor_int);
-        this.Happines[1, 28] = Convert.ToString(component19.middle_class_int);
-        this.Happines[1, 29] = Convert.ToString(component19.upper_class_int);
-        this.Happines[1, 30] = Convert.ToString(component19.population_int);
-        this.Happines[1, 31] = Convert.ToString(component19.total_Tex);
-        this.Happines[1, 32] = Convert.ToString(component19.total_Work_tex);
-        this.Happines[1, 33] = Convert.ToString(component19.poor_tex);
-        this.Happines[1, 34] = Convert.ToString(component19.middle_class_tex);
-        this.Happines[1, 35] = Convert.ToString(component19.upper_class_tex);
-        this.Happines[1, 36] = Convert.ToString(component19.poor_employment);
-        this.Happines[1, 37] = Convert.ToString(component19.middle_class_employment);
-        this.Happines[1, 38] = Convert.ToString(component19.poor_tex_Per);
-        this.Happines[1, 39] = Convert.ToString(component19.middle_class_tex_Per);
-        this.Happines[1, 40] = Convert.ToString(component19.upper_class_tex_Per);
-        this.Happines[1, 41] = Convert.ToString(component19.Low_tex);
-        this.Happines[1, 42] = Convert.ToString(component19.middel_tex);
-        this.Happines[1, 43] = Convert.ToString(component19.hi_tex);
-        this.Happines[1, 44] = Convert.ToString(component19.industry_hitec_able);
-        this.Happines[1, 45] = Convert.ToString(component19.industry_tertiary_able);
-        this.Happines[1, 46] = Convert.ToString(component19.industry_able);
-        this.Happines[1, 47] = Convert.ToString(component19.industry_able_per);
-        this.Happines[1, 48] = Convert.ToString(component19.class_int);
-        this.Happines[1, 49] = Convert.ToString(component19.happiness_value);
-        this.Happines[1, 50] = Convert.ToString(component19.Happiness_int);
-        this.Happines[1, 51] = Convert.ToString(component19.happiness);
-        this.Happines[1, 52] = Convert.ToString(component19.nexthappines);
-        this.Happines[1, 53] = Convert.ToString(component19.pro_happiness);
-        this.Happines[1, 54] = Convert.ToString(component19.political_absolute_happiness);
-        this.Happines[1, 55] = Convert.ToString(component19.political_constitutional_happiness);
-        this.Happines[1, 56] = Convert.ToString(component19.democracy_president_happiness);
-        this.Happines[1, 57] = Convert.ToString(component19.democracy_cabinet_happiness);
-        this.Happines[1, 58] = Convert.ToString(component19.defense_Money);
-        this.Happines[1, 59] = Convert.ToString(component19.defense);
-        this.Happines[1, 60] = Convert.ToString(component19.defense_volunteer);
-        this.Happines[1, 61] = Convert.ToString(component19.defense_conscription);
-        this.Happines[1, 62] = Convert.ToString(component19.government_sys);
-        this.Happines[1, 63] = Convert.ToString(component19.government_sys_Money);
-        this.Happines[1, 64] = Convert.ToString(component19.political_absolute);
-        this.Happines[1, 65] = Convert.ToString(component19.political_constitutional);
-        this.Happines[1, 66] = Convert.ToString(component19.democracy_president);
-        this.Happines[1, 67] = Convert.ToString(component19.democracy_cabinet);
-        this.Happines[1, 68] = Convert.ToString(component19.Ableresearch);
-        this.Happines[1, 69] = Convert.ToString(component19.advanced_technology_MoneyPer);
-        this.Happines[1, 70] = Convert.ToString(component19.advanced_technology);
-        this.Happines[1, 71] = Convert.ToString(component19.total_advanced_technology);
-        this.Happines[1, 72] = Convert.ToString(component19.welfare_int);
-        this.Happines[1, 73] = Convert.ToString(component19.welfare_Bool);
-        this.Happines[1, 74] = Convert.ToString(component19.totla_welfare);
-        this.Happines[1, 75] = Convert.ToString(component19.next_infrastructure);
-        this.Happines[1, 76] = Convert.ToString(component19.infrastructure);
-        this.Happines[1, 77] = Convert.ToString(component19.next_hygiene);
-        this.Happines[1, 78] = Convert.ToString(component19.hygiene);
-        this.Happines[1, 79] = Convert.ToString(component19.next_fire_fighting);
-        this.Happines[1, 80] = Convert.ToString(component19.fire_fighting);
-        this.Happines[1, 81] = Convert.ToString(component19.next_peace);
-        this.Happines[1, 82] = Convert.ToString(component19.peace);
-        this.Happines[1, 83] = Convert.ToString(component19.next_medical);
-        this.Happines[1, 84] = Convert.ToString(component19.medical);
-        this.Happines[1, 85] = Convert.ToString(component19.next_educational);
-        this.Happines[1, 86] = Convert.ToString(component19.educational);
-        this.Happines[1, 87] = Convert.ToString(component19.next_entertainment);
-        this.Happines[1, 88] = Convert.ToString(component19.entertainment);
-        this.Happines[1, 89] = Convert.ToString(component19.next_luxury);
-        this.Happines[1, 90] = Convert.ToString(component19.luxury);
-        this.Happines[1, 91] = Convert.ToString(component19.industry_total);
-        this.Happines[1, 92] = Convert.ToString(component19.industry_hitec);
-        this.Happines[1, 93] = Convert.ToString(component19.industry_tertiary);
-        this.Happines[1, 94] = Convert.ToString(component19.industry_total_tex);
-        this.Happines[1, 95] = Convert.ToString(component19.industry_tex_Per);
-        this.Happines[1, 96] = Convert.ToString(component19.industry_hitec_tex);
-        this.Happines[1, 97] = Convert.ToString(component19.industry_tertiary_tex);
-        this.Happines[1, 98] = Convert.ToString(component19.unemployment_rate);
+        Happiness happiness = this.Click.GetComponent<Happiness>();
+        this.Happines[1, 0] = Convert.ToString(happiness.population);
+        this.Happines[1, 1] = Convert.ToString(happiness.FinalGold);
+        this.Happines[1, 2] = Convert.ToString(happiness.OutGold);
+        this.Happines[1, 3] = Convert.ToString(happiness.FineGold);
+        this.Happines[1, 4] = Convert.ToString(happiness.Final_Fine_Gold);
+        this.Happines[1, 5] = Convert.ToString(happiness.lease_For_Money);
+        this.Happines[1, 6] = Convert.ToString(happiness.Level);
+        this.Happines[1, 7] = Convert.ToString(happiness.lease);
+        this.Happines[1, 8] = Convert.ToString(happiness.lease_fine);
+        this.Happines[1, 9] = Convert.ToString(happiness.decrepit);
+        this.Happines[1, 10] = Convert.ToString(happiness.decrepit_1);
+        this.Happines[1, 11] = Convert.ToString(happiness.lease_For_Money_for_Cal);
+        this.Happines[1, 12] = Convert.ToString(happiness.leaseIn_Cal);
+        this.Happines[1, 13] = Convert.ToString(happiness.leaseIn);
+        this.Happines[1, 14] = Convert.ToString(happiness.leaseVacant_);
+        this.Happines[1, 15] = Convert.ToString(happiness.leaseVacant);
+        this.Happines[1, 16] = Convert.ToString(happiness.leaseIn_);
+        this.Happines[1, 17] = Convert.ToString(happiness.lease_Money);
+        this.Happines[1, 18] = Convert.ToString(happiness.maintenance);
+        this.Happines[1, 19] = Convert.ToString(happiness.leaseTex);
+        this.Happines[1, 20] = Convert.ToString(happiness.lease_for_Le);
+        this.Happines[1, 21] = Convert.ToString(happiness.lease_For_Money_Fl);
+        this.Happines[1, 22] = Convert.ToString(happiness.leaseMoney_InDe_Much);
+        this.Happines[1, 23] = Convert.ToString(happiness.leaseMoney_InDe);
+        this.Happines[1, 24] = Convert.ToString(happiness.poor);
+        this.Happines[1, 25] = Convert.ToString(happiness.middle_class);
+        this.Happines[1, 26] = Convert.ToString(happiness.upper_class);
+        this.Happines[1, 27] = Convert.ToString(happiness.poor_int);
+        this.Happines[1, 28] = Convert.ToString(happiness.middle_class_int);
+        this.Happines[1, 29] = Convert.ToString(happiness.upper_class_int);
+        this.Happines[1, 30] = Convert.ToString(happiness.population_int);
+        this.Happines[1, 31] = Convert.ToString(happiness.total_Tex);
+        this.Happines[1, 32] = Convert.ToString(happiness.total_Work_tex);
+        this.Happines[1, 33] = Convert.ToString(happiness.poor_tex);
+        this.Happines[1, 34] = Convert.ToString(happiness.middle_class_tex);
+        this.Happines[1, 35] = Convert.ToString(happiness.upper_class_tex);
+        this.Happines[1, 36] = Convert.ToString(happiness.poor_employment);
+        this.Happines[1, 37] = Convert.ToString(happiness.middle_class_employment);
+        this.Happines[1, 38] = Convert.ToString(happiness.poor_tex_Per);
+        this.Happines[1, 39] = Convert.ToString(happiness.middle_class_tex_Per);
+        this.Happines[1, 40] = Convert.ToString(happiness.upper_class_tex_Per);
+        this.Happines[1, 41] = Convert.ToString(happiness.Low_tex);
+        this.Happines[1, 42] = Convert.ToString(happiness.middel_tex);
+        this.Happines[1, 43] = Convert.ToString(happiness.hi_tex);
+        this.Happines[1, 44] = Convert.ToString(happiness.industry_hitec_able);
+        this.Happines[1, 45] = Convert.ToString(happiness.industry_tertiary_able);
+        this.Happines[1, 46] = Convert.ToString(happiness.industry_able);
+        this.Happines[1, 47] = Convert.ToString(happiness.industry_able_per);
+        this.Happines[1, 48] = Convert.ToString(happiness.class_int);
+        this.Happines[1, 49] = Convert.ToString(happiness.happiness_value);
+        this.Happines[1, 50] = Convert.ToString(happiness.Happiness_int);
+        this.Happines[1, 51] = Convert.ToString(happiness.happiness);
+        this.Happines[1, 52] = Convert.ToString(happiness.nexthappines);
+        this.Happines[1, 53] = Convert.ToString(happiness.pro_happiness);
+        this.Happines[1, 54] = Convert.ToString(happiness.political_absolute_happiness);
+        this.Happines[1, 55] = Convert.ToString(happiness.political_constitutional_happiness);
+        this.Happines[1, 56] = Convert.ToString(happiness.democracy_president_happiness);
+        this.Happines[1, 57] = Convert.ToString(happiness.democracy_cabinet_happiness);
+        this.Happines[1, 58] = Convert.ToString(happiness.defense_Money);
+        this.Happines[1, 59] = Convert.ToString(happiness.defense);
+        this.Happines[1, 60] = Convert.ToString(happiness.defense_volunteer);
+        this.Happines[1, 61] = Convert.ToString(happiness.defense_conscription);
+        this.Happines[1, 62] = Convert.ToString(happiness.government_sys);
+        this.Happines[1, 63] = Convert.ToString(happiness.government_sys_Money);
+        this.Happines[1, 64] = Convert.ToString(happiness.political_absolute);
+        this.Happines[1, 65] = Convert.ToString(happiness.political_constitutional);
+        this.Happines[1, 66] = Convert.ToString(happiness.democracy_president);
+        this.Happines[1, 67] = Convert.ToString(happiness.democracy_cabinet);
+        this.Happines[1, 68] = Convert.ToString(happiness.Ableresearch);
+        this.Happines[1, 69] = Convert.ToString(happiness.advanced_technology_MoneyPer);
+        this.Happines[1, 70] = Convert.ToString(happiness.advanced_technology);
+        this.Happines[1, 71] = Convert.ToString(happiness.total_advanced_technology);
+        this.Happines[1, 72] = Convert.ToString(happiness.welfare_int);
+        this.Happines[1, 73] = Convert.ToString(happiness.welfare_Bool);
+        this.Happines[1, 74] = Convert.ToString(happiness.totla_welfare);
+        this.Happines[1, 75] = Convert.ToString(happiness.next_infrastructure);
+        this.Happines[1, 76] = Convert.ToString(happiness.infrastructure);
+        this.Happines[1, 77] = Convert.ToString(happiness.next_hygiene);
+        this.Happines[1, 78] = Convert.ToString(happiness.hygiene);
+        this.Happines[1, 79] = Convert.ToString(happiness.next_fire_fighting);
+        this.Happines[1, 80] = Convert.ToString(happiness.fire_fighting);
+        this.Happines[1, 81] = Convert.ToString(happiness.next_peace);
+        this.Happines[1, 82] = Convert.ToString(happiness.peace);
+        this.Happines[1, 83] = Convert.ToString(happiness.next_medical);
+        this.Happines[1, 84] = Convert.ToString(happiness.medical);
+        this.Happines[1, 85] = Convert.ToString(happiness.next_educational);
+        this.Happines[1, 86] = Convert.ToString(happiness.educational);
+        this.Happines[1, 87] = Convert.ToString(happiness.next_entertainment);
+        this.Happines[1, 88] = Convert.ToString(happiness.entertainment);
+        this.Happines[1, 89] = Convert.ToString(happiness.next_luxury);
+        this.Happines[1, 90] = Convert.ToString(happiness.luxury);
+        this.Happines[1, 91] = Convert.ToString(happiness.industry_total);
+        this.Happines[1, 92] = Convert.ToString(happiness.industry_hitec);
+        this.Happines[1, 93] = Convert.ToString(happiness.industry_tertiary);
+        this.Happines[1, 94] = Convert.ToString(happiness.industry_total_tex);
+        this.Happines[1, 95] = Convert.ToString(happiness.industry_tex_Per);
+        this.Happines[1, 96] = Convert.ToString(happiness.industry_hitec_tex);
+        this.Happines[1, 97] = Convert.ToString(happiness.industry_tertiary_tex);
+        this.Happines[1, 98] = Convert.ToString(happiness.unemployment_rate);
         this.itemlength = 0;
         while (this.itemlength != this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus.Length)
         {
-            MessengerMenu component20 = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[this.itemlength].GetComponent<MessengerMenu>();
-            this.Happines[9, this.itemlength] = Convert.ToString(component20.News_Bool);
+            MessengerMenu messengerMenu = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[this.itemlength].GetComponent<MessengerMenu>();
+            this.Happines[9, this.itemlength] = Convert.ToString(messengerMenu.News_Bool);
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -376,38 +372,38 @@ public class SaveSystemIT : MonoBehaviour
         // leaving earlier fields already applied.
         this.Happines = ES2.Load2DArray<String>("IbSave.txt?tag=Happines1");
         this.itemlength = 0;
-        Click component = this.Click.GetComponent<Click>();
-        component.Gold = Int64.Parse(this.Happines[0, 1]);
-        component.GoldPerClick = Int64.Parse(this.Happines[0, 2]);
-        component.clickBuster = Int64.Parse(this.Happines[0, 3]);
-        component.cheerPer = Int64.Parse(this.Happines[0, 4]);
-        component.KingDom = Boolean.Parse(this.Happines[0, 5]);
-        UpgradeManager component2 = this.upgreadManager.GetComponent<UpgradeManager>();
-        component2.count = Int32.Parse(this.Happines[0, 6]);
-        component2.cost = Int64.Parse(this.Happines[0, 7]);
-        component2.nextTicValue = Int64.Parse(this.Happines[0, 8]);
-        component2.count_ = Int32.Parse(this.Happines[0, 9]);
+        Click click = this.Click.GetComponent<Click>();
+        click.Gold = Int64.Parse(this.Happines[0, 1]);
+        click.GoldPerClick = Int64.Parse(this.Happines[0, 2]);
+        click.clickBuster = Int64.Parse(this.Happines[0, 3]);
+        click.cheerPer = Int64.Parse(this.Happines[0, 4]);
+        click.KingDom = Boolean.Parse(this.Happines[0, 5]);
+        UpgradeManager upgrade = this.upgreadManager.GetComponent<UpgradeManager>();
+        upgrade.count = Int32.Parse(this.Happines[0, 6]);
+        upgrade.cost = Int64.Parse(this.Happines[0, 7]);
+        upgrade.nextTicValue = Int64.Parse(this.Happines[0, 8]);
+        upgrade.count_ = Int32.Parse(this.Happines[0, 9]);
         // StartValue and StartActiveBuilding run after the four upgrade values are set so they
         // work from loaded counts.
-        component2.StartValue();
-        component2.StartActiveBuilding();
+        upgrade.StartValue();
+        upgrade.StartActiveBuilding();
         // tick is zeroed before items are rebuilt, so the per-second timer restarts from a clean
         // count after load.
         this.Click.GetComponent<GoldPerSec>().tick = 0L;
         while (this.itemlength != this.itemManager.Length)
         {
-            ItemManager component3 = this.itemManager[this.itemlength].GetComponent<ItemManager>();
-            component3.count = Int32.Parse(this.Happines[2, this.itemlength]);
-            component3.ItemNo();
-            component3.GetComponent<ItemManager>().VoidClick();
+            ItemManager item = this.itemManager[this.itemlength].GetComponent<ItemManager>();
+            item.count = Int32.Parse(this.Happines[2, this.itemlength]);
+            item.ItemNo();
+            item.VoidClick();
             this.itemlength++;
         }
         this.itemlength = 0;
         while (this.itemlength != this.Land.landButton.Length)
         {
-            LandManager1 component4 = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
-            component4.LandInt = Int32.Parse(this.Happines[3, this.itemlength]);
-            component4.LoadActive();
+            LandManager1 landManager = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
+            landManager.LandInt = Int32.Parse(this.Happines[3, this.itemlength]);
+            landManager.LoadActive();
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -415,83 +411,81 @@ public class SaveSystemIT : MonoBehaviour
         this.Click.GetComponent<GirlValueCal>().LandManager.Load_Land_Value();
         while (this.itemlength != this.Girls.Length)
         {
-            UnitManager component5 = this.Girls[this.itemlength].GetComponent<UnitManager>();
-            component5.GirlLvMe = Int32.Parse(this.Happines[5, this.itemlength]);
-            component5.MyGirlInt = Int32.Parse(this.Happines[8, this.itemlength]);
+            UnitManager unit = this.Girls[this.itemlength].GetComponent<UnitManager>();
+            unit.GirlLvMe = Int32.Parse(this.Happines[5, this.itemlength]);
+            unit.MyGirlInt = Int32.Parse(this.Happines[8, this.itemlength]);
             this.itemlength++;
         }
         this.itemlength = 0;
-        GirlTalkManager component6 = this.Click.GetComponent<GirlTalkManager>();
-        component6.GirlsNo = Int32.Parse(this.Happines[0, 10]);
-        SkillButton component7 = this.skillObj_1.GetComponent<SkillButton>();
-        component7.skillInt = Int32.Parse(this.Happines[0, 11]);
+        this.Click.GetComponent<GirlTalkManager>().GirlsNo = Int32.Parse(this.Happines[0, 10]);
+        SkillButton skillButton = this.skillObj_1.GetComponent<SkillButton>();
+        skillButton.skillInt = Int32.Parse(this.Happines[0, 11]);
         // Skill labels are written straight from the loaded value, since nothing else here
         // refreshes them.
-        component7.GetComponentInChildren<UILabel>().text = component7.skillInt + string.Empty;
-        SkillButton_GPS component8 = this.skillObj_2.GetComponent<SkillButton_GPS>();
-        component8.skillInt = Int32.Parse(this.Happines[0, 12]);
-        component8.GetComponentInChildren<UILabel>().text = component8.skillInt + string.Empty;
-        ZemControoller component9 = this.Click.GetComponent<ZemControoller>();
-        component9.zem = UInt64.Parse(this.Happines[0, 13]);
+        skillButton.GetComponentInChildren<UILabel>().text = skillButton.skillInt + string.Empty;
+        SkillButton_GPS skillButtonGps = this.skillObj_2.GetComponent<SkillButton_GPS>();
+        skillButtonGps.skillInt = Int32.Parse(this.Happines[0, 12]);
+        skillButtonGps.GetComponentInChildren<UILabel>().text = skillButtonGps.skillInt + string.Empty;
+        ZemControoller zemController = this.Click.GetComponent<ZemControoller>();
+        zemController.zem = UInt64.Parse(this.Happines[0, 13]);
         // Facilities are disabled here before the rest of the load; flags from row 7 reactivate
         // them near the end.
         this.CollCo();
-        GoldPerSec component10 = this.Click.GetComponent<GoldPerSec>();
-        GirlValueCal component11 = this.Click.GetComponent<GirlValueCal>();
-        AccManager component12 = this.Acc.GetComponent<AccManager>();
-        component._Clicked = Int64.Parse(this.Happines[0, 14]);
-        component._Evented = Int64.Parse(this.Happines[0, 15]);
-        component._Cheered = Int64.Parse(this.Happines[0, 16]);
-        component._ppongInt = Int64.Parse(this.Happines[0, 17]);
-        component10.totalTime = Int64.Parse(this.Happines[0, 18]);
-        component11.MaxGirl = Int64.Parse(this.Happines[0, 19]);
-        component9._AdView = Int64.Parse(this.Happines[0, 20]);
+        GoldPerSec goldPerSec = this.Click.GetComponent<GoldPerSec>();
+        GirlValueCal girlValueCal = this.Click.GetComponent<GirlValueCal>();
+        AccManager accManager = this.Acc.GetComponent<AccManager>();
+        click._Clicked = Int64.Parse(this.Happines[0, 14]);
+        click._Evented = Int64.Parse(this.Happines[0, 15]);
+        click._Cheered = Int64.Parse(this.Happines[0, 16]);
+        click._ppongInt = Int64.Parse(this.Happines[0, 17]);
+        goldPerSec.totalTime = Int64.Parse(this.Happines[0, 18]);
+        girlValueCal.MaxGirl = Int64.Parse(this.Happines[0, 19]);
+        zemController._AdView = Int64.Parse(this.Happines[0, 20]);
         this.Land.AbleLandsint = Int32.Parse(this.Happines[0, 21]);
-        component10._timeInt = Int64.Parse(this.Happines[0, 22]);
-        OptionSound component13 = this.Click.GetComponent<OptionSound>();
-        component13.BgmSave = Boolean.Parse(this.Happines[0, 23]);
-        component13.SfxSave = Boolean.Parse(this.Happines[0, 24]);
-        component13.TutoSave = Boolean.Parse(this.Happines[0, 25]);
+        goldPerSec._timeInt = Int64.Parse(this.Happines[0, 22]);
+        OptionSound optionSound = this.Click.GetComponent<OptionSound>();
+        optionSound.BgmSave = Boolean.Parse(this.Happines[0, 23]);
+        optionSound.SfxSave = Boolean.Parse(this.Happines[0, 24]);
+        optionSound.TutoSave = Boolean.Parse(this.Happines[0, 25]);
         // LoadOption applies the three sound and tutorial flags just set.
-        component13.LoadOption();
-        TuTotialManager component14 = this.Tuto.GetComponent<TuTotialManager>();
-        component14.ClickTap_bool = Boolean.Parse(this.Happines[0, 30]);
-        component14.BuidBuilding_Bool = Boolean.Parse(this.Happines[0, 31]);
-        component14.BuildingPower_Bool = Boolean.Parse(this.Happines[0, 32]);
-        component14.ppong_Bool = Boolean.Parse(this.Happines[0, 33]);
-        component14.Time_bool = Boolean.Parse(this.Happines[0, 34]);
-        component14.Land_bool = Boolean.Parse(this.Happines[0, 35]);
-        component14.Co_bool = Boolean.Parse(this.Happines[0, 36]);
-        component14.GaCha_bool = Boolean.Parse(this.Happines[0, 37]);
-        component14.Item_bool = Boolean.Parse(this.Happines[0, 38]);
-        component14.ItemInfo_bool = Boolean.Parse(this.Happines[0, 39]);
-        component14.Management_bool = Boolean.Parse(this.Happines[0, 40]);
-        component14.managementInDe_bool = Boolean.Parse(this.Happines[0, 41]);
-        component14.getSun_bool = Boolean.Parse(this.Happines[0, 42]);
-        component14.MenuView_bool = Boolean.Parse(this.Happines[0, 43]);
-        component14.Option_bool = Boolean.Parse(this.Happines[0, 44]);
-        component14.Acc_bool = Boolean.Parse(this.Happines[0, 45]);
-        component14.TutoAble = Boolean.Parse(this.Happines[0, 46]);
-        component14.SuperGacha = int.Parse(this.Happines[0, 47]);
-        component14.ItemGacha = int.Parse(this.Happines[0, 48]);
-        component14.LandAble = int.Parse(this.Happines[0, 49]);
-        component14.GetSun_Complet = Boolean.Parse(this.Happines[0, 52]);
-        LocalSelecter component15 = this.Click.GetComponent<LocalSelecter>();
-        component15.Local_Con = Int32.Parse(this.Happines[0, 50]);
+        optionSound.LoadOption();
+        TuTotialManager tutorial = this.Tuto.GetComponent<TuTotialManager>();
+        tutorial.ClickTap_bool = Boolean.Parse(this.Happines[0, 30]);
+        tutorial.BuidBuilding_Bool = Boolean.Parse(this.Happines[0, 31]);
+        tutorial.BuildingPower_Bool = Boolean.Parse(this.Happines[0, 32]);
+        tutorial.ppong_Bool = Boolean.Parse(this.Happines[0, 33]);
+        tutorial.Time_bool = Boolean.Parse(this.Happines[0, 34]);
+        tutorial.Land_bool = Boolean.Parse(this.Happines[0, 35]);
+        tutorial.Co_bool = Boolean.Parse(this.Happines[0, 36]);
+        tutorial.GaCha_bool = Boolean.Parse(this.Happines[0, 37]);
+        tutorial.Item_bool = Boolean.Parse(this.Happines[0, 38]);
+        tutorial.ItemInfo_bool = Boolean.Parse(this.Happines[0, 39]);
+        tutorial.Management_bool = Boolean.Parse(this.Happines[0, 40]);
+        tutorial.managementInDe_bool = Boolean.Parse(this.Happines[0, 41]);
+        tutorial.getSun_bool = Boolean.Parse(this.Happines[0, 42]);
+        tutorial.MenuView_bool = Boolean.Parse(this.Happines[0, 43]);
+        tutorial.Option_bool = Boolean.Parse(this.Happines[0, 44]);
+        tutorial.Acc_bool = Boolean.Parse(this.Happines[0, 45]);
+        tutorial.TutoAble = Boolean.Parse(this.Happines[0, 46]);
+        tutorial.SuperGacha = int.Parse(this.Happines[0, 47]);
+        tutorial.ItemGacha = int.Parse(this.Happines[0, 48]);
+        tutorial.LandAble = int.Parse(this.Happines[0, 49]);
+        tutorial.GetSun_Complet = Boolean.Parse(this.Happines[0, 52]);
+        this.Click.GetComponent<LocalSelecter>().Local_Con = Int32.Parse(this.Happines[0, 50]);
         // LocalSelec applies the loaded language choice.
         this.Click.GetComponent<LocalSelecter>().LocalSelec();
-        CheerManger_1 component18 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
-        component18.count = int.Parse(this.Happines[0, 53]);
+        CheerManger_1 cheerManager1 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
+        cheerManager1.count = int.Parse(this.Happines[0, 53]);
         // The first cheer manager parses cost and nextTicValue as ulong and the second as Int64; a
         // negative value saved from the first fails to parse.
-        component18.cost = ulong.Parse(this.Happines[0, 54]);
-        component18.nextTicValue = ulong.Parse(this.Happines[0, 55]);
-        component18.UpdateButton();
-        CheerManger_2 component17 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
-        component17.count = Int32.Parse(this.Happines[0, 57]);
-        component17.cost = Int64.Parse(this.Happines[0, 58]);
-        component17.nextTicValue = Int64.Parse(this.Happines[0, 59]);
-        component17.UpdateButton();
+        cheerManager1.cost = ulong.Parse(this.Happines[0, 54]);
+        cheerManager1.nextTicValue = ulong.Parse(this.Happines[0, 55]);
+        cheerManager1.UpdateButton();
+        CheerManger_2 cheerManager2 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
+        cheerManager2.count = Int32.Parse(this.Happines[0, 57]);
+        cheerManager2.cost = Int64.Parse(this.Happines[0, 58]);
+        cheerManager2.nextTicValue = Int64.Parse(this.Happines[0, 59]);
+        cheerManager2.UpdateButton();
         this.Click.GetComponent<GoldPerSec>().Gavment = Boolean.Parse(this.Happines[0, 60]);
         // Single.Parse and Int64.Parse use the current culture, the same one Convert.ToString used
         // on save; a device locale change between save and load can make decimal values fail.
@@ -503,9 +497,9 @@ public class SaveSystemIT : MonoBehaviour
         this.Click.GetComponent<Control_System>().Warning_call_Time_1_Loss = Int32.Parse(this.Happines[0, 66]);
         this.Click.GetComponent<Control_System>().Warning_call_Time_1_Defens = Int32.Parse(this.Happines[0, 67]);
         this.itemlength = 0;
-        component.InviGold = Int64.Parse(this.Happines[0, 68]);
-        component14.TimeItem = Int32.Parse(this.Happines[0, 69]);
-        component14.PPongInt = Int32.Parse(this.Happines[0, 70]);
+        click.InviGold = Int64.Parse(this.Happines[0, 68]);
+        tutorial.TimeItem = Int32.Parse(this.Happines[0, 69]);
+        tutorial.PPongInt = Int32.Parse(this.Happines[0, 70]);
         this.Click.GetComponent<Click>().InviGold = Int64.Parse(this.Happines[0, 71]);
         this.Click.GetComponent<Click>().Revive = Int64.Parse(this.Happines[0, 72]);
         this.Click.GetComponent<GoldPerSec>().Ending_Time = Int64.Parse(this.Happines[0, 73]);
@@ -518,118 +512,118 @@ public class SaveSystemIT : MonoBehaviour
         this.Click.GetComponent<Ending_Point_Cal>().Rank_Point_Best = Int64.Parse(this.Happines[0, 80]);
         this.Click.GetComponent<GoldPerSec>().Low_Ending_Time = Int64.Parse(this.Happines[0, 81]);
         this.Click.GetComponent<Ending_Point_Cal>().True_Ending_for_AGB = Int32.Parse(this.Happines[0, 82]);
-        while (this.itemlength != component12.Lv.Length)
+        while (this.itemlength != accManager.Lv.Length)
         {
-            component12.Lv[this.itemlength] = Int32.Parse(this.Happines[4, this.itemlength]);
+            accManager.Lv[this.itemlength] = Int32.Parse(this.Happines[4, this.itemlength]);
             this.itemlength++;
         }
-        Happiness component19 = this.Click.GetComponent<Happiness>();
-        component19.population = Int64.Parse(this.Happines[1, 0]);
-        component19.FinalGold = Int64.Parse(this.Happines[1, 1]);
-        component19.OutGold = Int64.Parse(this.Happines[1, 2]);
-        component19.FineGold = Int64.Parse(this.Happines[1, 3]);
-        component19.Final_Fine_Gold = Int64.Parse(this.Happines[1, 4]);
-        component19.lease_For_Money = Single.Parse(this.Happines[1, 5]);
-        component19.Level = Int64.Parse(this.Happines[1, 6]);
-        component19.lease = Int64.Parse(this.Happines[1, 7]);
-        component19.lease_fine = Int64.Parse(this.Happines[1, 8]);
-        component19.decrepit = Int64.Parse(this.Happines[1, 9]);
-        component19.decrepit_1 = Int64.Parse(this.Happines[1, 10]);
-        component19.lease_For_Money_for_Cal = Single.Parse(this.Happines[1, 11]);
-        component19.leaseIn_Cal = Int64.Parse(this.Happines[1, 12]);
-        component19.leaseIn = Int64.Parse(this.Happines[1, 13]);
-        component19.leaseVacant_ = Int64.Parse(this.Happines[1, 14]);
-        component19.leaseVacant = Single.Parse(this.Happines[1, 15]);
-        component19.leaseIn_ = Single.Parse(this.Happines[1, 16]);
-        component19.lease_Money = Int64.Parse(this.Happines[1, 17]);
-        component19.maintenance = Int64.Parse(this.Happines[1, 18]);
-        component19.leaseTex = Int64.Parse(this.Happines[1, 19]);
-        component19.lease_for_Le = Int64.Parse(this.Happines[1, 20]);
-        component19.lease_For_Money_Fl = Int64.Parse(this.Happines[1, 21]);
-        component19.leaseMoney_InDe_Much = Int64.Parse(this.Happines[1, 22]);
-        component19.leaseMoney_InDe = Int64.Parse(this.Happines[1, 23]);
-        component19.poor = Int64.Parse(this.Happines[1, 24]);
-        component19.middle_class = Int64.Parse(this.Happines[1, 25]);
-        component19.upper_class = Int64.Parse(this.Happines[1, 26]);
-        component19.poor_int = Int64.Parse(this.Happines[1, 27]);
-        component19.middle_class_int = Int64.Parse(this.Happines[1, 28]);
-        component19.upper_class_int = Int64.Parse(this.Happines[1, 29]);
-        component19.population_int = Int64.Parse(this.Happines[1, 30]);
-        component19.total_Tex = Int64.Parse(this.Happines[1, 31]);
-        component19.total_Work_tex = Int64.Parse(this.Happines[1, 32]);
-        component19.poor_tex = Int64.Parse(this.Happines[1, 33]);
-        component19.middle_class_tex = Int64.Parse(this.Happines[1, 34]);
-        component19.upper_class_tex = Int64.Parse(this.Happines[1, 35]);
-        component19.poor_employment = Int64.Parse(this.Happines[1, 36]);
-        component19.middle_class_employment = Int64.Parse(this.Happines[1, 37]);
-        component19.poor_tex_Per = Int64.Parse(this.Happines[1, 38]);
-        component19.middle_class_tex_Per = Int64.Parse(this.Happines[1, 39]);
-        component19.upper_class_tex_Per = Int64.Parse(this.Happines[1, 40]);
-        component19.Low_tex = Int64.Parse(this.Happines[1, 41]);
-        component19.middel_tex = Int64.Parse(this.Happines[1, 42]);
-        component19.hi_tex = Int64.Parse(this.Happines[1, 43]);
-        component19.industry_hitec_able = Int64.Parse(this.Happines[1, 44]);
-        component19.industry_tertiary_able = Int64.Parse(this.Happines[1, 45]);
-        component19.industry_able = Int64.Parse(this.Happines[1, 46]);
-        component19.industry_able_per = Int64.Parse(this.Happines[1, 47]);
-        component19.class_int = Int64.Parse(this.Happines[1, 48]);
-        component19.happiness_value = Boolean.Parse(this.Happines[1, 49]);
-        component19.Happiness_int = Int32.Parse(this.Happines[1, 50]);
-        component19.happiness = Int64.Parse(this.Happines[1, 51]);
-        component19.nexthappines = Int64.Parse(this.Happines[1, 52]);
-        component19.pro_happiness = Int64.Parse(this.Happines[1, 53]);
-        component19.political_absolute_happiness = Int64.Parse(this.Happines[1, 54]);
-        component19.political_constitutional_happiness = Int64.Parse(this.Happines[1, 55]);
-        component19.democracy_president_happiness = Int64.Parse(this.Happines[1, 56]);
-        component19.democracy_cabinet_happiness = Int64.Parse(this.Happines[1, 57]);
-        component19.defense_Money = Int64.Parse(this.Happines[1, 58]);
-        component19.defense = Int64.Parse(this.Happines[1, 59]);
-        component19.defense_volunteer = Int64.Parse(this.Happines[1, 60]);
-        component19.defense_conscription = Int64.Parse(this.Happines[1, 61]);
-        component19.government_sys = Int32.Parse(this.Happines[1, 62]);
-        component19.government_sys_Money = Int64.Parse(this.Happines[1, 63]);
-        component19.political_absolute = Int64.Parse(this.Happines[1, 64]);
-        component19.political_constitutional = Int64.Parse(this.Happines[1, 65]);
-        component19.democracy_president = Int64.Parse(this.Happines[1, 66]);
-        component19.democracy_cabinet = Int64.Parse(this.Happines[1, 67]);
-        component19.Ableresearch = Boolean.Parse(this.Happines[1, 68]);
-        component19.advanced_technology_MoneyPer = Int64.Parse(this.Happines[1, 69]);
-        component19.advanced_technology = Int64.Parse(this.Happines[1, 70]);
-        component19.total_advanced_technology = Int64.Parse(this.Happines[1, 71]);
-        component19.welfare_int = Int32.Parse(this.Happines[1, 72]);
-        component19.welfare_Bool = Boolean.Parse(this.Happines[1, 73]);
-        component19.totla_welfare = Int64.Parse(this.Happines[1, 74]);
-        component19.next_infrastructure = Int64.Parse(this.Happines[1, 75]);
-        component19.infrastructure = Int64.Parse(this.Happines[1, 76]);
-        component19.next_hygiene = Int64.Parse(this.Happines[1, 77]);
-        component19.hygiene = Int64.Parse(this.Happines[1, 78]);
-        component19.next_fire_fighting = Int64.Parse(this.Happines[1, 79]);
-        component19.fire_fighting = Int64.Parse(this.Happines[1, 80]);
-        component19.next_peace = Int64.Parse(this.Happines[1, 81]);
-        component19.peace = Int64.Parse(this.Happines[1, 82]);
-        component19.next_medical = Int64.Parse(this.Happines[1, 83]);
-        component19.medical = Int64.Parse(this.Happines[1, 84]);
-        component19.next_educational = Int64.Parse(this.Happines[1, 85]);
-        component19.educational = Int64.Parse(this.Happines[1, 86]);
-        component19.next_entertainment = Int64.Parse(this.Happines[1, 87]);
-        component19.entertainment = Int64.Parse(this.Happines[1, 88]);
-        component19.next_luxury = Int64.Parse(this.Happines[1, 89]);
-        component19.luxury = Int64.Parse(this.Happines[1, 90]);
-        component19.industry_total = Int64.Parse(this.Happines[1, 91]);
-        component19.industry_hitec = Int64.Parse(this.Happines[1, 92]);
-        component19.industry_tertiary = Int64.Parse(this.Happines[1, 93]);
-        component19.industry_total_tex = Int64.Parse(this.Happines[1, 94]);
-        component19.industry_tex_Per = Int64.Parse(this.Happines[1, 95]);
-        component19.industry_hitec_tex = Int64.Parse(this.Happines[1, 96]);
-        component19.industry_tertiary_tex = Int64.Parse(this.Happines[1, 97]);
-        component19.unemployment_rate = Int64.Parse(this.Happines[1, 98]);
-        MessengerMenu component20 = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[0].GetComponent<MessengerMenu>();
-        component20.MenuNo = Int32.Parse(this.Happines[0, 51]);
+        Happiness happiness = this.Click.GetComponent<Happiness>();
+        happiness.population = Int64.Parse(this.Happines[1, 0]);
+        happiness.FinalGold = Int64.Parse(this.Happines[1, 1]);
+        happiness.OutGold = Int64.Parse(this.Happines[1, 2]);
+        happiness.FineGold = Int64.Parse(this.Happines[1, 3]);
+        happiness.Final_Fine_Gold = Int64.Parse(this.Happines[1, 4]);
+        happiness.lease_For_Money = Single.Parse(this.Happines[1, 5]);
+        happiness.Level = Int64.Parse(this.Happines[1, 6]);
+        happiness.lease = Int64.Parse(this.Happines[1, 7]);
+        happiness.lease_fine = Int64.Parse(this.Happines[1, 8]);
+        happiness.decrepit = Int64.Parse(this.Happines[1, 9]);
+        happiness.decrepit_1 = Int64.Parse(this.Happines[1, 10]);
+        happiness.lease_For_Money_for_Cal = Single.Parse(this.Happines[1, 11]);
+        happiness.leaseIn_Cal = Int64.Parse(this.Happines[1, 12]);
+        happiness.leaseIn = Int64.Parse(this.Happines[1, 13]);
+        happiness.leaseVacant_ = Int64.Parse(this.Happines[1, 14]);
+        happiness.leaseVacant = Single.Parse(this.Happines[1, 15]);
+        happiness.leaseIn_ = Single.Parse(this.Happines[1, 16]);
+        happiness.lease_Money = Int64.Parse(this.Happines[1, 17]);
+        happiness.maintenance = Int64.Parse(this.Happines[1, 18]);
+        happiness.leaseTex = Int64.Parse(this.Happines[1, 19]);
+        happiness.lease_for_Le = Int64.Parse(this.Happines[1, 20]);
+        happiness.lease_For_Money_Fl = Int64.Parse(this.Happines[1, 21]);
+        happiness.leaseMoney_InDe_Much = Int64.Parse(this.Happines[1, 22]);
+        happiness.leaseMoney_InDe = Int64.Parse(this.Happines[1, 23]);
+        happiness.poor = Int64.Parse(this.Happines[1, 24]);
+        happiness.middle_class = Int64.Parse(this.Happines[1, 25]);
+        happiness.upper_class = Int64.Parse(this.Happines[1, 26]);
+        happiness.poor_int = Int64.Parse(this.Happines[1, 27]);
+        happiness.middle_class_int = Int64.Parse(this.Happines[1, 28]);
+        happiness.upper_class_int = Int64.Parse(this.Happines[1, 29]);
+        happiness.population_int = Int64.Parse(this.Happines[1, 30]);
+        happiness.total_Tex = Int64.Parse(this.Happines[1, 31]);
+        happiness.total_Work_tex = Int64.Parse(this.Happines[1, 32]);
+        happiness.poor_tex = Int64.Parse(this.Happines[1, 33]);
+        happiness.middle_class_tex = Int64.Parse(this.Happines[1, 34]);
+        happiness.upper_class_tex = Int64.Parse(this.Happines[1, 35]);
+        happiness.poor_employment = Int64.Parse(this.Happines[1, 36]);
+        happiness.middle_class_employment = Int64.Parse(this.Happines[1, 37]);
+        happiness.poor_tex_Per = Int64.Parse(this.Happines[1, 38]);
+        happiness.middle_class_tex_Per = Int64.Parse(this.Happines[1, 39]);
+        happiness.upper_class_tex_Per = Int64.Parse(this.Happines[1, 40]);
+        happiness.Low_tex = Int64.Parse(this.Happines[1, 41]);
+        happiness.middel_tex = Int64.Parse(this.Happines[1, 42]);
+        happiness.hi_tex = Int64.Parse(this.Happines[1, 43]);
+        happiness.industry_hitec_able = Int64.Parse(this.Happines[1, 44]);
+        happiness.industry_tertiary_able = Int64.Parse(this.Happines[1, 45]);
+        happiness.industry_able = Int64.Parse(this.Happines[1, 46]);
+        happiness.industry_able_per = Int64.Parse(this.Happines[1, 47]);
+        happiness.class_int = Int64.Parse(this.Happines[1, 48]);
+        happiness.happiness_value = Boolean.Parse(this.Happines[1, 49]);
+        happiness.Happiness_int = Int32.Parse(this.Happines[1, 50]);
+        happiness.happiness = Int64.Parse(this.Happines[1, 51]);
+        happiness.nexthappines = Int64.Parse(this.Happines[1, 52]);
+        happiness.pro_happiness = Int64.Parse(this.Happines[1, 53]);
+        happiness.political_absolute_happiness = Int64.Parse(this.Happines[1, 54]);
+        happiness.political_constitutional_happiness = Int64.Parse(this.Happines[1, 55]);
+        happiness.democracy_president_happiness = Int64.Parse(this.Happines[1, 56]);
+        happiness.democracy_cabinet_happiness = Int64.Parse(this.Happines[1, 57]);
+        happiness.defense_Money = Int64.Parse(this.Happines[1, 58]);
+        happiness.defense = Int64.Parse(this.Happines[1, 59]);
+        happiness.defense_volunteer = Int64.Parse(this.Happines[1, 60]);
+        happiness.defense_conscription = Int64.Parse(this.Happines[1, 61]);
+        happiness.government_sys = Int32.Parse(this.Happines[1, 62]);
+        happiness.government_sys_Money = Int64.Parse(this.Happines[1, 63]);
+        happiness.political_absolute = Int64.Parse(this.Happines[1, 64]);
+        happiness.political_constitutional = Int64.Parse(this.Happines[1, 65]);
+        happiness.democracy_president = Int64.Parse(this.Happines[1, 66]);
+        happiness.democracy_cabinet = Int64.Parse(this.Happines[1, 67]);
+        happiness.Ableresearch = Boolean.Parse(this.Happines[1, 68]);
+        happiness.advanced_technology_MoneyPer = Int64.Parse(this.Happines[1, 69]);
+        happiness.advanced_technology = Int64.Parse(this.Happines[1, 70]);
+        happiness.total_advanced_technology = Int64.Parse(this.Happines[1, 71]);
+        happiness.welfare_int = Int32.Parse(this.Happines[1, 72]);
+        happiness.welfare_Bool = Boolean.Parse(this.Happines[1, 73]);
+        happiness.totla_welfare = Int64.Parse(this.Happines[1, 74]);
+        happiness.next_infrastructure = Int64.Parse(this.Happines[1, 75]);
+        happiness.infrastructure = Int64.Parse(this.Happines[1, 76]);
+        happiness.next_hygiene = Int64.Parse(this.Happines[1, 77]);
+        happiness.hygiene = Int64.Parse(this.Happines[1, 78]);
+        happiness.next_fire_fighting = Int64.Parse(this.Happines[1, 79]);
+        happiness.fire_fighting = Int64.Parse(this.Happines[1, 80]);
+        happiness.next_peace = Int64.Parse(this.Happines[1, 81]);
+        happiness.peace = Int64.Parse(this.Happines[1, 82]);
+        happiness.next_medical = Int64.Parse(this.Happines[1, 83]);
+        happiness.medical = Int64.Parse(this.Happines[1, 84]);
+        happiness.next_educational = Int64.Parse(this.Happines[1, 85]);
+        happiness.educational = Int64.Parse(this.Happines[1, 86]);
+        happiness.next_entertainment = Int64.Parse(this.Happines[1, 87]);
+        happiness.entertainment = Int64.Parse(this.Happines[1, 88]);
+        happiness.next_luxury = Int64.Parse(this.Happines[1, 89]);
+        happiness.luxury = Int64.Parse(this.Happines[1, 90]);
+        happiness.industry_total = Int64.Parse(this.Happines[1, 91]);
+        happiness.industry_hitec = Int64.Parse(this.Happines[1, 92]);
+        happiness.industry_tertiary = Int64.Parse(this.Happines[1, 93]);
+        happiness.industry_total_tex = Int64.Parse(this.Happines[1, 94]);
+        happiness.industry_tex_Per = Int64.Parse(this.Happines[1, 95]);
+        happiness.industry_hitec_tex = Int64.Parse(this.Happines[1, 96]);
+        happiness.industry_tertiary_tex = Int64.Parse(this.Happines[1, 97]);
+        happiness.unemployment_rate = Int64.Parse(this.Happines[1, 98]);
+        MessengerMenu firstMessengerMenu = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[0].GetComponent<MessengerMenu>();
+        firstMessengerMenu.MenuNo = Int32.Parse(this.Happines[0, 51]);
         this.itemlength = 0;
         while (this.itemlength != this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus.Length)
         {
-            MessengerMenu component21 = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[this.itemlength].GetComponent<MessengerMenu>();
-            component21.News_Bool = Boolean.Parse(this.Happines[9, this.itemlength]);
+            MessengerMenu messengerMenu = this.NewMessenger.GetComponent<CallMessenger>().MessengerMenus[this.itemlength].GetComponent<MessengerMenu>();
+            messengerMenu.News_Bool = Boolean.Parse(this.Happines[9, this.itemlength]);
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -686,9 +680,9 @@ public class SaveSystemIT : MonoBehaviour
         this.itemlength = 0;
         while (this.itemlength != this.Land.landButton.Length)
         {
-            LandManager1 component = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
-            component.LandInt = Int32.Parse(this.Happines[3, this.itemlength]);
-            component.LoadActive();
+            LandManager1 landManager = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
+            landManager.LandInt = Int32.Parse(this.Happines[3, this.itemlength]);
+            landManager.LoadActive();
             this.itemlength++;
         }
         this.Click.GetComponent<GirlValueCal>().LandManager.Load_Land_Value();
@@ -713,12 +707,12 @@ public class SaveSystemIT : MonoBehaviour
         this.itemlength = 0;
         while (this.itemlength != this.Land.landButton.Length)
         {
-            LandManager1 component = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
+            LandManager1 landManager = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
             // LandCount is cleared alongside LandInt, keeping them in step.
             this.LandCount[this.itemlength] = 0;
 
-            component.LandInt = 0;
-            component.LoadActive();
+            landManager.LandInt = 0;
+            landManager.LoadActive();
             this.itemlength++;
         }
 
@@ -729,10 +723,10 @@ public class SaveSystemIT : MonoBehaviour
         this.Click.GetComponent<GoldPerSec>().tick = 0L;
         while (this.itemlength != this.itemManager.Length)
         {
-            ItemManager component2 = this.itemManager[this.itemlength].GetComponent<ItemManager>();
-            component2.count = 0;
-            component2.ItemNo();
-            component2.GetComponent<ItemManager>().VoidClick();
+            ItemManager item = this.itemManager[this.itemlength].GetComponent<ItemManager>();
+            item.count = 0;
+            item.ItemNo();
+            item.VoidClick();
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -748,10 +742,10 @@ public class SaveSystemIT : MonoBehaviour
         this.itemlength = 0;
         while (this.itemlength != this.Land.landButton.Length)
         {
-            LandManager1 component = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
+            LandManager1 landManager = this.Land.landButton[this.itemlength].GetComponent<LandManager1>();
             this.LandCount[this.itemlength] = 0;
-            component.LandInt = 0;
-            component.LoadActive();
+            landManager.LandInt = 0;
+            landManager.LoadActive();
             this.itemlength++;
         }
         this.Click.GetComponent<GirlValueCal>().LandManager.Load_Land_Value();
@@ -760,14 +754,14 @@ public class SaveSystemIT : MonoBehaviour
         this.Click.GetComponent<GoldPerSec>().tick = 0L;
         while (this.itemlength != this.itemManager.Length)
         {
-            ItemManager component2 = this.itemManager[this.itemlength].GetComponent<ItemManager>();
+            ItemManager item = this.itemManager[this.itemlength].GetComponent<ItemManager>();
             // Only items with an inactive gridItems object lose their count.
-            if (component2.gridItems.activeSelf == false)
+            if (item.gridItems.activeSelf == false)
             {
-                component2.count = 0;
+                item.count = 0;
             }
-            component2.ItemNo();
-            component2.GetComponent<ItemManager>().VoidClick();
+            item.ItemNo();
+            item.VoidClick();
             this.itemlength++;
         }
         this.itemlength = 0;
@@ -811,26 +805,26 @@ public class SaveSystemIT : MonoBehaviour
         this.itemlength = 0;
         while (this.itemlength != this.Girls.Length)
         {
-            UnitManager component = this.Girls[this.itemlength].GetComponent<UnitManager>();
-            component.GirlsNo();
+            UnitManager unit = this.Girls[this.itemlength].GetComponent<UnitManager>();
+            unit.GirlsNo();
             this.itemlength++;
         }
         this.itemlength = 0;
         while (this.itemlength != this.itemManager.Length)
         {
-            ItemManager component2 = this.itemManager[this.itemlength].GetComponent<ItemManager>();
-            component2.ItemNo();
-            component2.GetComponent<ItemManager>().VoidClick();
+            ItemManager item = this.itemManager[this.itemlength].GetComponent<ItemManager>();
+            item.ItemNo();
+            item.VoidClick();
             this.itemlength++;
         }
         this.itemlength = 0;
-        UpgradeManager component3 = this.upgreadManager.GetComponent<UpgradeManager>();
-        component3.StartValue();
-        component3.StartActiveBuilding();
-        CheerManger_1 component4 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
-        CheerManger_2 component5 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
-        component4.UpdateButton();
-        component5.UpdateButton();
+        UpgradeManager upgrade = this.upgreadManager.GetComponent<UpgradeManager>();
+        upgrade.StartValue();
+        upgrade.StartActiveBuilding();
+        CheerManger_1 cheerManager1 = this.Tween_1_Cheer.GetComponent<CheerManger_1>();
+        CheerManger_2 cheerManager2 = this.Tween_2_Cheer.GetComponent<CheerManger_2>();
+        cheerManager1.UpdateButton();
+        cheerManager2.UpdateButton();
         // When Gavment is true both control panels are hidden.
         if (this.Click.GetComponent<GoldPerSec>().Gavment)
         {
@@ -838,10 +832,9 @@ public class SaveSystemIT : MonoBehaviour
             this.Click.GetComponent<GoldPerSec>().Contorl_2.SetActive(false);
         }
         this.Click.GetComponent<GachaSystem>().No1CardCall();
-        OptionSound component6 = this.Click.GetComponent<OptionSound>();
         this.Click.GetComponent<Ending_Point_Cal>().MaxGirlCal_ForMess();
         this.Click.GetComponent<GirlTalkManager>().MyActivGirl();
         // CallSlider_For_Save runs last, after upgrade values are refreshed above.
-        component3.CallSlider_For_Save();
+        upgrade.CallSlider_For_Save();
     }
 }
