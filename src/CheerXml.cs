@@ -46,22 +46,22 @@ public class CheerXml : MonoBehaviour
 
         XmlElement root = doc["CheerUpValue"];
         List<Load_Xml> data = new List<Load_Xml>();
-        foreach (XmlElement gameObject in root.ChildNodes)
+        foreach (XmlElement node in root.ChildNodes)
         {
             Load_Xml one = new Load_Xml();
-            one.Name0 = gameObject.GetAttribute("Name0");
+            one.Name0 = node.GetAttribute("Name0");
             // Convert.ToInt32 returns 0 for a missing attribute, since GetAttribute gives an empty
             // string. Non-numeric or out-of-range text throws FormatException or
             // OverflowException.
-            one.LV0 = Convert.ToInt32(gameObject.GetAttribute("Lv0"));
+            one.LV0 = Convert.ToInt32(node.GetAttribute("Lv0"));
             // A negative Cost0 or Value0 throws OverflowException because these fields are
             // unsigned.
-            one.Cost0 = Convert.ToUInt64(gameObject.GetAttribute("Cost0"));
-            one.Value0 = Convert.ToUInt64(gameObject.GetAttribute("Value0"));
-            one.Name1 = gameObject.GetAttribute("Name1");
-            one.LV1 = Convert.ToInt32(gameObject.GetAttribute("Lv1"));
-            one.Cost1 = Convert.ToInt64(gameObject.GetAttribute("Cost1"));
-            one.Value1 = Convert.ToInt64(gameObject.GetAttribute("Value1"));
+            one.Cost0 = Convert.ToUInt64(node.GetAttribute("Cost0"));
+            one.Value0 = Convert.ToUInt64(node.GetAttribute("Value0"));
+            one.Name1 = node.GetAttribute("Name1");
+            one.LV1 = Convert.ToInt32(node.GetAttribute("Lv1"));
+            one.Cost1 = Convert.ToInt64(node.GetAttribute("Cost1"));
+            one.Value1 = Convert.ToInt64(node.GetAttribute("Value1"));
 
             #region
 

@@ -54,22 +54,22 @@ public class GirlMessegeXml : MonoBehaviour
 
         XmlElement root = doc["Tuto"];
         List<GirlMassenger> data = new List<GirlMassenger>();
-        foreach (XmlElement gameObject in root.ChildNodes)
+        foreach (XmlElement node in root.ChildNodes)
         {
             GirlMassenger one = new GirlMassenger();
-            one.Name0 = gameObject.GetAttribute("Name0");
-            one.En = gameObject.GetAttribute("En");
-            one.Kr = gameObject.GetAttribute("Kr");
-            one.Ch_1 = gameObject.GetAttribute("Ch_1");
-            one.Ch_2 = gameObject.GetAttribute("Ch_2");
-            one.Jp = gameObject.GetAttribute("Jp");
-            one.Th = gameObject.GetAttribute("Th");
-            one.Vi = gameObject.GetAttribute("Vi");
-            one.Ru = gameObject.GetAttribute("Ru");
-            one.Sp = gameObject.GetAttribute("Sp");
-            one.Ar = gameObject.GetAttribute("Ar");
-            one.Po = gameObject.GetAttribute("Po");
-            one.Ge = gameObject.GetAttribute("Ge");
+            one.Name0 = node.GetAttribute("Name0");
+            one.En = node.GetAttribute("En");
+            one.Kr = node.GetAttribute("Kr");
+            one.Ch_1 = node.GetAttribute("Ch_1");
+            one.Ch_2 = node.GetAttribute("Ch_2");
+            one.Jp = node.GetAttribute("Jp");
+            one.Th = node.GetAttribute("Th");
+            one.Vi = node.GetAttribute("Vi");
+            one.Ru = node.GetAttribute("Ru");
+            one.Sp = node.GetAttribute("Sp");
+            one.Ar = node.GetAttribute("Ar");
+            one.Po = node.GetAttribute("Po");
+            one.Ge = node.GetAttribute("Ge");
 
             #region
 

@@ -46,7 +46,7 @@ public class GirlOtherTalk_Box : MonoBehaviour
 
 		// Rows come out in document order, so an index into the result matches the row order of
 		// the XML file.
-		List<GirlOtherTalk> GirlOtherTalk = new List<GirlOtherTalk> ();
+		List<GirlOtherTalk> girlOtherTalks = new List<GirlOtherTalk> ();
 
 
         // 각각의 'tuto' 엘리먼트로 부터 'tuto' 정보를 추출한다.
@@ -71,9 +71,9 @@ public class GirlOtherTalk_Box : MonoBehaviour
 			source.Po = elmItem.GetAttribute("Po");
 			source.Ge = elmItem.GetAttribute("Ge");
 
-			GirlOtherTalk.Add (source);
+			girlOtherTalks.Add (source);
         }
-        return GirlOtherTalk;
+        return girlOtherTalks;
     }
 
 

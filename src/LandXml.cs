@@ -46,22 +46,22 @@ public class LandXml : MonoBehaviour
 
 
 
-        foreach (XmlElement tempParent in parent.ChildNodes)
+        foreach (XmlElement child in parent.ChildNodes)
         {
             Lands_Xml info = new Lands_Xml();
 
-            info.Name0 = tempParent.GetAttribute("Name0");
-            info.Info = tempParent.GetAttribute("Info");
-            info.Lv0 = Convert.ToUInt64(tempParent.GetAttribute("Lv0"));
+            info.Name0 = child.GetAttribute("Name0");
+            info.Info = child.GetAttribute("Info");
+            info.Lv0 = Convert.ToUInt64(child.GetAttribute("Lv0"));
             // The attribute read here is named CriPer, without the 0 suffix. The XML must use that
             // exact name.
-            info.CriPer0 = Convert.ToUInt64(tempParent.GetAttribute("CriPer"));
+            info.CriPer0 = Convert.ToUInt64(child.GetAttribute("CriPer"));
             // Decimals are read with the invariant culture, whatever the device's settings. A
             // missing attribute throws FormatException.
-            info.CriPow0 = float.Parse(tempParent.GetAttribute("CriPow0"), CultureInfo.InvariantCulture);
-            info.TicValue0 = float.Parse(tempParent.GetAttribute("TicValue0"), CultureInfo.InvariantCulture);
-            info.ClickValue0 = float.Parse(tempParent.GetAttribute("ClickValue0"), CultureInfo.InvariantCulture);
-            info.Cost0 = Convert.ToUInt64(tempParent.GetAttribute("Cost0"));
+            info.CriPow0 = float.Parse(child.GetAttribute("CriPow0"), CultureInfo.InvariantCulture);
+            info.TicValue0 = float.Parse(child.GetAttribute("TicValue0"), CultureInfo.InvariantCulture);
+            info.ClickValue0 = float.Parse(child.GetAttribute("ClickValue0"), CultureInfo.InvariantCulture);
+            info.Cost0 = Convert.ToUInt64(child.GetAttribute("Cost0"));
 
 
             infos.Add(info);

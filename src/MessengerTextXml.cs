@@ -24,22 +24,22 @@ public class MessengerTextXml : MonoBehaviour {
     List<MessengerText> list = new List<MessengerText>();
 
     foreach(XmlElement node in root.ChildNodes){
-      MessengerText service = new MessengerText ();
-      service.Name0 = node.GetAttribute ("Name0");
-      service.En = node.GetAttribute("En");
-      service.Kr = node.GetAttribute("Kr");
-      service.Ch_1 = node.GetAttribute("Ch_1");
-      service.Ch_2 = node.GetAttribute("Ch_2");
-      service.Jp = node.GetAttribute("Jp");
-      service.Th = node.GetAttribute("Th");
-      service.Vi = node.GetAttribute("Vi");
-      service.Ru = node.GetAttribute("Ru");
-      service.Sp = node.GetAttribute("Sp");
-      service.Ar = node.GetAttribute("Ar");
-      service.Po = node.GetAttribute("Po");
-      service.Ge = node.GetAttribute("Ge");
+      MessengerText info = new MessengerText ();
+      info.Name0 = node.GetAttribute ("Name0");
+      info.En = node.GetAttribute("En");
+      info.Kr = node.GetAttribute("Kr");
+      info.Ch_1 = node.GetAttribute("Ch_1");
+      info.Ch_2 = node.GetAttribute("Ch_2");
+      info.Jp = node.GetAttribute("Jp");
+      info.Th = node.GetAttribute("Th");
+      info.Vi = node.GetAttribute("Vi");
+      info.Ru = node.GetAttribute("Ru");
+      info.Sp = node.GetAttribute("Sp");
+      info.Ar = node.GetAttribute("Ar");
+      info.Po = node.GetAttribute("Po");
+      info.Ge = node.GetAttribute("Ge");
 
-      list.Add(service);
+      list.Add(info);
     }
     return list;
   }
@@ -48,24 +48,24 @@ public class MessengerTextXml : MonoBehaviour {
     #region Ui Chage
     MessengerT = Read("TalkMessenger");
 
-    int LoadText = 0;
+    int i = 0;
 
     switch (GetComponent<LocalSelecter> ().Local_Con) {
     case (0):
       {
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].En;
+          MessengerTx [i] = MessengerT [i].En;
         }
         break;
       }
     case (1):
       {
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Kr;
+          MessengerTx [i] = MessengerT [i].Kr;
         }
         break;
       }
@@ -73,90 +73,90 @@ public class MessengerTextXml : MonoBehaviour {
       { 
         MessengerTx = new string[MessengerT.Count];
 
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Ch_1;
+          MessengerTx [i] = MessengerT [i].Ch_1;
         }
         break;
       }
     case (3):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Ch_2;
+          MessengerTx [i] = MessengerT [i].Ch_2;
         }
         break;
       }
     case (4):
       {
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Jp;
+          MessengerTx [i] = MessengerT [i].Jp;
         }
         break;
       }
     case (5):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Th;
+          MessengerTx [i] = MessengerT [i].Th;
         }
         break;
       }
     case (6):
       {
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Vi;
+          MessengerTx [i] = MessengerT [i].Vi;
         }
         break;
       }
     case (7):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Ru;
+          MessengerTx [i] = MessengerT [i].Ru;
         }
         break;
       }
     case (8):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Sp;
+          MessengerTx [i] = MessengerT [i].Sp;
         }
         break;
       }
     case (9):
       {
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Ar;
+          MessengerTx [i] = MessengerT [i].Ar;
         }
         break;
       }
     case (10):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Po;
+          MessengerTx [i] = MessengerT [i].Po;
         }
         break;
       }
     case (11):
       { 
         MessengerTx = new string[MessengerT.Count];
-        for (; LoadText != MessengerT.Count; LoadText++)
+        for (; i != MessengerT.Count; i++)
         {
-          MessengerTx [LoadText] = MessengerT [LoadText].Ge;
+          MessengerTx [i] = MessengerT [i].Ge;
         }
         break;
       }

@@ -34,30 +34,30 @@ public class MyTalkXml : MonoBehaviour {
 		XmlElement root = doc["MyTalk"];
 
 		//return할 리스트 입니다.
-		List<MyTalk_Xml> A = new List<MyTalk_Xml>(); 
+		List<MyTalk_Xml> infos = new List<MyTalk_Xml>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			MyTalk_Xml seq = new MyTalk_Xml();
+			MyTalk_Xml info = new MyTalk_Xml();
 			// Convert.ToInt32 gives 0 for a null string but throws FormatException for "", which
 			// is what a missing No attribute yields.
-			seq.No = Convert.ToInt32(elem.GetAttribute("No"));
-			seq.Name = elem.GetAttribute("Name");
-			seq.Character = elem.GetAttribute("Character");
-			seq.Happy = elem.GetAttribute("Happy");
-			seq.Lonely = elem.GetAttribute("Lonely");
-			seq.Sad = elem.GetAttribute("Sad");
-			seq.Surpried = elem.GetAttribute("Surpried");
-			seq.Angry = elem.GetAttribute("Angry");
-			seq.Doubt = elem.GetAttribute("Doubt");
-			seq.Hope = elem.GetAttribute("Hope");
-			seq.Hobby = elem.GetAttribute("Hobby");
-			seq.lovely = elem.GetAttribute("lovely");
+			info.No = Convert.ToInt32(elem.GetAttribute("No"));
+			info.Name = elem.GetAttribute("Name");
+			info.Character = elem.GetAttribute("Character");
+			info.Happy = elem.GetAttribute("Happy");
+			info.Lonely = elem.GetAttribute("Lonely");
+			info.Sad = elem.GetAttribute("Sad");
+			info.Surpried = elem.GetAttribute("Surpried");
+			info.Angry = elem.GetAttribute("Angry");
+			info.Doubt = elem.GetAttribute("Doubt");
+			info.Hope = elem.GetAttribute("Hope");
+			info.Hobby = elem.GetAttribute("Hobby");
+			info.lovely = elem.GetAttribute("lovely");
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 

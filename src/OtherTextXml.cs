@@ -38,29 +38,29 @@ public class OtherTextXml : MonoBehaviour {
 		XmlElement root = doc["Tuto"];
 
 		//return할 리스트 입니다.
-		List<OtherText> A = new List<OtherText>(); 
+		List<OtherText> infos = new List<OtherText>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			OtherText seq = new OtherText();
-			seq.Name0 = elem.GetAttribute("Name0");
-			seq.En = elem.GetAttribute("En");
-			seq.Kr = elem.GetAttribute("Kr");
-			seq.Ch_1 = elem.GetAttribute("Ch_1");
-			seq.Ch_2 = elem.GetAttribute("Ch_2");
-			seq.Jp = elem.GetAttribute("Jp");
-			seq.Th = elem.GetAttribute("Th");
-			seq.Vi = elem.GetAttribute("Vi");
-			seq.Ru = elem.GetAttribute("Ru");
-			seq.Sp = elem.GetAttribute("Sp");
-			seq.Ar = elem.GetAttribute("Ar");
-			seq.Po = elem.GetAttribute("Po");
-			seq.Ge = elem.GetAttribute("Ge");
+			OtherText info = new OtherText();
+			info.Name0 = elem.GetAttribute("Name0");
+			info.En = elem.GetAttribute("En");
+			info.Kr = elem.GetAttribute("Kr");
+			info.Ch_1 = elem.GetAttribute("Ch_1");
+			info.Ch_2 = elem.GetAttribute("Ch_2");
+			info.Jp = elem.GetAttribute("Jp");
+			info.Th = elem.GetAttribute("Th");
+			info.Vi = elem.GetAttribute("Vi");
+			info.Ru = elem.GetAttribute("Ru");
+			info.Sp = elem.GetAttribute("Sp");
+			info.Ar = elem.GetAttribute("Ar");
+			info.Po = elem.GetAttribute("Po");
+			info.Ge = elem.GetAttribute("Ge");
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 	public void LocalChange(){

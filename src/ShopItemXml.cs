@@ -30,21 +30,21 @@ public class ShopItemXml : MonoBehaviour {
 		XmlElement root = doc["ShopItem"];
 
 		//return할 리스트 입니다.
-		List<ShopXml> A = new List<ShopXml>(); 
+		List<ShopXml> infos = new List<ShopXml>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			ShopXml seq = new ShopXml();
-			seq.ItemName = elem.GetAttribute("ItemName");
+			ShopXml info = new ShopXml();
+			info.ItemName = elem.GetAttribute("ItemName");
 			// ItemValue stays a string here, so callers must parse it themselves.
-			seq.ItemValue = elem.GetAttribute("ItemValue");
-			seq.ItemInfo = elem.GetAttribute("ItemInfo");
-			seq.ItemOther = elem.GetAttribute("ItemOther");
+			info.ItemValue = elem.GetAttribute("ItemValue");
+			info.ItemInfo = elem.GetAttribute("ItemInfo");
+			info.ItemOther = elem.GetAttribute("ItemOther");
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 	public void LocalChange(){

@@ -31,19 +31,19 @@ public class TutoXml : MonoBehaviour {
 		XmlElement root = doc["Tuto"];
 
 		//return할 리스트 입니다.
-		List<TutoInfo> A = new List<TutoInfo>(); 
+		List<TutoInfo> infos = new List<TutoInfo>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			TutoInfo seq = new TutoInfo();
-			seq.Name0 = elem.GetAttribute("Name0");
-			seq.Info = elem.GetAttribute("Info");
-			seq.Other = elem.GetAttribute("Other");
+			TutoInfo info = new TutoInfo();
+			info.Name0 = elem.GetAttribute("Name0");
+			info.Info = elem.GetAttribute("Info");
+			info.Other = elem.GetAttribute("Other");
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 	public void LocalChange(){

@@ -31,19 +31,19 @@ public class Tutostart : MonoBehaviour {
 		XmlElement root = doc["TutoStart"];
 
 		//return할 리스트 입니다.
-		List<TutoStartInfo> A = new List<TutoStartInfo>(); 
+		List<TutoStartInfo> infos = new List<TutoStartInfo>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			TutoStartInfo seq = new TutoStartInfo();
-			seq.Name0 = elem.GetAttribute("Name0");
-			seq.Info = elem.GetAttribute("Info");
-			seq.Other = elem.GetAttribute("Other");
+			TutoStartInfo info = new TutoStartInfo();
+			info.Name0 = elem.GetAttribute("Name0");
+			info.Info = elem.GetAttribute("Info");
+			info.Other = elem.GetAttribute("Other");
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 	public void LocalChange(){

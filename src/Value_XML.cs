@@ -28,36 +28,36 @@ public class Value_XML : MonoBehaviour {
     // 보유 Xml 보기
     public static List<HighLoad_Xml> Read(string filePath)
     {
-        // 지정한 경로에 있는 것을 긁어와서 xmlCl에 배치
-        TextAsset xmlCl = (TextAsset)Resources.Load(filePath, typeof(TextAsset));
-        XmlDocument cl = new XmlDocument();
+        // 지정한 경로에 있는 것을 긁어와서 textAsset에 배치
+        TextAsset textAsset = (TextAsset)Resources.Load(filePath, typeof(TextAsset));
+        XmlDocument xmlDoc = new XmlDocument();
         // With no resolver, DTDs or external entities referenced by the text are not fetched.
-        cl.XmlResolver = null;
+        xmlDoc.XmlResolver = null;
         // Resources.Load returns null when no asset has this path, so a wrong file name fails
         // here.
-        cl.LoadXml(xmlCl.text);
+        xmlDoc.LoadXml(textAsset.text);
 
-        // cl에서 "Click"의 노드를 Click_ListNode에 배치
-        XmlElement Click_ListNode = cl["Click"];
+        // xmlDoc에서 "Click"의 노드를 Click_ListNode에 배치
+        XmlElement Click_ListNode = xmlDoc["Click"];
 
         // Rows keep file order; every child of Click must be an element, because a comment node
         // fails the XmlElement cast in the loop.
-        List<HighLoad_Xml> Temporary_XL = new List<HighLoad_Xml>();
+        List<HighLoad_Xml> infos = new List<HighLoad_Xml>();
 
         // value를 하나씩 꺼내서 리턴
-        foreach (XmlElement El in Click_ListNode.ChildNodes)
+        foreach (XmlElement node in Click_ListNode.ChildNodes)
         {
             HighLoad_Xml value = new HighLoad_Xml();
                 
-            value.Name = El.GetAttribute("Name");
-            value.LV = Convert.ToInt32(El.GetAttribute("Lv"));
-            value.Cost = Convert.ToInt64(El.GetAttribute("Cost"));
-            value.Value = Convert.ToInt64(El.GetAttribute("Value"));
+            value.Name = node.GetAttribute("Name");
+            value.LV = Convert.ToInt32(node.GetAttribute("Lv"));
+            value.Cost = Convert.ToInt64(node.GetAttribute("Cost"));
+            value.Value = Convert.ToInt64(node.GetAttribute("Value"));
             // The attribute is spelled "BildingLv", so the XML files must use that exact name.
-            value.BuildingLv = Convert.ToInt64(El.GetAttribute("BildingLv"));
-            Temporary_XL.Add(value);
+            value.BuildingLv = Convert.ToInt64(node.GetAttribute("BildingLv"));
+            infos.Add(value);
         }
-        return Temporary_XL;
+        return infos;
     }
 
     public void LocalChange() {

@@ -31,32 +31,32 @@ public class middleTextXml : MonoBehaviour {
 		XmlElement root = doc["Tuto"];
 
 		//return할 리스트 입니다.
-		List<middleText> A = new List<middleText>(); 
+		List<middleText> infos = new List<middleText>(); 
 
 		//xml의 root에 포함된 자식 노드들을 불러들입니다.
 		foreach(XmlElement elem in root.ChildNodes){
-			middleText seq = new middleText();
+			middleText info = new middleText();
 			// GetAttribute returns an empty string, not null, when the attribute is absent, so a
 			// missing translation becomes "".
-			seq.Name0 = elem.GetAttribute("Name0");
-			seq.En = elem.GetAttribute("En");
-			seq.Kr = elem.GetAttribute("Kr");
-			seq.Ch_1 = elem.GetAttribute("Ch_1");
-			seq.Ch_2 = elem.GetAttribute("Ch_2");
-			seq.Jp = elem.GetAttribute("Jp");
-			seq.Th = elem.GetAttribute("Th");
-			seq.Vi = elem.GetAttribute("Vi");
-			seq.Ru = elem.GetAttribute("Ru");
-			seq.Sp = elem.GetAttribute("Sp");
-			seq.Ar = elem.GetAttribute("Ar");
-			seq.Po = elem.GetAttribute("Po");
-			seq.Ge = elem.GetAttribute("Ge");
+			info.Name0 = elem.GetAttribute("Name0");
+			info.En = elem.GetAttribute("En");
+			info.Kr = elem.GetAttribute("Kr");
+			info.Ch_1 = elem.GetAttribute("Ch_1");
+			info.Ch_2 = elem.GetAttribute("Ch_2");
+			info.Jp = elem.GetAttribute("Jp");
+			info.Th = elem.GetAttribute("Th");
+			info.Vi = elem.GetAttribute("Vi");
+			info.Ru = elem.GetAttribute("Ru");
+			info.Sp = elem.GetAttribute("Sp");
+			info.Ar = elem.GetAttribute("Ar");
+			info.Po = elem.GetAttribute("Po");
+			info.Ge = elem.GetAttribute("Ge");
 
 
-			A.Add(seq);
+			infos.Add(info);
 		}
 
-		return A;
+		return infos;
 	}
 
 	public void LocalChange(){
