@@ -143,7 +143,7 @@ public class CheerManger_1 : MonoBehaviour {
 	{
         // Only one cheer effect exists at a time. Repeated buys within 1s reuse the current one.
         if (CheerUpEff_ == null) {
-            CheerUpEff_ = Instantiate(CheerUpEff) as GameObject;
+            CheerUpEff_ = Instantiate(CheerUpEff);
             CheerUpEff_.transform.SetParent(center.transform);
             CheerUpEff_.transform.localScale = new Vector3(2, 2, 0);
             CheerUpEff_.transform.localPosition = new Vector3(0, 0, 0);

@@ -133,7 +133,7 @@ public class CheerUp : MonoBehaviour
         silder.value = 0;
         // Taps needed to fill the gauge: with sliderVallue_Try 20 each tap adds 0.05; a zero value
         // makes the step infinite and the first tap fills it.
-        sliderVallue_ = 1f / (float)sliderVallue_Try;
+        sliderVallue_ = 1f / sliderVallue_Try;
     }
 
     

@@ -68,7 +68,7 @@ public class Control_System : MonoBehaviour {
         if (GetComponent<Click>().BuildingLv > 700)
         {
             Final_Happness = (long)(GetComponent<Happiness>().happiness * 0.85);
-            Final_defense = (long)(GetComponent<Happiness>().defense);
+            Final_defense = GetComponent<Happiness>().defense;
             Multy_float = 0.95f;
         }
         if (GetComponent<Click>().BuildingLv > 800)

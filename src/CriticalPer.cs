@@ -42,7 +42,7 @@ public class CriticalPer : MonoBehaviour
             click.criticlPer++;
             // Each purchase raises the price by 15%, rounded. Example: 100 becomes 115. A float
             // cannot hold large prices exactly.
-            cost = (ulong)Mathf.Round((float)cost * 1.15F);
+            cost = (ulong)Mathf.Round(cost * 1.15F);
         }
         _criticalPer = click.criticlPer / 10f;
         per = _criticalPer.ToString();

@@ -38,7 +38,7 @@ public class CriticalUpgrade : MonoBehaviour
             click.ctiticalOver ++;
             // Each purchase raises the price by 15%, rounded through float, like the chance
             // upgrade.
-            cost = (ulong)Mathf.Round((float)cost * 1.15F);
+            cost = (ulong)Mathf.Round(cost * 1.15F);
         }
 
         itemInfoName.text = "" + itemName;

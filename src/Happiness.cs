@@ -188,12 +188,12 @@ public class Happiness : MonoBehaviour
 						// The decay step is a random value in [0, 12 - maintenance) halved and
 						// truncated. At maintenance 6 that gives 0, 1 or 2; at maintenance 9 it
 						// gives 0 or 1.
-						long num = (long)(UnityEngine.Random.Range(0f, (float)(12L - this.maintenance)) / 2f);
+						long num = (long)(UnityEngine.Random.Range(0f, 12L - this.maintenance) / 2f);
 						// The pivot is maintenance*10 with a random shift from -5 to 4, because
 						// the int Range excludes its maximum. Above the pivot, decrepit falls
 						// toward it. At or below the pivot, it climbs. With maintenance 6 the
 						// value hovers around 60.
-						if (this.decrepit > this.maintenance * 10L + (long)UnityEngine.Random.Range(-5, 5))
+						if (this.decrepit > this.maintenance * 10L + UnityEngine.Random.Range(-5, 5))
 						{
 							// When the step would take decrepit to zero or below, it is lowered by
 							// 1 instead, so it stays at zero or above.
@@ -237,7 +237,7 @@ public class Happiness : MonoBehaviour
 				this.t_5 = 0f;
 				// leaseIn_Cal has a floor of 200, so occupancy can still move by up to 2 units up
 				// (200/100) or 4 down (200/50) on a small lease.
-				this.leaseIn_Cal = (long)UnityEngine.Random.Range(0f, (float)(this.lease - this.leaseIn));
+				this.leaseIn_Cal = (long)UnityEngine.Random.Range(0f, this.lease - this.leaseIn);
 				if (this.leaseIn_Cal < 200L)
 				{
 					this.leaseIn_Cal = 200L;
@@ -246,15 +246,15 @@ public class Happiness : MonoBehaviour
 				// while it stays below lease. A fall is allowed only while it stays above zero.
 				if (this.lease_for_Le > this.leaseIn && this.leaseIn + this.leaseIn_Cal / 100L < this.lease)
 				{
-					this.leaseIn += (long)UnityEngine.Random.Range(0f, (float)(this.leaseIn_Cal / 100L));
+					this.leaseIn += (long)UnityEngine.Random.Range(0f, this.leaseIn_Cal / 100L);
 				}
 				if (this.lease_for_Le < this.leaseIn && this.leaseIn - this.leaseIn_Cal / 50L > 0L)
 				{
-					this.leaseIn -= (long)UnityEngine.Random.Range(0f, (float)(this.leaseIn_Cal / 50L));
+					this.leaseIn -= (long)UnityEngine.Random.Range(0f, this.leaseIn_Cal / 50L);
 				}
 				// Vacancy and occupancy are fractions of lease. For example, leaseIn 5 of lease 10
 				// gives 0.5 vacant and 0.5 occupied.
-				this.leaseVacant = 1f - (float)((double)this.leaseIn / (double)this.lease);
+				this.leaseVacant = 1f - (float)((double)this.leaseIn / this.lease);
 				this.leaseIn_ = 1f - this.leaseVacant;
 			}
 			this.t_6 += Time.deltaTime;
@@ -272,7 +272,7 @@ public class Happiness : MonoBehaviour
 					// drop would cross it. The int Range maximum is exclusive, so case 0 always
 					// drops by exactly 4, and case 8 draws only 0 and never drops.
 					case 0L:
-						num3 = (long)UnityEngine.Random.Range(4, 5);
+						num3 = UnityEngine.Random.Range(4, 5);
 						if (this.defense - num3 >= 0L)
 						{
 							this.defense -= num3;
@@ -283,7 +283,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 1L:
-						num3 = (long)UnityEngine.Random.Range(3, 5);
+						num3 = UnityEngine.Random.Range(3, 5);
 						if (this.defense - num3 >= 10L)
 						{
 							this.defense -= num3;
@@ -294,7 +294,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 2L:
-						num3 = (long)UnityEngine.Random.Range(2, 5);
+						num3 = UnityEngine.Random.Range(2, 5);
 						if (this.defense - num3 >= 20L)
 						{
 							this.defense -= num3;
@@ -305,7 +305,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 3L:
-						num3 = (long)UnityEngine.Random.Range(1, 5);
+						num3 = UnityEngine.Random.Range(1, 5);
 						if (this.defense - num3 >= 30L)
 						{
 							this.defense -= num3;
@@ -316,7 +316,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 4L:
-						num3 = (long)UnityEngine.Random.Range(0, 5);
+						num3 = UnityEngine.Random.Range(0, 5);
 						if (this.defense - num3 >= 40L)
 						{
 							this.defense -= num3;
@@ -327,7 +327,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 5L:
-						num3 = (long)UnityEngine.Random.Range(0, 4);
+						num3 = UnityEngine.Random.Range(0, 4);
 						if (this.defense - num3 >= 50L)
 						{
 							this.defense -= num3;
@@ -338,7 +338,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 6L:
-						num3 = (long)UnityEngine.Random.Range(0, 3);
+						num3 = UnityEngine.Random.Range(0, 3);
 						if (this.defense - num3 >= 60L)
 						{
 							this.defense -= num3;
@@ -349,7 +349,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 7L:
-						num3 = (long)UnityEngine.Random.Range(0, 2);
+						num3 = UnityEngine.Random.Range(0, 2);
 						if (this.defense - num3 >= 70L)
 						{
 							this.defense -= num3;
@@ -360,7 +360,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 8L:
-						num3 = (long)UnityEngine.Random.Range(0, 1);
+						num3 = UnityEngine.Random.Range(0, 1);
 						if (this.defense - num3 >= 80L)
 						{
 							this.defense -= num3;
@@ -373,7 +373,7 @@ public class Happiness : MonoBehaviour
 					// At budget 9 and 10 defence drifts upward instead. It stops near 90 at level
 					// 9 and near 100 at level 10, and falls by 1 once it is past that ceiling.
 					case 9L:
-						num3 = (long)UnityEngine.Random.Range(0, 2);
+						num3 = UnityEngine.Random.Range(0, 2);
 						if (this.defense + num3 <= 90L)
 						{
 							this.defense += num3;
@@ -384,7 +384,7 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 10L:
-						num3 = (long)UnityEngine.Random.Range(0, 3);
+						num3 = UnityEngine.Random.Range(0, 3);
 						if (this.defense + num3 <= 100L)
 						{
 							this.defense += num3;
@@ -589,7 +589,7 @@ public class Happiness : MonoBehaviour
 	/// </summary>
 	public void Happiness_Cal()
 	{
-		float num = (float)((this.upper_class_int * 100L * this.upper_class_tex_Per + this.middle_class_int * 100L * this.middle_class_tex_Per + this.poor_int * 100L * this.poor_tex_Per) / this.population / 100L);
+		float num = (this.upper_class_int * 100L * this.upper_class_tex_Per + this.middle_class_int * 100L * this.middle_class_tex_Per + this.poor_int * 100L * this.poor_tex_Per) / this.population / 100L;
 		long num2 = 10L - this.leaseMoney_InDe;
 		this.totla_welfare = this.infrastructure + this.hygiene + this.fire_fighting + this.peace + this.medical + this.educational + this.entertainment + this.luxury;
 		// Worked example: eight welfare stats at 6 give 48, tech 100 adds 10 and defence 100 adds
@@ -703,7 +703,7 @@ public class Happiness : MonoBehaviour
 		this.upper_class_tex = this.upper_class_int * this.upper_class_tex_Per * 5L * (100L - this.unemployment_rate / 3L);
 		// The combined work tax is scaled by Garvment_Buster and divided by 2000. It is then added
 		// to the industry tax for the total.
-		this.total_Work_tex = (long)((float)(this.poor_tex + this.middle_class_tex + this.upper_class_tex) * this.Garvment_Buster) / 2000L;
+		this.total_Work_tex = (long)((this.poor_tex + this.middle_class_tex + this.upper_class_tex) * this.Garvment_Buster) / 2000L;
 		this.total_Tex = this.total_Work_tex + this.industry_total_tex;
 	}
 
@@ -727,7 +727,7 @@ public class Happiness : MonoBehaviour
 		}
 		// The industry tax factor is 50/(100 - rate). At 20% it is 50/80, and it grows as the rate
 		// rises toward 100.
-		this.industry_total_tex = (long)((float)((this.industry_hitec_tex * 10L + this.industry_tertiary_tex * 10L) * 50L / (100L - this.industry_tex_Per)) * this.Garvment_Buster);
+		this.industry_total_tex = (long)((this.industry_hitec_tex * 10L + this.industry_tertiary_tex * 10L) * 50L / (100L - this.industry_tex_Per) * this.Garvment_Buster);
 	}
 
 	/// <summary>
@@ -972,7 +972,7 @@ public class Happiness : MonoBehaviour
 	public void Lease_Money_Cal()
 	{
 		float num = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
-		this.lease_Money = (long)((float)(this.leaseIn * this.leaseMoney_InDe_Much) * this.lease_For_Money * num);
+		this.lease_Money = (long)(this.leaseIn * this.leaseMoney_InDe_Much * this.lease_For_Money * num);
 		this.leaseTex = 0L;
 		this.lease_fine = this.lease_Money - this.maintenance * 2L * this.leaseIn;
 	}
@@ -984,7 +984,7 @@ public class Happiness : MonoBehaviour
 	public void Gold_Cal()
 	{
 		float num = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
-		long num2 = (long)((float)this.total_Tex * num);
+		long num2 = (long)(this.total_Tex * num);
 		this.FineGold = num2 - this.OutGold / 3L;
 		this.Final_Fine_Gold = this.lease_fine / 20L + this.FineGold;
 	}
@@ -1040,13 +1040,13 @@ public class Happiness : MonoBehaviour
 			{
 			case 0L:
 				this.lease_For_Money = 0.8f;
-				this.lease_For_Money_Fl = (long)UnityEngine.Random.Range(2, 4);
+				this.lease_For_Money_Fl = UnityEngine.Random.Range(2, 4);
 				this.lease_For_Money_for_Cal = 1.2f;
 				break;
 			case 2L:
 				this.lease_For_Money = 0.9f;
 				this.lease_For_Money_for_Cal = 1.1f;
-				this.lease_For_Money_Fl = (long)UnityEngine.Random.Range(0, 2);
+				this.lease_For_Money_Fl = UnityEngine.Random.Range(0, 2);
 				break;
 			case 4L:
 				this.lease_For_Money = 1f;
@@ -1055,12 +1055,12 @@ public class Happiness : MonoBehaviour
 			case 6L:
 				this.lease_For_Money = 1.1f;
 				this.lease_For_Money_for_Cal = 0.9f;
-				this.lease_For_Money_Fl = (long)UnityEngine.Random.Range(0, 2);
+				this.lease_For_Money_Fl = UnityEngine.Random.Range(0, 2);
 				break;
 			case 8L:
 				this.lease_For_Money = 1.2f;
 				this.lease_For_Money_for_Cal = 0.8f;
-				this.lease_For_Money_Fl = (long)UnityEngine.Random.Range(2, 4);
+				this.lease_For_Money_Fl = UnityEngine.Random.Range(2, 4);
 				break;
 			}
 		}
@@ -1074,12 +1074,12 @@ public class Happiness : MonoBehaviour
 		}
 		// The demand cap is min(lease, lease*decrepit/100*factor). For example, lease 10, decrepit
 		// 100 and setting 5 give 10. Setting 9 gives 8. Decrepit 50 at setting 5 gives 5.
-		if (this.lease <= (long)((float)(this.lease * this.decrepit) / 100f * this.lease_For_Money_for_Cal))
+		if (this.lease <= (long)(this.lease * this.decrepit / 100f * this.lease_For_Money_for_Cal))
 		{
 			this.lease_for_Le = this.lease;
 			return;
 		}
-		this.lease_for_Le = (long)((float)(this.lease * this.decrepit) / 100f * this.lease_For_Money_for_Cal);
+		this.lease_for_Le = (long)(this.lease * this.decrepit / 100f * this.lease_For_Money_for_Cal);
 	}
 
 	/// <summary>
@@ -1096,7 +1096,7 @@ public class Happiness : MonoBehaviour
 		}
 		else
 		{
-			num = (long)UnityEngine.Random.Range(2, 5);
+			num = UnityEngine.Random.Range(2, 5);
 		}
 		this.unemployment_rate = num * this.happiness / 100L;
 	}

@@ -14,6 +14,6 @@ public class ItweenMoveBG : MonoBehaviour
     {
         // Position and time go through int, so fractional values set in the inspector are
         // truncated; loopType must be an iTween loop type name.
-        iTween.MoveTo(gameObject, iTween.Hash("x", (int)xPostion, "y", (int)yPostion, "islocal", true, "looptype", loopType, "easeType", "linear", "time", (int)itime, "delay", (float)delaytime));
+        iTween.MoveTo(gameObject, iTween.Hash("x", xPostion, "y", yPostion, "islocal", true, "looptype", loopType, "easeType", "linear", "time", itime, "delay", delaytime));
     }
 }

@@ -528,7 +528,7 @@ public static class Scenes
         Transform existing = owner.transform.Find(name);
         GameObject blank = existing != null ? existing.gameObject : Blank(owner.transform, name);
         if (name == "tagetPopUp" || name.EndsWith("Win")) blank.tag = "PopUp";
-        return t == typeof(GameObject) ? blank : (object)(blank.GetComponent(t) ?? blank.AddComponent(t));
+        return t == typeof(GameObject) ? blank : (blank.GetComponent(t) ?? blank.AddComponent(t));
     }
 
     /// <summary>A blank object: NGUI's display parts (tweens stopped, faded out) and a collider, no game script.</summary>

@@ -99,7 +99,7 @@ public class SkillButton : MonoBehaviour {
 					ItemMusic.SetActive (false);
 					ItemMusic.SetActive (true);
 					sifiEffect.SetActive (true);
-					sifiEffect2_ = Instantiate (sifiEffect2) as GameObject;
+					sifiEffect2_ = Instantiate (sifiEffect2);
 					sifiEffect2_.transform.SetParent (ThisParent.transform);
 					click.gameObject.GetComponent<EventController> ().IsEventCall = 0;
 					click.gameObject.GetComponent<EventController> ().eventCallTime = 1;

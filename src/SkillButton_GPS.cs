@@ -82,8 +82,8 @@ public class SkillButton_GPS : MonoBehaviour {
 				// girls_ is never assigned here either, so the effects and the use decrement
 				// always follow a successful cooldown check.
 				if (girls_ == null) {
-					sifiEffect_ = Instantiate (sifiEffect) as GameObject;
-					sifiEffect2_ = Instantiate (sifiEffect2) as GameObject;
+					sifiEffect_ = Instantiate (sifiEffect);
+					sifiEffect2_ = Instantiate (sifiEffect2);
 					sifiEffect_.transform.SetParent (ThisParent.transform);
 					sifiEffect2_.transform.SetParent (ThisParent.transform);
 					girls.SetActive (true);

@@ -55,7 +55,7 @@ public class StarEffect : MonoBehaviour
         ScaleXTo = Random.Range(0.5f, 0.1f);
 
         liveTime = Random.Range(0.5f, 0.9f);
-        Star_ = (GameObject)Instantiate(Star);        
+        Star_ = Instantiate(Star);        
         Star_.GetComponent<TweenScale>().from = new Vector3(ScaleX, ScaleX, 0);
         Star_.GetComponent<TweenScale>().to = new Vector3(ScaleXTo, ScaleXTo, 0);
         Star_.GetComponent<TweenAlpha>().duration = liveTime;

@@ -64,19 +64,19 @@ public class SystemGra1 : MonoBehaviour
 			case 4:
 				// The class count is divided by population_int to give a share for the slider,
 				// e.g. 250 of 1000 gives 0.25.
-				graghValue = (float)this.click_.GetComponent<Happiness>().upper_class / (float)this.click_.GetComponent<Happiness>().population_int;
+				graghValue = (float)this.click_.GetComponent<Happiness>().upper_class / this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().upper_class_int;
 				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 5:
-				graghValue = (float)this.click_.GetComponent<Happiness>().middle_class / (float)this.click_.GetComponent<Happiness>().population_int;
+				graghValue = (float)this.click_.GetComponent<Happiness>().middle_class / this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().middle_class_int;
 				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
 			case 6:
-				graghValue = (float)this.click_.GetComponent<Happiness>().poor / (float)this.click_.GetComponent<Happiness>().population_int;
+				graghValue = (float)this.click_.GetComponent<Happiness>().poor / this.click_.GetComponent<Happiness>().population_int;
 				graghValue_int = this.click_.GetComponent<Happiness>().poor_int;
 				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;

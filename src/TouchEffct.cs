@@ -39,7 +39,7 @@ public class TouchEffct : MonoBehaviour
     public void ClickEffect() {
         GameObject obj_;
         // A fresh coin per tap, destroyed after half a second.
-        obj_ = Instantiate(TouchCoin) as GameObject;
+        obj_ = Instantiate(TouchCoin);
         ThisParent = click.GetComponent<Click>().building;
         obj_.GetComponent<TouchEff1_Nomal>().transform.SetParent(ThisParent.transform);
         obj_.transform.localScale = new Vector3(1, 1, 1);
@@ -109,7 +109,7 @@ public class TouchEffct : MonoBehaviour
 
         GameObject obj_;
 
-        obj_ = Instantiate(TouchCoin_Building) as GameObject;
+        obj_ = Instantiate(TouchCoin_Building);
         obj_.GetComponent<TweenScale>().from = new Vector3(ScaleX, ScaleX, 0);
         obj_.GetComponent<TweenScale>().to = new Vector3(ScaleXTo, ScaleXTo, 0);
 
@@ -124,7 +124,7 @@ public class TouchEffct : MonoBehaviour
     public void TouchEffect_1() {
         effectPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         GameObject obj_;
-        obj_ = Instantiate(coineffct) as GameObject;
+        obj_ = Instantiate(coineffct);
         obj_.transform.SetParent(ThisParent.transform);
         obj_.transform.position = new Vector3(effectPosition.x, effectPosition.y, 0);
         obj_.transform.localScale = new Vector3(1, 1, 1);
@@ -139,7 +139,7 @@ public class TouchEffct : MonoBehaviour
     /// </summary>
     public void Solved() {
         forceXY = new Vector3(0.5f, 3,0);
-        solved_ = Instantiate(solved) as GameObject;
+        solved_ = Instantiate(solved);
         ThisParent = click.GetComponent<Click>().building;
         solved_.transform.SetParent(ThisParent.transform);
         solved_.transform.position = new Vector3(DisAblePosition.x+0.2f, DisAblePosition.y, 0);
@@ -149,7 +149,7 @@ public class TouchEffct : MonoBehaviour
     public void Taken()
     {
         forceXY = new Vector3(0.5f, 3, 0);
-        solved_ = Instantiate(TakenTx) as GameObject;
+        solved_ = Instantiate(TakenTx);
         solved_.transform.SetParent(ThisParent.transform);
         solved_.transform.localPosition = new Vector3(effectPosition.x, effectPosition.y, 0);
         solved_.GetComponent<Rigidbody2D>().AddForce(forceXY, ForceMode2D.Impulse);
@@ -157,7 +157,7 @@ public class TouchEffct : MonoBehaviour
     }
     public void Critical()
     {
-        critical_ = Instantiate(critical) as GameObject;
+        critical_ = Instantiate(critical);
         ThisParent = click.GetComponent<Click>().building;
         critical_.transform.SetParent(ThisParent.transform);
         // TouchEff needs ThisParent set before CriEff runs.

@@ -670,7 +670,7 @@ public class UpgradeManager : MonoBehaviour
         {
             if (count != 1120)
             {
-                Lvslider_2 = Instantiate(Lvslider_1) as GameObject;
+                Lvslider_2 = Instantiate(Lvslider_1);
                 Lvslider_2.transform.SetParent(ThisParent.transform);
                 // The slider sits at a fixed offset of 0.55 right and 0.15 up from the building,
                 // with z pinned to 1.
@@ -728,7 +728,7 @@ public class UpgradeManager : MonoBehaviour
         {
             if (count != 1120)
             {
-                Lvslider_2 = Instantiate(Lvslider_1) as GameObject;
+                Lvslider_2 = Instantiate(Lvslider_1);
                 Lvslider_2.transform.SetParent(ThisParent.transform);
                 Lvslider_2.transform.position = new Vector3(LvVector.x + 0.55f, LvVector.y + 0.15f, 1.0f);
                 Lvslider_2.transform.localScale = new Vector3(1, 1, 1);

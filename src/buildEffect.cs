@@ -249,7 +249,7 @@ public class buildEffect : MonoBehaviour {
 		// Random.Range takes the bounds in either order, so this gives a tilt between -40 and -30
 		// degrees.
 		tweenRotation = Random.Range (-30f, -40f);
-		levelUp_ = Instantiate(levelUp) as GameObject;
+		levelUp_ = Instantiate(levelUp);
 		levelUp_.transform.SetParent(ThisParent.transform);
 		// Offset 0.6 to the right of the centred grid item.
 		levelUp_.transform.position = new Vector3 (gridItems.transform.position.x + 0.6f, gridItems.transform.position.y, 0);
@@ -262,7 +262,7 @@ public class buildEffect : MonoBehaviour {
 	public void LevelUp_Auto(){
 		VoidCoinGo ();
 		tweenRotation = Random.Range (-30f, -40f);
-		levelUp_ = Instantiate(levelUp_Auto) as GameObject;
+		levelUp_ = Instantiate(levelUp_Auto);
 		levelUp_.transform.SetParent(click.transform);
         levelUp_.transform.position = new Vector3(0.2f, 0, 0);
 		levelUp_.GetComponent<TweenScale> ().ResetToBeginning();
@@ -273,7 +273,7 @@ public class buildEffect : MonoBehaviour {
 	public void GetZem(){
 		VoidCoinGo ();
 		tweenRotation = Random.Range (-30f, -40f);
-		levelUp_ = Instantiate(GetZem_) as GameObject;
+		levelUp_ = Instantiate(GetZem_);
 		levelUp_.transform.SetParent(ThisParent.transform);
 		levelUp_.transform.position = new Vector3 (gridItems.transform.position.x, gridItems.transform.position.y, 0);
 		levelUp_.GetComponent<TweenScale> ().ResetToBeginning();
@@ -284,7 +284,7 @@ public class buildEffect : MonoBehaviour {
 	public void Ending(){
 		VoidCoinGo ();
 		tweenRotation = Random.Range (-30f, -40f);
-		levelUp_ = Instantiate(Ending_) as GameObject;
+		levelUp_ = Instantiate(Ending_);
 		levelUp_.transform.SetParent(ThisParent.transform);
 		levelUp_.transform.position = new Vector3 (gridItems.transform.position.x + 0.2f, gridItems.transform.position.y, 0);
 		levelUp_.GetComponent<TweenScale> ().ResetToBeginning();
@@ -295,7 +295,7 @@ public class buildEffect : MonoBehaviour {
 	public void LevelUp_(){
 		VoidCoinGo ();
 		tweenRotation = Random.Range (-30f, -40f);
-		levelUp_ = Instantiate(Upgrade) as GameObject;
+		levelUp_ = Instantiate(Upgrade);
 		levelUp_.transform.SetParent(ThisParent.transform);
 		levelUp_.transform.position = new Vector3 (gridItems.transform.position.x, gridItems.transform.position.y, 0);
 		levelUp_.GetComponent<TweenScale> ().ResetToBeginning();
@@ -317,7 +317,7 @@ public class buildEffect : MonoBehaviour {
 	public void Upgread_(){
 		VoidCoinGo ();
 		tweenRotation = Random.Range (-30f, -40f);
-		Upgrade_ = Instantiate(Upgrade1) as GameObject;
+		Upgrade_ = Instantiate(Upgrade1);
 		Upgrade_.transform.SetParent(ThisParent.transform);
 		Upgrade_.transform.position = new Vector3 (gridItems.transform.position.x+0.6f, gridItems.transform.position.y, 0);
 		Upgrade_.GetComponent<TweenRotation>().to = new Vector3(0, 0, tweenRotation);
@@ -334,7 +334,7 @@ public class buildEffect : MonoBehaviour {
 	/// Coin burst driven by StarEff_Impuls, which needs gridItems set before ImpulseEff is called.
 	/// </summary>
 	public void VoidCoinGo(){
-		TouchCoin_ = Instantiate(TouchCoin) as GameObject;
+		TouchCoin_ = Instantiate(TouchCoin);
 		TouchCoin_.transform.SetParent(ThisParent.transform);
 		TouchCoin_.transform.localScale = new Vector3(1,1,1);
 		TouchCoin_.GetComponent<StarEff_Impuls>().gridItems = gridItems;
@@ -350,7 +350,7 @@ public class buildEffect : MonoBehaviour {
 
         forceXY = new Vector2(forecX_, forecY_);
 
-        TouchEffect_ = Instantiate(TouchEffect) as GameObject;
+        TouchEffect_ = Instantiate(TouchEffect);
 		TouchEffect_.transform.SetParent (ThisParent.transform);
 		////처음 움직임
 		TouchEffect_.transform.localPosition = new Vector3(MousePosition.x, MousePosition.y, 0);
@@ -368,7 +368,7 @@ public class buildEffect : MonoBehaviour {
     public void MyGirlGo(){
 		// Screen point to world point, using the main camera.
 		MousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-		TouchCoin_ = Instantiate(TouchCoin) as GameObject;
+		TouchCoin_ = Instantiate(TouchCoin);
 		TouchCoin_.GetComponent<StarEff_Impuls>().gridItems = gridItems;
 		TouchCoin_.transform.SetParent(ThisParent.transform);
 		TouchCoin_.transform.position = new Vector3(MousePosition.x, MousePosition.y, 0);
@@ -382,7 +382,7 @@ public class buildEffect : MonoBehaviour {
     public void MyGirlGo_Win()
 	{
 		MousePosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        TouchCoin_ = Instantiate(TouchCoin) as GameObject;
+        TouchCoin_ = Instantiate(TouchCoin);
         TouchCoin_.GetComponent<StarEff_Impuls>().gridItems = gridItems;
 		TouchCoin_.transform.SetParent(ThisParent.transform);
 		// Starts from the grid item rather than the tap point, so the burst comes from the
