@@ -188,7 +188,7 @@ public class Happiness : MonoBehaviour
 						// The decay step is a random value in [0, 12 - maintenance) halved and
 						// truncated. At maintenance 6 that gives 0, 1 or 2; at maintenance 9 it
 						// gives 0 or 1.
-						long num = (long)(UnityEngine.Random.Range(0f, 12L - this.maintenance) / 2f);
+						long decayStep = (long)(UnityEngine.Random.Range(0f, 12L - this.maintenance) / 2f);
 						// The pivot is maintenance*10 with a random shift from -5 to 4, because
 						// the int Range excludes its maximum. Above the pivot, decrepit falls
 						// toward it. At or below the pivot, it climbs. With maintenance 6 the
@@ -197,9 +197,9 @@ public class Happiness : MonoBehaviour
 						{
 							// When the step would take decrepit to zero or below, it is lowered by
 							// 1 instead, so it stays at zero or above.
-							if (this.decrepit > num)
+							if (this.decrepit > decayStep)
 							{
-								this.decrepit -= num;
+								this.decrepit -= decayStep;
 							}
 							else if (this.decrepit - 1L >= 0L)
 							{
@@ -210,9 +210,9 @@ public class Happiness : MonoBehaviour
 						{
 							// A rise that would reach 100 is cut down to +1. The clamp below then
 							// keeps decrepit at most 100.
-							if (this.decrepit + num < 100L)
+							if (this.decrepit + decayStep < 100L)
 							{
-								this.decrepit += num;
+								this.decrepit += decayStep;
 							}
 							else
 							{
@@ -261,21 +261,21 @@ public class Happiness : MonoBehaviour
 			if (this.t_6 >= 3f * this.Buster)
 			{
 				this.t_6 = 0f;
-				long num2 = this.defense_Money;
-				long num3;
-				if (num2 >= 0L && num2 <= 10L)
+				long defenseBudget = this.defense_Money;
+				long defenseStep;
+				if (defenseBudget >= 0L && defenseBudget <= 10L)
 				{
-					switch (num2)
+					switch (defenseBudget)
 					{
 					// Each defence budget level n from 0 to 8 has a floor of n*10. Defence drops
 					// by a random amount while it stays above that floor, and climbs by 1 once a
 					// drop would cross it. The int Range maximum is exclusive, so case 0 always
 					// drops by exactly 4, and case 8 draws only 0 and never drops.
 					case 0L:
-						num3 = UnityEngine.Random.Range(4, 5);
-						if (this.defense - num3 >= 0L)
+						defenseStep = UnityEngine.Random.Range(4, 5);
+						if (this.defense - defenseStep >= 0L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -283,10 +283,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 1L:
-						num3 = UnityEngine.Random.Range(3, 5);
-						if (this.defense - num3 >= 10L)
+						defenseStep = UnityEngine.Random.Range(3, 5);
+						if (this.defense - defenseStep >= 10L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -294,10 +294,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 2L:
-						num3 = UnityEngine.Random.Range(2, 5);
-						if (this.defense - num3 >= 20L)
+						defenseStep = UnityEngine.Random.Range(2, 5);
+						if (this.defense - defenseStep >= 20L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -305,10 +305,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 3L:
-						num3 = UnityEngine.Random.Range(1, 5);
-						if (this.defense - num3 >= 30L)
+						defenseStep = UnityEngine.Random.Range(1, 5);
+						if (this.defense - defenseStep >= 30L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -316,10 +316,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 4L:
-						num3 = UnityEngine.Random.Range(0, 5);
-						if (this.defense - num3 >= 40L)
+						defenseStep = UnityEngine.Random.Range(0, 5);
+						if (this.defense - defenseStep >= 40L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -327,10 +327,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 5L:
-						num3 = UnityEngine.Random.Range(0, 4);
-						if (this.defense - num3 >= 50L)
+						defenseStep = UnityEngine.Random.Range(0, 4);
+						if (this.defense - defenseStep >= 50L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -338,10 +338,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 6L:
-						num3 = UnityEngine.Random.Range(0, 3);
-						if (this.defense - num3 >= 60L)
+						defenseStep = UnityEngine.Random.Range(0, 3);
+						if (this.defense - defenseStep >= 60L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -349,10 +349,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 7L:
-						num3 = UnityEngine.Random.Range(0, 2);
-						if (this.defense - num3 >= 70L)
+						defenseStep = UnityEngine.Random.Range(0, 2);
+						if (this.defense - defenseStep >= 70L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -360,10 +360,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 8L:
-						num3 = UnityEngine.Random.Range(0, 1);
-						if (this.defense - num3 >= 80L)
+						defenseStep = UnityEngine.Random.Range(0, 1);
+						if (this.defense - defenseStep >= 80L)
 						{
-							this.defense -= num3;
+							this.defense -= defenseStep;
 						}
 						else
 						{
@@ -373,10 +373,10 @@ public class Happiness : MonoBehaviour
 					// At budget 9 and 10 defence drifts upward instead. It stops near 90 at level
 					// 9 and near 100 at level 10, and falls by 1 once it is past that ceiling.
 					case 9L:
-						num3 = UnityEngine.Random.Range(0, 2);
-						if (this.defense + num3 <= 90L)
+						defenseStep = UnityEngine.Random.Range(0, 2);
+						if (this.defense + defenseStep <= 90L)
 						{
-							this.defense += num3;
+							this.defense += defenseStep;
 						}
 						else
 						{
@@ -384,10 +384,10 @@ public class Happiness : MonoBehaviour
 						}
 						break;
 					case 10L:
-						num3 = UnityEngine.Random.Range(0, 3);
-						if (this.defense + num3 <= 100L)
+						defenseStep = UnityEngine.Random.Range(0, 3);
+						if (this.defense + defenseStep <= 100L)
 						{
-							this.defense += num3;
+							this.defense += defenseStep;
 						}
 						else
 						{
@@ -584,18 +584,18 @@ public class Happiness : MonoBehaviour
 	}
 
 	/// <summary>
-	/// num is the population-weighted average tax percent across the three classes. num2 grows as
-	/// the rent setting falls, so cheaper rent raises target happiness.
+	/// averageTaxPer is the population-weighted average tax percent across the three classes.
+	/// rentDiscount grows as the rent setting falls, so cheaper rent raises target happiness.
 	/// </summary>
 	public void Happiness_Cal()
 	{
-		float num = (this.upper_class_int * 100L * this.upper_class_tex_Per + this.middle_class_int * 100L * this.middle_class_tex_Per + this.poor_int * 100L * this.poor_tex_Per) / this.population / 100L;
-		long num2 = 10L - this.leaseMoney_InDe;
+		float averageTaxPer = (this.upper_class_int * 100L * this.upper_class_tex_Per + this.middle_class_int * 100L * this.middle_class_tex_Per + this.poor_int * 100L * this.poor_tex_Per) / this.population / 100L;
+		long rentDiscount = 10L - this.leaseMoney_InDe;
 		this.totla_welfare = this.infrastructure + this.hygiene + this.fire_fighting + this.peace + this.medical + this.educational + this.entertainment + this.luxury;
 		// Worked example: eight welfare stats at 6 give 48, tech 100 adds 10 and defence 100 adds
 		// 10, for 68. At 20% tax, (80+10) = 90. At rent setting 5, (5+90) = 95. So 68*90*95/10000
 		// = 58.
-		this.nexthappines = (this.totla_welfare + this.advanced_technology / 10L + this.defense / 10L) * ((long)(100f - num) + 10L) * (num2 + 90L) / 10000L;
+		this.nexthappines = (this.totla_welfare + this.advanced_technology / 10L + this.defense / 10L) * ((long)(100f - averageTaxPer) + 10L) * (rentDiscount + 90L) / 10000L;
 		// Expenses: each welfare level is weighted by the base it serves (lease, population or a
 		// class), plus technology spend times industry size and defence spend times lease. The
 		// whole sum is multiplied by 7.
@@ -686,16 +686,16 @@ public class Happiness : MonoBehaviour
 		this.industry_hitec_able = this.industry_hitec * 10L;
 		this.industry_tertiary_able = this.industry_tertiary * 50L;
 		this.industry_able = this.industry_hitec_able + this.industry_tertiary_able + this.upper_class_int;
-		long num;
+		long industryAble;
 		if (this.industry_able == 0L)
 		{
-			num = 1L;
+			industryAble = 1L;
 		}
 		else
 		{
-			num = this.industry_able;
+			industryAble = this.industry_able;
 		}
-		this.industry_able_per = num / 100L / this.population;
+		this.industry_able_per = industryAble / 100L / this.population;
 		// Each class tax is head count × tax percent × a class multiplier (1, 2, 5) × (100 -
 		// unemployment/3). At 30% unemployment, the last factor is 90.
 		this.poor_tex = this.poor_int * this.poor_tex_Per * (100L - this.unemployment_rate / 3L);
@@ -971,8 +971,8 @@ public class Happiness : MonoBehaviour
 	/// </summary>
 	public void Lease_Money_Cal()
 	{
-		float num = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
-		this.lease_Money = (long)(this.leaseIn * this.leaseMoney_InDe_Much * this.lease_For_Money * num);
+		float multiplier = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
+		this.lease_Money = (long)(this.leaseIn * this.leaseMoney_InDe_Much * this.lease_For_Money * multiplier);
 		this.leaseTex = 0L;
 		this.lease_fine = this.lease_Money - this.maintenance * 2L * this.leaseIn;
 	}
@@ -983,9 +983,9 @@ public class Happiness : MonoBehaviour
 	/// </summary>
 	public void Gold_Cal()
 	{
-		float num = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
-		long num2 = (long)(this.total_Tex * num);
-		this.FineGold = num2 - this.OutGold / 3L;
+		float multiplier = this.click.GetComponent<Click>().LandTicPer + 1f + this.click.GetComponent<Click>().GirlTicPer;
+		long taxIncome = (long)(this.total_Tex * multiplier);
+		this.FineGold = taxIncome - this.OutGold / 3L;
 		this.Final_Fine_Gold = this.lease_fine / 20L + this.FineGold;
 	}
 
@@ -1028,15 +1028,15 @@ public class Happiness : MonoBehaviour
 
 	/// <summary>
 	/// Only odd rent settings 1, 3, 5, 7 and 9 change the multipliers, because of the switch on
-	/// num-1 over even cases. Other values keep the previous ones. A higher setting raises income
-	/// per unit (0.8 to 1.2) and lowers the demand factor (1.2 to 0.8).
+	/// rentSetting-1 over even cases. Other values keep the previous ones. A higher setting raises
+	/// income per unit (0.8 to 1.2) and lowers the demand factor (1.2 to 0.8).
 	/// </summary>
 	public void leaseMoney_InDe_Cal()
 	{
-		long num = this.leaseMoney_InDe;
-		if (num >= 1L && num <= 9L)
+		long rentSetting = this.leaseMoney_InDe;
+		if (rentSetting >= 1L && rentSetting <= 9L)
 		{
-			switch (num - 1L)
+			switch (rentSetting - 1L)
 			{
 			case 0L:
 				this.lease_For_Money = 0.8f;
@@ -1089,16 +1089,16 @@ public class Happiness : MonoBehaviour
 	/// </summary>
 	public void Unemployment_rate_Cal()
 	{
-		long num;
+		long rate;
 		if (this.population - (this.industry_hitec * 10L + this.industry_tertiary * 50L) > 0L)
 		{
-			num = (this.population - (this.industry_hitec * 10L + this.industry_tertiary * 50L)) * 120L / this.population;
+			rate = (this.population - (this.industry_hitec * 10L + this.industry_tertiary * 50L)) * 120L / this.population;
 		}
 		else
 		{
-			num = UnityEngine.Random.Range(2, 5);
+			rate = UnityEngine.Random.Range(2, 5);
 		}
-		this.unemployment_rate = num * this.happiness / 100L;
+		this.unemployment_rate = rate * this.happiness / 100L;
 	}
 
 	/// <summary>
