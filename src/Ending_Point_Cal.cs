@@ -228,7 +228,6 @@ public class Ending_Point_Cal : MonoBehaviour {
 			}
 		}
 
-		i = 0;
 		long temp_Happiness;
 		long temp_Defens;
 		long temp_Loss;
@@ -388,8 +387,6 @@ public class Ending_Point_Cal : MonoBehaviour {
 				Land_Mark_Point ++;
 			}
 		}
-
-		i = 0;
 
 		// Below 6 there is no extra step: 5 still scores 1 and only below 5 scores 0.
 		if(Land_Mark_Point >= 22)

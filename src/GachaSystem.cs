@@ -116,7 +116,6 @@ public class GachaSystem : MonoBehaviour
 		for (; Diff_ != gachaItem_4.Length; Diff_++) {
 			gachaItem_4 [Diff_].SetActive (false);
 		}
-		Diff_ = 0;
 		int Ran_ = Random.Range(0, 1000);
 		// The first ticket draw always gives item 0, whatever the roll.
 		if (gachaItem_vol_2[0] == 0) {
@@ -220,7 +219,6 @@ public class GachaSystem : MonoBehaviour
 			= Skill_Time.GetComponent<SkillButton_GPS> ().skillInt + click.GetComponent<Button_Lo>().Localstring[17];
 		Items [50].GetComponent<SystemInfoPopUp> ().Unknoun_.SetActive (false);
 		Items [51].GetComponent<SystemInfoPopUp>().Unknoun_.SetActive (false);
-		Diff_ = 0;
 	}
 
 	////Sunガチャ
@@ -498,7 +496,6 @@ public class GachaSystem : MonoBehaviour
 	public void No1CardCall(){
 		int Diff_ = 1;
 		int ABGLv = 0;
-			Diff_ = 1;
 		for (; Diff_ == 32; Diff_++) {
 			ABGLv += click.GetComponent<GirlValueCal> ().UnitManager[Diff_].GirlLvMe;
 		}
@@ -509,7 +506,6 @@ public class GachaSystem : MonoBehaviour
 		for (; Diff_ != gachaItem.Length; Diff_++) {
 			gachaItem [Diff_].SetActive (false);
 		}
-		 Diff_ = 0;
 	}
 
 	public void CardAdd(){

@@ -83,8 +83,7 @@ public class GoldPerSec : MonoBehaviour
     {
 
 
-        var LandTikPer = click.GetComponent<Click>().LandTicPer;
-        float completeSpeedTicPer = 1 + LandTikPer;
+        float completeSpeedTicPer = 1 + click.GetComponent<Click>().LandTicPer;
         completeSpeedTicPer += click.GetComponent<Click>().GirlTicPer;
         if (SkillButton_GPS)
         {
@@ -135,8 +134,7 @@ public class GoldPerSec : MonoBehaviour
     {
 
 
-        var LandTikPer = click.GetComponent<Click>().LandTicPer;
-        float completeSpeedTicPer = 1 + LandTikPer;
+        float completeSpeedTicPer = 1 + click.GetComponent<Click>().LandTicPer;
         completeSpeedTicPer += click.GetComponent<Click>().GirlTicPer;
         if (SkillButton_GPS)
         {
@@ -203,8 +201,7 @@ public class GoldPerSec : MonoBehaviour
     public void AutoGoldPerSec()
     {
 
-        var LandTikPer = click.GetComponent<Click>().LandTicPer;
-        float completeSpeedTicPer = 1 + LandTikPer;
+        float completeSpeedTicPer = 1 + click.GetComponent<Click>().LandTicPer;
         completeSpeedTicPer += click.GetComponent<Click>().GirlTicPer;
         girlTic = click.GetComponent<Click>().girlTic_int;
         FinalTic_F = (long)(fainalTick * completeSpeedTicPer + (long)(click.GetComponent<Happiness>().Final_Fine_Gold * 0.01f));

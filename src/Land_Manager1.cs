@@ -394,12 +394,12 @@ public class Land_Manager1 : MonoBehaviour
     /// </summary>
     public void AbleLands()
     {
-        int a = 0;
+        int i = 0;
         AbleLandsint = 0;
 
-        for( ; a != landButton.Length; a++ )
+        for( ; i != landButton.Length; i++ )
         {
-            if( landButton[a].GetComponent<LandManager1>().LandInt == 2 )
+            if( landButton[i].GetComponent<LandManager1>().LandInt == 2 )
             {
                 AbleLandsint++;
             }
@@ -412,22 +412,20 @@ public class Land_Manager1 : MonoBehaviour
     /// </summary>
     public void Load_Land_Value()
     {
-        int  a = 0;
+        int  i = 0;
 
         CriPer0_ = 0;
         CriPow0_ = 0.0f;
         TicValue0_ = 0.0f;
         ClickValue0_ = 0.0f;
 
-        for( ; a != landButton.Length; a++ )
+        for( ; i != landButton.Length; i++ )
         {
-            CriPer0_ += landButton[a].GetComponent<LandManager1>().CriPer0;
-            CriPow0_ += landButton[a].GetComponent<LandManager1>().CriPow0;
-            TicValue0_ += landButton[a].GetComponent<LandManager1>().TicValue0;
-            ClickValue0_ += landButton[a].GetComponent<LandManager1>().ClickValue0;
+            CriPer0_ += landButton[i].GetComponent<LandManager1>().CriPer0;
+            CriPow0_ += landButton[i].GetComponent<LandManager1>().CriPow0;
+            TicValue0_ += landButton[i].GetComponent<LandManager1>().TicValue0;
+            ClickValue0_ += landButton[i].GetComponent<LandManager1>().ClickValue0;
         }
-
-        a = 0;
 
         click.LandCri = CriPow0_;
         click.LandCriPer = CriPer0_;

@@ -35,9 +35,9 @@ public class MessengerMenu : MonoBehaviour {
 
   public void UpdateMeesengerMenu()
   {
-    ViewTalkManager ViewTalk_1 = ViewTalk.GetComponent<ViewTalkManager>();
+    ViewTalkManager viewTalkManager = ViewTalk.GetComponent<ViewTalkManager>();
 
-    ViewTalk_1.GetComponent<ViewTalkManager>().TalkNo = MenuNo;
+    viewTalkManager.TalkNo = MenuNo;
 
     if (MenuNo == 0) {
       Mini_1.SetActive (true);
@@ -46,129 +46,129 @@ public class MessengerMenu : MonoBehaviour {
     }
 
     if(News_Bool){
-      if (ViewTalk_1.TalkNo != 0)
+      if (viewTalkManager.TalkNo != 0)
       {
         News.SetActive(true);
         News_Void.SetActive(false);
-        Nwes_Void_lable.GetComponent<UILabel>().text = ViewTalk_1.click.GetComponent<Messenger_Lo>().Localstring[195];
+        Nwes_Void_lable.GetComponent<UILabel>().text = viewTalkManager.click.GetComponent<Messenger_Lo>().Localstring[195];
       }
       else
       {
         News.SetActive(true);
         News_Void.SetActive(false);
-        Nwes_Void_lable.GetComponent<UILabel>().text = ViewTalk_1.click.GetComponent<Messenger_Lo>().Localstring[196];
+        Nwes_Void_lable.GetComponent<UILabel>().text = viewTalkManager.click.GetComponent<Messenger_Lo>().Localstring[196];
       }
     }
     else
     {
-      if (ViewTalk_1.TalkNo != 0)
+      if (viewTalkManager.TalkNo != 0)
       {
         News.SetActive(false);
         News_Void.SetActive(true);
-        Nwes_Void_lable.GetComponent<UILabel>().text = ViewTalk_1.click.GetComponent<Messenger_Lo>().Localstring[195];
+        Nwes_Void_lable.GetComponent<UILabel>().text = viewTalkManager.click.GetComponent<Messenger_Lo>().Localstring[195];
       }
       else
       {
         News.SetActive(false);
         News_Void.SetActive(true);
-        Nwes_Void_lable.GetComponent<UILabel>().text = ViewTalk_1.click.GetComponent<Messenger_Lo>().Localstring[196];
+        Nwes_Void_lable.GetComponent<UILabel>().text = viewTalkManager.click.GetComponent<Messenger_Lo>().Localstring[196];
       }
     }
 
-    switch (ViewTalk_1.TalkNo) {
+    switch (viewTalkManager.TalkNo) {
     case (0):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.click.GetComponent<Messenger_Lo> ().Localstring[194];
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.click.GetComponent<Messenger_Lo> ().Localstring[194];
 
             break;
         }
     case (1):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_0 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_0.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_0 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_0.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (2):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_1 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_1.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_1 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_1.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (3):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_2 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_2.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_2 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_2.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (4):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_3 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_3.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_3 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_3.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (5):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_4 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_4.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_4 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_4.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (6):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_5 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_5.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_5 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_5.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (7):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_6 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_6.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_6 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_6.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (8):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_7 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_7.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_7 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_7.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (9):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_8 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_8.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_8 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_8.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (10):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_9 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_9.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_9 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_9.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (11):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_10 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_10.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_10 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_10.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (12):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_11 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_11.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_11 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_11.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (13):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_12 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_12.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_12 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_12.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (14):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_13 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_13.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_13 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_13.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }
     case (15):
         {
-            ViewTalk_1.Talklist.GetComponent<UILabel> ().text = ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_14 [ViewTalk_1.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_14.Length - 1].GetComponent<UILabel> ().text;
+            viewTalkManager.Talklist.GetComponent<UILabel> ().text = viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_14 [viewTalkManager.ScrllBar.GetComponent<AbleDisAbleTalk> ().TalksList_14.Length - 1].GetComponent<UILabel> ().text;
 
             break;
         }

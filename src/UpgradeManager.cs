@@ -129,15 +129,14 @@ public class UpgradeManager : MonoBehaviour
 
 
 
-        int itemmLenght = 0;
+        int index = 0;
         // Every registered item recalculates its number on each refresh. UpdateButton runs from
         // most methods here, so this repeats several times per upgrade.
-        while (itemmLenght != click.GetComponent<SaveSystemIT>().itemManager.Length)
+        while (index != click.GetComponent<SaveSystemIT>().itemManager.Length)
         {
-            click.GetComponent<SaveSystemIT>().itemManager[itemmLenght].GetComponent<ItemManager>().ItemNo();
-            itemmLenght++;
+            click.GetComponent<SaveSystemIT>().itemManager[index].GetComponent<ItemManager>().ItemNo();
+            index++;
         }
-        itemmLenght = 0;
     }
 
     /// <summary>
@@ -500,9 +499,9 @@ public class UpgradeManager : MonoBehaviour
 
         while (itemlength != Land.landButton.Length)
         {
-            LandManager1 d_l = Land.landButton[itemlength ].GetComponent<LandManager1>();
-            d_l.LoadActive();
-            d_l.ItemNo();
+            LandManager1 landManager = Land.landButton[itemlength ].GetComponent<LandManager1>();
+            landManager.LoadActive();
+            landManager.ItemNo();
             itemlength++;
 
         }
@@ -873,27 +872,27 @@ public class UpgradeManager : MonoBehaviour
     {
         // Index 0 is never turned off. Indices 1 to 112 are turned off, so Buildings needs at
         // least 113 entries.
-        int hh = 0;
-        while (hh != 112)
+        int floor = 0;
+        while (floor != 112)
         {
-            hh += 1;
-            Buildings[hh].SetActive(false);
+            floor += 1;
+            Buildings[floor].SetActive(false);
         }
 
-        hh = 0;
+        floor = 0;
 
         // Then floors 1 up to count/10 are turned back on, e.g. count 35 shows 1 to 3. The 112
-        // guard stops the index from going past the array while hh moves toward the target.
-        while (hh != (int)(count * 0.1f))
+        // guard stops the index from going past the array while floor moves toward the target.
+        while (floor != (int)(count * 0.1f))
         {
-            if (hh != 112)
+            if (floor != 112)
             {
-                hh += 1;
-                Buildings[hh].SetActive(true);
+                floor += 1;
+                Buildings[floor].SetActive(true);
             }
             else
             {
-                hh += 1;
+                floor += 1;
             }
         }
 
@@ -1146,9 +1145,9 @@ public class UpgradeManager : MonoBehaviour
 
             while (itemlength != Land.landButton.Length)
             {
-                LandManager1 d_l = Land.landButton[itemlength].GetComponent<LandManager1>();
-                d_l.LoadActive();
-                d_l.ItemNo();
+                LandManager1 landManager = Land.landButton[itemlength].GetComponent<LandManager1>();
+                landManager.LoadActive();
+                landManager.ItemNo();
                 itemlength++;
 
             }
@@ -1261,9 +1260,9 @@ public class UpgradeManager : MonoBehaviour
 
                     while (itemlength != Land.landButton.Length)
                     {
-                        LandManager1 d_l = Land.landButton[itemlength].GetComponent<LandManager1>();
-                        d_l.LoadActive();
-                        d_l.ItemNo();
+                        LandManager1 landManager = Land.landButton[itemlength].GetComponent<LandManager1>();
+                        landManager.LoadActive();
+                        landManager.ItemNo();
                         itemlength++;
 
                     }
