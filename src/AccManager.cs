@@ -722,17 +722,17 @@ public class AccManager : MonoBehaviour {
     }
     /// <summary>
     /// Formats the play-time target as h:m:s without zero padding; for example 3725 gives hour 1,
-    /// sec 125, min 2 and ring 5, so "1:2:5".
+    /// sec 125, min 2 and secOfMin 5, so "1:2:5".
     /// </summary>
     public void TimeCal()
     {
-        long l = acc.Accoplish[Lv[1]].PlayTimeValue;
-        ulong sec = (ulong)l % 3600;
-        ulong hour = (ulong)(l / 3600);
+        long playTime = acc.Accoplish[Lv[1]].PlayTimeValue;
+        ulong sec = (ulong)playTime % 3600;
+        ulong hour = (ulong)(playTime / 3600);
         ulong min = sec / 60;
         // Casting to int before the modulo is only exact while the value fits in an int.
-        int ring = (int)l % 60;        
-        Timestring = hour + ":" + min + ":" + ring+"";
+        int secOfMin = (int)playTime % 60;        
+        Timestring = hour + ":" + min + ":" + secOfMin+"";
     }
     public void NewActive()
     {

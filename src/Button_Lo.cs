@@ -54,7 +54,7 @@ public class Button_Lo : MonoBehaviour
     {
         // The label text comes from the row the button names through ButtonNo, so buttons can
         // appear in any order. For example, button 0 with ButtonNo_1 = 3 shows row 3.
-        int v = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
+        int row = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
 
         // Index 0 to 11 picks the language column; any other value falls back to English.
         switch (gameObject.GetComponent<LocalSelecter>().Local_Con)
@@ -62,86 +62,86 @@ public class Button_Lo : MonoBehaviour
 
 
             case 0:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].En;
                 // Localstring is filled by position, row ButtonLe, and not by the button's own row
-                // number v, so Localstring[i] and the label of button i can differ.
+                // number, so Localstring[i] and the label of button i can differ.
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].En;
                 }
                 break;
             case 1:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Kr;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Kr;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Kr;
                 }
                 break;
             case 2:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ch_1;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ch_1;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ch_1;
                 }
                 break;
             case 3:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ch_2;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ch_2;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ch_2;
                 }
                 break;
             case 4:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Jp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Jp;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Jp;
                 }
                 break;
             case 5:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Th;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Th;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Th;
                 }
                 break;
             case 6:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Vi;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Vi;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Vi;
                 }
                 break;
             case 7:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ru;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ru;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ru;
                 }
                 break;
             case 8:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Sp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Sp;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Sp;
                 }
                 break;
             case 9:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ar;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ar;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ar;
                 }
                 break;
             case 10:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Po;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Po;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Po;
                 }
                 break;
             case 11:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ge;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ge;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ge;
@@ -149,7 +149,7 @@ public class Button_Lo : MonoBehaviour
                 break;
             // Out-of-range language index shows English.
             default:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].En;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].En;
@@ -164,98 +164,98 @@ public class Button_Lo : MonoBehaviour
     /// </summary>
     public void LaSelecter_Title()
     {
-        int v = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
+        int row = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
 
         switch (gameObject.GetComponent<OtherTextXml>().Local_Con)
         {
 
 
             case 0:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].En;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].En;
                 }
                 break;
             case 1:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Kr;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Kr;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Kr;
                 }
                 break;
             case 2:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ch_1;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ch_1;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ch_1;
                 }
                 break;
             case 3:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ch_2;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ch_2;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ch_2;
                 }
                 break;
             case 4:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Jp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Jp;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Jp;
                 }
                 break;
             case 5:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Th;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Th;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Th;
                 }
                 break;
             case 6:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Vi;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Vi;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Vi;
                 }
                 break;
             case 7:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ru;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ru;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ru;
                 }
                 break;
             case 8:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Sp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Sp;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Sp;
                 }
                 break;
             case 9:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ar;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ar;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ar;
                 }
                 break;
             case 10:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Po;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Po;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Po;
                 }
                 break;
             case 11:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].Ge;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].Ge;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].Ge;
                 }
                 break;
             default:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<OtherTextXml>().OtherT[row].En;
                 if (ButtonLe < gameObject.GetComponent<OtherTextXml>().OtherT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<OtherTextXml>().OtherT[ButtonLe].En;

@@ -27,10 +27,10 @@ public class CenterMessege : MonoBehaviour {
 		calPos =new Vector3(mPanel.clipOffset.x, 0, 0);
 		pos = mTrans.localPosition - calPos;
 		
-		int sA= Mathf.Abs((int)(pos.x));
+		int distance= Mathf.Abs((int)(pos.x));
 
 			// Within 100 units of the centre, this item's tutorial text (Tuto[InfoInt]) is shown.
-			if(sA <= 100)
+			if(distance <= 100)
 			{
 				Talks.GetComponent<UILabel>().text = Click.GetComponent<TutoXml>().Tuto[InfoInt].Info;
 			}

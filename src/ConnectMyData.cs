@@ -24,14 +24,14 @@ public class ConnectMyData : MonoBehaviour
     #region Queries and Updates
     public IEnumerator Call(string _Address)
     {
-        WWWForm cForm = new WWWForm();
+        WWWForm form = new WWWForm();
 
-        cForm.AddField("id", "Me");
+        form.AddField("id", "Me");
 
-        WWW wwwURL = new WWW(_Address, cForm);
+        WWW www = new WWW(_Address, form);
         // Yielding the WWW object suspends the coroutine until the request finishes or fails.
-        yield return wwwURL;
-        Debug.Log(wwwURL.text);
+        yield return www;
+        Debug.Log(www.text);
     }
     #endregion
 

@@ -39,8 +39,8 @@ public class EventClickButton_1 : MonoBehaviour
     {
         // Values run 0 to 107, so 1 tap in 108 goes through EventCal_Zam and the rest through
         // EventCal.
-        int count = UnityEngine.Random.Range(0, 108);
-        if (count == 0)
+        int roll = UnityEngine.Random.Range(0, 108);
+        if (roll == 0)
         {
             click.GetComponent<Click>().perEvent = perEvent;
             // The skill event, index 4, is not counted in _Evented.

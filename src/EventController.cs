@@ -188,11 +188,10 @@ public class EventController : MonoBehaviour {
                 Event_.transform.SetParent(eventyGrid.transform);
                 Event_.SetActive(true);
                 Event_.transform.position = new Vector3(eventVector.x, eventVector.y + 0.2f, 0f);
-                // This local i hides the field i.
-                int i = UnityEngine.Random.Range(0, 2);
+                int sound = UnityEngine.Random.Range(0, 2);
 
-                EventSound[i].SetActive(false);
-                EventSound[i].SetActive(true);
+                EventSound[sound].SetActive(false);
+                EventSound[sound].SetActive(true);
                 Destroy(Event_, 6f);
             }
 

@@ -31,91 +31,91 @@ public class GirlMessenger_Lo : MonoBehaviour
     {
         // The label comes from the row named by ButtonNo, while Localstring below is filled by
         // position.
-        int v = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
+        int row = Buttons[ButtonLe].GetComponent<ButtonNo>().ButtonNo_1;
 
         switch (gameObject.GetComponent<LocalSelecter>().Local_Con)
         {
 
 
             case 0:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].En;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].En;
                 }
                 break;
             case 1:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Kr;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Kr;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Kr;
                 }
                 break;
             case 2:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Ch_1;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Ch_1;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Ch_1;
                 }
                 break;
             case 3:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Ch_2;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Ch_2;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Ch_2;
                 }
                 break;
             case 4:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Jp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Jp;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Jp;
                 }
                 break;
             case 5:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Th;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Th;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Th;
                 }
                 break;
             case 6:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Vi;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Vi;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Vi;
                 }
                 break;
             case 7:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Ru;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Ru;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Ru;
                 }
                 break;
             case 8:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Sp;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Sp;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Sp;
                 }
                 break;
             case 9:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Ar;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Ar;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Ar;
                 }
                 break;
             case 10:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Po;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Po;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Po;
                 }
                 break;
             case 11:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].Ge;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].Ge;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].Ge;
@@ -123,7 +123,7 @@ public class GirlMessenger_Lo : MonoBehaviour
                 break;
             // Out-of-range language index shows English.
             default:
-                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[v].En;
+                Buttons[ButtonLe].GetComponent<UILabel>().text = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[row].En;
                 if (ButtonLe < gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT.Count)
                 {
                     Localstring[ButtonLe] = gameObject.GetComponent<GirlMessegeXml>().GirlMessengerT[ButtonLe].En;

@@ -256,13 +256,13 @@ public class GirlTalkManager : MonoBehaviour
 	/// </summary>
 	private IEnumerator CallGirlsTalk()
 	{
-		float t = 0f;
+		float elapsed = 0f;
 		while (true)
 		{
-			t += Time.deltaTime;
-			if (t >= 1f)
+			elapsed += Time.deltaTime;
+			if (elapsed >= 1f)
 			{
-				t -= 1f;
+				elapsed -= 1f;
 				this.girlTalkTime--;
 				if (this.girlTalkTime <= 0)
 				{

@@ -12,9 +12,9 @@ public class GoldTweenAni : MonoBehaviour
     /// </summary>
     void SlidePosition()
     {
-        TweenPosition r = TweenPosition.Begin(Gold, duration, startPosition);
-        r.duration = duration;
-        r.delay = startDelay;
+        TweenPosition tween = TweenPosition.Begin(Gold, duration, startPosition);
+        tween.duration = duration;
+        tween.delay = startDelay;
     }
 
 }

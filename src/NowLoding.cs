@@ -98,11 +98,11 @@ public class NowLoding : MonoBehaviour
         }
     }
 
-    IEnumerator LoadScene_(string infinity)
+    IEnumerator LoadScene_(string sceneName)
     {
         // async is null until this line runs. Nowlodig and AnyKey read async.isDone, so they
         // depend on this coroutine having started first, as Start does.
-        async = SceneManager.LoadSceneAsync(infinity);
+        async = SceneManager.LoadSceneAsync(sceneName);
         async.allowSceneActivation = false;
 
         yield return async;

@@ -66,10 +66,10 @@ public class ReAds_ : MonoBehaviour {
         {
             Debug.Log("Video completed - Offer a reward to the player");
             ADsFloat += 11;
-            // Random.Range with ints excludes the upper bound, so k is 3, 4 or 5 and never 1.
+            // Random.Range with ints excludes the upper bound, so roll is 3, 4 or 5 and never 1.
             // Every finished video takes the else branch.
-            int k = UnityEngine.Random.Range(3, 6);
-            if (k == 1)
+            int roll = UnityEngine.Random.Range(3, 6);
+            if (roll == 1)
             {
                 AddZam = (ulong)UnityEngine.Random.Range(1, 11);
                 // Deactivating and then activating again restarts the thanks effect even if it is
@@ -106,10 +106,10 @@ public class ReAds_ : MonoBehaviour {
 	/// This body matches the reward branch of HandleShowResult, but it does not check the result or
 	/// touch ADsFloat.
 	/// </summary>
-	private void resultCallBack(ShowResult obj)
+	private void resultCallBack(ShowResult result)
 	{
-		int k = UnityEngine.Random.Range (3, 6);
-		if(k==1){
+		int roll = UnityEngine.Random.Range (3, 6);
+		if(roll==1){
 			AddZam = (ulong)UnityEngine.Random.Range (1,11);
 			thanksSpond.SetActive (false);
 			thanksSpond.SetActive (true);

@@ -58,8 +58,8 @@ public class SkillButton_GpsGpc : MonoBehaviour {
         coolTime_b -= Time.deltaTime;
         // Fill runs from 0 right after firing to 1 when ready; with max 0.5 and 0.25 left, 1 -
         // 0.25/0.5 = 0.5.
-        float mmm_ = 1 - (coolTime_b / coolTimeMax_b);
-        silder_b.value= mmm_; 
+        float footsliderValue = 1 - (coolTime_b / coolTimeMax_b);
+        silder_b.value= footsliderValue; 
         // Once the timer reaches zero, both skill flags are cleared and isautoBuster goes back to
         // 1 on every frame until the next fire.
         if (coolTime_b <= 0)

@@ -72,10 +72,10 @@ public class StartScript : MonoBehaviour {
     }
 
 
-    private IEnumerator LoadScene_(string ss)
+    private IEnumerator LoadScene_(string sceneName)
     {
         // シーンの読込を開始
-        async = SceneManager.LoadSceneAsync(ss);
+        async = SceneManager.LoadSceneAsync(sceneName);
 
         // シーンの読込が完了しても、勝手にシーンを移行しないように設定
         async.allowSceneActivation = false;

@@ -52,20 +52,20 @@ public class SystemGra : MonoBehaviour
         {
             //きげん度: Value_item=1
             case 1:
-                float hhh_;
+                float mood;
                 // Mood above 100 is clamped so the bar cannot overflow, yet the label then shows
                 // 100, not the true value.
                 if (click_.GetComponent<Control_System>().Final_Happness > 100)
                 {
-                    hhh_ = 100;
+                    mood = 100;
                 }
                 else
                 {
-                    hhh_ = click_.GetComponent<Control_System>().Final_Happness;
+                    mood = click_.GetComponent<Control_System>().Final_Happness;
                 }
-                graghValue = hhh_ / 100f;
+                graghValue = mood / 100f;
                 graghValue_int = click_.GetComponent<Happiness>().happiness;
-                uILabel.text = string.Format("{0:###,###,##0}", hhh_);
+                uILabel.text = string.Format("{0:###,###,##0}", mood);
 
                 break;
 

@@ -68,11 +68,11 @@ public class TouchEff1_Nomal : MonoBehaviour
         randomColorB = Random.Range(0f, 1.0f);
 
         // Uniform target scale of 3 to 7 on all three axes.
-        float roRange = Random.Range(3.0f, 7.0f);
+        float scale = Random.Range(3.0f, 7.0f);
 
         effectPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Touch_.GetComponent<UITexture>().color = new Color(randomColorR, randomColorG, randomColorB);
-        Touch_.GetComponent<TweenScale>().to = new Vector3(roRange, roRange, roRange);
+        Touch_.GetComponent<TweenScale>().to = new Vector3(scale, scale, scale);
         Touch_.transform.position = effectPosition;
         // SetActive(true) on an object that is already active does not fire OnEnable again.
         Touch_.SetActive(true);

@@ -37,14 +37,14 @@ public class TouchEffct : MonoBehaviour
         criEff_1.SetActive(false);
     }
     public void ClickEffect() {
-        GameObject obj_;
+        GameObject coin;
         // A fresh coin per tap, destroyed after half a second.
-        obj_ = Instantiate(TouchCoin);
+        coin = Instantiate(TouchCoin);
         ThisParent = click.GetComponent<Click>().building;
-        obj_.GetComponent<TouchEff1_Nomal>().transform.SetParent(ThisParent.transform);
-        obj_.transform.localScale = new Vector3(1, 1, 1);
-        obj_.GetComponent<TouchEff1_Nomal>().Touch();
-        Destroy(obj_, 0.5f);
+        coin.GetComponent<TouchEff1_Nomal>().transform.SetParent(ThisParent.transform);
+        coin.transform.localScale = new Vector3(1, 1, 1);
+        coin.GetComponent<TouchEff1_Nomal>().Touch();
+        Destroy(coin, 0.5f);
     }
     /// <summary>
     /// Hides the pooled coin at autoInt_, which is set separately from autoInt.
@@ -107,31 +107,31 @@ public class TouchEffct : MonoBehaviour
         ScaleXTo = Random.Range(0.5f, 0.1f);
         liveTime = Random.Range(0.5f, 1.2f);
 
-        GameObject obj_;
+        GameObject coin;
 
-        obj_ = Instantiate(TouchCoin_Building);
-        obj_.GetComponent<TweenScale>().from = new Vector3(ScaleX, ScaleX, 0);
-        obj_.GetComponent<TweenScale>().to = new Vector3(ScaleXTo, ScaleXTo, 0);
+        coin = Instantiate(TouchCoin_Building);
+        coin.GetComponent<TweenScale>().from = new Vector3(ScaleX, ScaleX, 0);
+        coin.GetComponent<TweenScale>().to = new Vector3(ScaleXTo, ScaleXTo, 0);
 
-        obj_.GetComponent<TweenAlpha>().duration = liveTime;
+        coin.GetComponent<TweenAlpha>().duration = liveTime;
 
-        obj_.transform.SetParent(ThisParent.transform);
-        obj_.transform.position = new Vector3(effectPosition_1.transform.position.x, effectPosition_1.transform.position.y, 0);
-        obj_.transform.localScale = new Vector3(1, 1, 1);
-        obj_.GetComponent<Rigidbody2D>().AddForce(forceXY, ForceMode2D.Impulse);
-        Destroy(obj_, 0.8f);
+        coin.transform.SetParent(ThisParent.transform);
+        coin.transform.position = new Vector3(effectPosition_1.transform.position.x, effectPosition_1.transform.position.y, 0);
+        coin.transform.localScale = new Vector3(1, 1, 1);
+        coin.GetComponent<Rigidbody2D>().AddForce(forceXY, ForceMode2D.Impulse);
+        Destroy(coin, 0.8f);
     }
     public void TouchEffect_1() {
         effectPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        GameObject obj_;
-        obj_ = Instantiate(coineffct);
-        obj_.transform.SetParent(ThisParent.transform);
-        obj_.transform.position = new Vector3(effectPosition.x, effectPosition.y, 0);
-        obj_.transform.localScale = new Vector3(1, 1, 1);
+        GameObject effect;
+        effect = Instantiate(coineffct);
+        effect.transform.SetParent(ThisParent.transform);
+        effect.transform.position = new Vector3(effectPosition.x, effectPosition.y, 0);
+        effect.transform.localScale = new Vector3(1, 1, 1);
         // randomColorR was drawn last in a VoidClickBuilding call, so the tint ranges from white
         // to light red.
-        obj_.GetComponent<UITexture>().color = new Color(1f, randomColorR, randomColorR);
-        Destroy(obj_, 0.9f);
+        effect.GetComponent<UITexture>().color = new Color(1f, randomColorR, randomColorR);
+        Destroy(effect, 0.9f);
     }
     /// <summary>
     /// Solved and Taken throw text up and slightly right (impulse 0.5, 3). Solved uses the world
