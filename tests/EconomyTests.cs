@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 to 11: income, the tower, building slots, lands, cheer, critical, events, boost skills.</summary>
+/// <summary>Income, the tower, building slots, lands, cheer, critical, events, boost skills.</summary>
 public class EconomyTests : GameTest
 {
     static string Text(int row) { return Of<Button_Lo>("Click").Localstring[row]; }
@@ -140,10 +140,10 @@ public class EconomyTests : GameTest
         Send("CheerUpgrade1", "PerChagedUpgrade");
         Send("CheerUpgrade2", "PerChagedUpgrade");
         CheerXml values = click.GetComponent<CheerXml>();
-        Assert.Equal(1000 - (long)values.CheerValue[0].Cost0 - (long)values.CheerValue[0].Cost1, click.Gold);
+        Assert.Equal(1000 - (long)values.CheerValue[0].Cost0 - values.CheerValue[0].Cost1, click.Gold);
         Assert.Equal(1, Of<CheerManger_1>("CheerUpgrade1").count);
         Assert.Equal((float)values.CheerValue[1].Value0, cheer.sliderVallue_Try);
-        Assert.Equal((long)values.CheerValue[1].Value1, click.cheerPer);
+        Assert.Equal(values.CheerValue[1].Value1, click.cheerPer);
         Send("CheerUpgrade1/Info", "Collinfo_Cheer");
         Assert.Equal(Text(177), Of<UILabel>("InfoWindow/Name").text);
     }

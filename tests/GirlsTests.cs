@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 12 to 15: girl upgrades, girl cards, girl talk, the gacha.</summary>
+/// <summary>Girl upgrades, girl cards, girl talk, the gacha.</summary>
 public class GirlsTests : GameTest
 {
     static string Text(GameObject click, int row) { return click.GetComponent<Button_Lo>().Localstring[row]; }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16 to 21: achievements, tutorial, messenger, city, game over, rebirth and the ending.</summary>
+/// <summary>Achievements, tutorial, messenger, city, game over, rebirth and the ending.</summary>
 public class ProgressTests : GameTest
 {
     static string Text(int row) { return Of<Button_Lo>("Click").Localstring[row]; }

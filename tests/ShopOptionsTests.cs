@@ -6,7 +6,7 @@ using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 using Xunit;
 
-/// <summary>Jobs 22 to 28: shop, gem packs, ads, leaderboards, languages, options and menus, save and quit.</summary>
+/// <summary>Shop, gem packs, ads, leaderboards, languages, options and menus, save and quit.</summary>
 public class ShopOptionsTests : GameTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: the start, a new or continued game, tapping for gold.</summary>
+/// <summary>The start, a new or continued game, tapping for gold.</summary>
 public class StartTests : GameTest
 {
     [Fact]
