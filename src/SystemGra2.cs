@@ -55,7 +55,7 @@ public class SystemGra2 : MonoBehaviour
 
 			case 4:
 				graghValue = this.click_.GetComponent<Happiness>().decrepit / 100f;
-				graghValue_int = Convert.ToInt64(this.click_.GetComponent<Happiness>().decrepit);
+				graghValue_int = this.click_.GetComponent<Happiness>().decrepit;
 				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
 
@@ -145,7 +145,7 @@ public class SystemGra2 : MonoBehaviour
 		switch (this.Value_Item)
 		{
 			case 1:
-				this.graghValue = Convert.ToInt64(this.click_.GetComponent<Happiness>().Level) / 200000.0f;
+				this.graghValue = this.click_.GetComponent<Happiness>().Level / 200000.0f;
 				this.graghValue_int = this.click_.GetComponent<Happiness>().Level;
 				this.uILabel.text = System.String.Format("{0:###,###,##0}", this.graghValue_int);
 				break;
@@ -164,7 +164,7 @@ public class SystemGra2 : MonoBehaviour
 
 			case 4:
 				this.graghValue = this.click_.GetComponent<Happiness>().decrepit / 100f;
-				this.graghValue_int = Convert.ToInt64(this.click_.GetComponent<Happiness>().decrepit);
+				this.graghValue_int = this.click_.GetComponent<Happiness>().decrepit;
 				this.uILabel.text = Convert.ToString(this.graghValue_int);
 				break;
 
