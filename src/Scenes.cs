@@ -155,7 +155,7 @@ public static class Scenes
             typeof(AbleDisAbleTalk).GetField("TalksList_" + k).SetValue(talkScroll.GetComponent<AbleDisAbleTalk>(),
                 Many(3, j => Make("Messenger/TalkScroll/Talk" + (3 * k + j))));
         foreach (Transform entry in talkScroll.transform.Cast<Transform>().ToArray()) entry.gameObject.SetActive(false);
-        GameObject guide = Menu("Messenger/Menu0", talkScroll);
+        GameObject guide = Menu("Messenger/Menu0");
         guide.GetComponent<MessengerMenu>().Name = Make("Messenger/Menu0/Name");
         // The guide's chat drives the tutorial: its chapters 2, 4 and 5 look for Pic_No 3 and Tuto_1 1.
         guide.GetComponent<MessengerMenu>().ViewTalk.GetComponent<ViewTalkManager>().Pic_No = 3;
@@ -186,7 +186,7 @@ public static class Scenes
             Make(p + "/Window/Portrait/TalkBox/TalkString");
             unit.GirlTalk = Make(p + "/Talk", typeof(TalkWindowBig));
             unit.GirlTalk.GetComponent<TalkWindowBig>().Girl = portrait;
-            for (int k = 0; k < 3; k++)
+            for (int k = 0; k < stages.Length; k++)
             {
                 GameObject pic = Make(p + "/Window/Pic" + k, typeof(GirlPicSelecter));
                 pic.GetComponent<GirlPicSelecter>().picNo = k;
@@ -204,7 +204,7 @@ public static class Scenes
             minis[i].GetComponent<ScrollAni>().TalkGirl_TalkBox = Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox");
             minis[i].GetComponent<ScrollAni>().TalkGirl_TalkString = Make("MiniGirls/MiniGirl" + i + "/TalkGirl/TalkBox/TalkString");
             unit.MiniGirl = minis[i];
-            unit.MessengerTalk = Menu("Messenger/Menu" + (i + 1), talkScroll);
+            unit.MessengerTalk = Menu("Messenger/Menu" + (i + 1));
             unit.MessengerTalk.GetComponent<MessengerMenu>().Pic_No = i + 1;
             unit.girlname = Make(p + "/girlname").GetComponent<UILabel>();
             unit.MessengerTalk.GetComponent<MessengerMenu>().Name = unit.girlname.gameObject;
@@ -364,7 +364,7 @@ public static class Scenes
         named["InfoWindow"].GetComponent<MyinfoWindow>().MyBuildingList = named["InfoWindow"].GetComponent<LandBuildingList>();
         Make("InfoWindow/LandWin");
         // The shop items show in that same window: its name, info and value labels, one picture per item.
-        GameObject[] shopPics = Many(7, i => Make("InfoWindow/LandWin/ShopPic" + i));
+        GameObject[] shopPics = Many(shop.Length, i => Make("InfoWindow/LandWin/ShopPic" + i));
         foreach (ShopManager item in shop.Select(s => s.GetComponent<ShopManager>()))
         {
             item.InfoWindowName = Make("InfoWindow/Name").GetComponent<UILabel>();
@@ -450,7 +450,7 @@ public static class Scenes
             if (g.tag == "PopUp" || g.tag == "Card") g.SetActive(false);
     }
 
-    static GameObject Menu(string path, GameObject talkScroll)
+    static GameObject Menu(string path)
     {
         GameObject menu = Make(path, typeof(MessengerMenu));
         GameObject view = Make(path + "/ViewTalk", typeof(ViewTalkManager));
